@@ -1,0 +1,780 @@
+using AltoControls;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DLC02
+{
+    public partial class EditInputOutputDialog : Form
+    {
+        #region --- Defaine control active state!
+
+        private void ButtonLampTypecomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Events that fire while the form is filled, before any instance is set, are ignored.
+            if (current_instance == null)
+                return;
+
+
+            // The combo index is copied into Lamp_Type only when it differs, so indexes 0 to 4 map
+            // directly. Any other index leaves it unchanged before the refresh.
+            if (ButtonLampTypecomboBox.SelectedIndex == 0)
+            {
+                if (((Button_Instance)current_instance).Lamp_Type != 0)
+                    ((Button_Instance)current_instance).Lamp_Type = 0;
+            }
+
+            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            {
+                if (((Button_Instance)current_instance).Lamp_Type != 1)
+                    ((Button_Instance)current_instance).Lamp_Type = 1;
+            }
+
+            if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            {
+                if (((Button_Instance)current_instance).Lamp_Type != 2)
+                    ((Button_Instance)current_instance).Lamp_Type = 2;
+            }
+            if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            {
+                if (((Button_Instance)current_instance).Lamp_Type != 3)
+                    ((Button_Instance)current_instance).Lamp_Type = 3;
+            }
+            if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            {
+                if (((Button_Instance)current_instance).Lamp_Type != 4)
+                    ((Button_Instance)current_instance).Lamp_Type = 4;
+            }
+            // Refresh runs on every change, even when Lamp_Type did not change.
+            RefreshInstance((Button_Instance)current_instance);
+        }
+
+
+
+        private void shortPushComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (current_instance == null)
+                return;
+
+            // Every optional control is first disabled and the colour button greyed. Each case
+            // below then enables only what its action uses, so nothing stays on from the last
+            // selection.
+            this.pushButtonTogMoCheckbox.Enabled = false;
+            this.shortpushColorTextbox.Enabled = false;
+            this.shortpushColorButton.Enabled = false;
+            shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景颜色灰度;
+           this.shortLevelLabel.Enabled = false;
+            shortLevelNumeric.Enabled = false;
+            shortLevelTrackBar.Enabled = false;
+            shortLevelValueLabel.Enabled = false;
+            this.shortSceneLabel.Enabled = false;
+            shortSceneEditCombo.Enabled = false;
+            this.ShortLevelModelabel.Enabled = false;
+            this.ShortLevelModePanel.Enabled = false;
+
+            if (ButtonLampTypecomboBox.SelectedIndex == 0)
+            {
+                Button_Instance b = (Button_Instance)current_instance;
+                // The combo index is stored straight as the enum, which assumes the list items
+                // match the enum order for each lamp type.
+                b.short_Push_Lamp = (Short_Push_Lamp_action)shortPushComboBox.SelectedIndex;
+
+                switch (shortPushComboBox.SelectedIndex)
+                {
+                    case (int)Short_Push_Lamp_action.NoAction:
+                        break;
+                    case (int)Short_Push_Lamp_action.On:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        // With last-level mode on, the level controls stay disabled because the
+                        // stored level is not used.
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Lamp_action.Adlc_Preset:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                            // For this lamp type the checkbox is enabled only when last-level mode
+                            // is off, while the other lamp types enable it in either mode.
+                            this.pushButtonTogMoCheckbox.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Lamp_action.Adlc_Scene:
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_Lamp_action.Adlb_Scene:
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            {
+                Button_Instance b = (Button_Instance)current_instance;
+                b.short_Push_Tc_Lamp = (Short_Push_Tc_Lamp_action)shortPushComboBox.SelectedIndex;
+
+                switch (shortPushComboBox.SelectedIndex)
+                {
+                    case (int)Short_Push_Tc_Lamp_action.NoAction:
+                        break;
+                    case (int)Short_Push_Tc_Lamp_action.On:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Tc_Lamp_action.Set_Colour:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Tc_Lamp_action.Adlc_Preset:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        break;
+                    case (int)Short_Push_Tc_Lamp_action.Adlc_Scene:
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_Tc_Lamp_action.Adlb_Scene:
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    // Local action enables the level label and the colour button, but not the
+                    // level inputs or the mode panel.
+                    case (int)Short_Push_Tc_Lamp_action.Adlb_Local:
+                        this.shortLevelLabel.Enabled = true;
+                        this.shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            {
+                Button_Instance b = (Button_Instance)current_instance;
+                b.short_Push_RGB_Lamp = (Short_Push_RGB_Lamp_action)shortPushComboBox.SelectedIndex;
+
+                switch (shortPushComboBox.SelectedIndex)
+                {
+                    case (int)Short_Push_RGB_Lamp_action.NoAction:
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.On:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.Set_Colour:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.Adlc_Preset:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.Adlc_Scene:
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.Adlb_Scene:
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGB_Lamp_action.Adlb_Local:
+                        shortLevelLabel.Enabled = true;
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            {
+                Button_Instance b = (Button_Instance)current_instance;
+                b.short_Push_RGBW_Lamp = (Short_Push_RGBW_Lamp_action)shortPushComboBox.SelectedIndex;
+
+                switch (shortPushComboBox.SelectedIndex)
+                {
+                    case (int)Short_Push_RGBW_Lamp_action.NoAction:
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.On:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.Set_Colour:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.Adlc_Preset:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.Adlc_Scene:
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.Adlb_Scene:
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_RGBW_Lamp_action.Adlb_Local:
+                        shortLevelLabel.Enabled = true;
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        break;
+                    default:
+                        break;
+                }
+
+            }
+            // Lamp type 2 is handled last. Each block is tied to one lamp type, so the order does
+            // not change the result.
+            if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            {
+                Button_Instance b = (Button_Instance)current_instance;
+                b.short_Push_Xy_Lamp = (Short_Push_Xy_Lamp_action)shortPushComboBox.SelectedIndex;
+
+                switch (shortPushComboBox.SelectedIndex)
+                {
+                    case (int)Short_Push_Xy_Lamp_action.NoAction:
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.On:
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.Set_Colour:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.Adlc_Preset:
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        ShortLevelModelabel.Enabled = true;
+                        this.ShortLevelModePanel.Enabled = true;
+                        if (!b.short_Push_last_Level_Flag)
+                        {
+                            this.shortLevelLabel.Enabled = true;
+                            this.shortLevelNumeric.Enabled = true;
+                            this.shortLevelTrackBar.Enabled = true;
+                            this.shortLevelValueLabel.Enabled = true;
+                        }
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.Adlc_Scene:
+                        this.pushButtonTogMoCheckbox.Enabled = true;
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.Adlb_Scene:
+                        this.shortSceneLabel.Enabled = true;
+                        this.shortSceneEditCombo.Enabled = true;
+                        break;
+                    case (int)Short_Push_Xy_Lamp_action.Adlb_Local:
+                        shortLevelLabel.Enabled = true;
+                        shortpushColorButton.Enabled = true;
+                        shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
+                        break;
+                    default:
+                        break;
+                }
+                
+            }
+
+        }
+        #endregion
+
+
+        #region --- Defaine control active state!
+
+
+
+        /// <summary>
+        /// Saves the short-press last-level mode and turns the level controls off while it is on.
+        /// </summary>
+        private void ShortLastLevelModeRbtn_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.current_instance == null)
+                return;
+
+            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            if (ShortLastLevelModeRbtn.Checked)
+                current_instance.short_Push_last_Level_Flag = true;
+            else current_instance.short_Push_last_Level_Flag = false;
+
+
+            // Invoke runs the update on the UI thread, and since this handler already runs there,
+            // the block simply runs now.
+            this.Invoke(new MethodInvoker(() =>
+            {
+                if (current_instance.short_Push_last_Level_Flag)
+                {
+                    this.shortLevelLabel.Enabled = false;
+                    this.shortLevelTrackBar.Enabled = false;
+                    this.shortLevelNumeric.Enabled = false;
+                    this.shortLevelValueLabel.Enabled = false;
+                }
+                else
+                {
+                    this.shortLevelLabel.Enabled = true;
+                    this.shortLevelTrackBar.Enabled = true;
+                    this.shortLevelNumeric.Enabled = true;
+                    this.shortLevelValueLabel.Enabled = true;
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Saves the double-press last-level mode and turns the double-press level controls off
+        /// while it is on.
+        /// </summary>
+        private void DoubLastLevelModeRbtn_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.current_instance == null)
+                return;
+
+            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            if (DoubLastLevelModeRbtn.Checked)
+                current_instance.double_Push_last_Level_Flag = true;
+            else current_instance.double_Push_last_Level_Flag = false;
+
+
+            this.Invoke(new MethodInvoker(() =>
+            {
+                if (current_instance.double_Push_last_Level_Flag)
+                {
+                    this.doubleLevelLabel.Enabled = false;
+                    this.doubleLevelTrackBar.Enabled = false;
+                    this.doubleLevelNumeric.Enabled = false;
+                    this.doubleLevelValueLabel.Enabled = false;
+                }
+                else
+                {
+                    this.doubleLevelLabel.Enabled = true;
+                    this.doubleLevelTrackBar.Enabled = true;
+                    this.doubleLevelNumeric.Enabled = true;
+                    this.doubleLevelValueLabel.Enabled = true;
+                }
+            }));
+        }
+
+
+
+
+        /// <summary>
+        /// Saves the short-press checkbox state on the current button.
+        /// </summary>
+        private void pushButtonTogMoCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.current_instance == null)
+                return;
+            ((Button_Instance)this.current_instance).short_Push_Tog_Movetion_Enable = pushButtonTogMoCheckbox.Checked;
+        }
+
+        private void shortLevelTrackBar_ValueChanged(object sender, EventArgs e)
+        {
+            if (this.current_instance == null)
+                return;
+
+            // Track bar counts tenths of a percent, so 1000 on the bar shows as 100.0 and 5 shows
+            // as 0.5 in the numeric box.
+            double percent_temp = ((double)shortLevelTrackBar.Value) / 10;
+            shortLevelNumeric.Value = (decimal)percent_temp;
+            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            // Both the raw track bar step and the percent are stored, so the percent always equals
+            // the raw level divided by ten.
+            current_instance.short_Push_lamp_level = shortLevelTrackBar.Value;
+            current_instance.short_Push_lamp_level_percent = (double)shortLevelNumeric.Value;
+            this.shortLevelValueLabel.Text = Convert.ToString(current_instance.short_Push_lamp_level_percent) + " %";
+            // A level of zero is shown with an OFF suffix, e.g. "0 %  (OFF)".
+            if(current_instance.short_Push_lamp_level_percent == 0)
+                this.shortLevelValueLabel.Text += "  (OFF)";
+
+        }
+        private void shortLevelNumeric_ValueChanged(object sender, EventArgs e)
+        {
+            // Inverse of the track bar scaling, 12.3 in the box becomes 123 on the bar. Setting
+            // the bar raises its ValueChanged, which stores the level and rewrites the label, so
+            // the stored values follow the numeric box through that handler.
+            this.shortLevelTrackBar.Value = (int)(shortLevelNumeric.Value * 10);
+        }
+
+
+
+        private void shortpushColorButton_Click(object sender, EventArgs e)
+        {
+            // The first slot picks the colour mode the dialog opens in, and the next slots carry
+            // the current values. For lamp type 0 the array stays all zero.
+            int[] s = new int[5];
+            Button_Instance b = (Button_Instance)current_instance;
+            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            {
+                // For colour temperature, slots 2 and 3 are passed as fixed numbers next to the
+                // current mired value.
+                s[0] = 32;
+                s[1] = b.short_Push_lamp_Tc_level;
+                s[2] = 666;
+                s[3] = 125;
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            {
+                s[0] = 129;
+                s[1] = b.short_Push_lamp_RGB_level[0];
+                s[2] = b.short_Push_lamp_RGB_level[1];
+                s[3] = b.short_Push_lamp_RGB_level[2];
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            {
+                s[0] = 130;
+                s[1] = b.short_Push_lamp_RGB_level[0];
+                s[2] = b.short_Push_lamp_RGB_level[1];
+                s[3] = b.short_Push_lamp_RGB_level[2];
+                s[4] = b.short_Push_lamp_RGB_level[3];
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            {
+                s[0] = 16;
+                s[1] = b.short_Push_lamp_Xy_level[0];
+                s[2] = b.short_Push_lamp_Xy_level[1];
+            }
+            // Both the short press and the double press use this same dialog with the same slot
+            // layout, and only the level arrays they read and write differ.
+            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(s);
+            DT8tw.ShowDialog(DLC02.Properties.Resources.SettingForTitle);
+
+
+            // Stored values change only when the dialog closes with OK. Cancelling leaves the
+            // instance and the text box as they were.
+            if (DT8tw.DialogResult == DialogResult.OK)
+            {
+                if (ButtonLampTypecomboBox.SelectedIndex == 1)
+                {
+                    b.short_Push_lamp_Tc_level = DT8tw.g_DT8SetValue[1];
+
+                    // 65535 marks the colour temperature as masked, so it is shown as MASK and the
+                    // Kelvin division is skipped.
+                    if (b.short_Push_lamp_Tc_level == 65535)
+                    {
+                        shortpushColorTextbox.Text = "MASK";
+                        return;
+                    }
+                    // Stored value is treated as mireds, so Kelvin is one million divided by it.
+                    // For example 250 gives 4000, and 270 gives 3703, which rounds to 3700.
+                    s[0] = 1000000 / b.short_Push_lamp_Tc_level;
+                    // Rounds to the nearest hundred Kelvin, so a remainder of 50 or more goes up:
+                    // 3750 becomes 3800 and 3749 becomes 3700.
+                    if (s[0] % 100 >= 50) s[0] += 100;
+                    s[0] -= s[0] % 100;
+
+                    shortpushColorTextbox.Text = s[0].ToString() + "K";
+
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+                {
+                    // Dialog results are cut to a byte, so only the low eight bits of a larger
+                    // value are kept.
+                    b.short_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
+                    b.short_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
+                    b.short_Push_lamp_RGB_level[2] = (byte)(DT8tw.g_DT8SetValue[3]);
+                    // When all three channels are 255 the colour counts as masked. The box is
+                    // shown grey with MASK rather than as white.
+                    if (b.short_Push_lamp_RGB_level[0] == 255 && b.short_Push_lamp_RGB_level[1] == 255 && b.short_Push_lamp_RGB_level[2] == 255)
+                    {
+                        shortpushColorTextbox.Text = "MASK";
+                        shortpushColorTextbox.BackColor = Color.WhiteSmoke;
+                        return;
+                    }
+                    Color s1 = Color.FromArgb((int)b.short_Push_lamp_RGB_level[0], (int)b.short_Push_lamp_RGB_level[1], (int)b.short_Push_lamp_RGB_level[2]);
+                    shortpushColorTextbox.BackColor = s1;
+                    shortpushColorTextbox.Text = b.short_Push_lamp_RGB_level[0].ToString() + "," + b.short_Push_lamp_RGB_level[1].ToString() + "," + b.short_Push_lamp_RGB_level[2].ToString();
+
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+                {
+                    b.short_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
+                    b.short_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
+                    b.short_Push_lamp_RGB_level[2] = (byte)(DT8tw.g_DT8SetValue[3]);
+                    b.short_Push_lamp_RGB_level[3] = (byte)(DT8tw.g_DT8SetValue[4]);
+                    // For RGBW the colour counts as masked only when all four channels are 255.
+                    if (b.short_Push_lamp_RGB_level[0] == 255 && b.short_Push_lamp_RGB_level[1] == 255 && b.short_Push_lamp_RGB_level[2] == 255 && b.short_Push_lamp_RGB_level[3] == 255)
+                    {
+                        shortpushColorTextbox.Text = "MASK";
+                        shortpushColorTextbox.BackColor = Color.WhiteSmoke;
+                        return;
+                    }
+
+                    // Index 3 holds the white channel and is passed first. The text shows W before
+                    // R, G and B to match that order.
+                    Color s1 = DLC_Main_Form.InputARGB_ToRGB(b.short_Push_lamp_RGB_level[3], b.short_Push_lamp_RGB_level[0], b.short_Push_lamp_RGB_level[1], b.short_Push_lamp_RGB_level[2]);
+                    shortpushColorTextbox.BackColor = s1;
+                    // Displayed order is W,R,G,B, while the stored order stays R,G,B,W.
+                    shortpushColorTextbox.Text = b.short_Push_lamp_RGB_level[3].ToString() + "," + b.short_Push_lamp_RGB_level[0].ToString() + "," + b.short_Push_lamp_RGB_level[1].ToString() + "," + b.short_Push_lamp_RGB_level[2].ToString();
+
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+                {
+                    b.short_Push_lamp_Xy_level[0] = DT8tw.g_DT8SetValue[1];
+                    b.short_Push_lamp_Xy_level[1] = DT8tw.g_DT8SetValue[2];
+
+                    string ResX;
+                    string ResY;
+                    float t_X = 0;
+                    float t_Y = 0;
+                    // Each xy coordinate is scaled by 65534 and rounded to two places, so 21627
+                    // shows as 0.33. A raw 65535 is shown as MASK instead of a number.
+                    t_X = (float)b.short_Push_lamp_Xy_level[0] / 65534;
+                    t_Y = (float)b.short_Push_lamp_Xy_level[1] / 65534;
+                    t_X = (float)Math.Round(t_X, 2);
+                    t_Y = (float)Math.Round(t_Y, 2);
+                    ResX = t_X.ToString();
+                    ResY = t_Y.ToString();
+
+                    // The masked check runs after the text conversion and replaces only the
+                    // coordinate that is masked, so the other one still shows its number.
+                    if (b.short_Push_lamp_Xy_level[0] == 65535)
+                        ResX = "MASK";
+                    if (b.short_Push_lamp_Xy_level[1] == 65535)
+                        ResY = "MASK";
+                    shortpushColorTextbox.Text = ResX + ", " + ResY;
+
+                    byte[] RGB_Status = xyToRgb.InputXyReturnRgb(b.short_Push_lamp_Xy_level[0], b.short_Push_lamp_Xy_level[1], 100);
+                    Color s1 = Color.FromArgb((int)RGB_Status[0], (int)RGB_Status[1], (int)RGB_Status[2]);
+                    shortpushColorTextbox.BackColor = s1;
+                }
+            }
+        }
+
+        private void doublepushColorButton_Click(object sender, EventArgs e)
+        {
+            int[] s = new int[5];
+            Button_Instance b = (Button_Instance)current_instance;
+            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            {
+                s[0] = 32;
+                s[1] = b.double_Push_lamp_Tc_level;
+                s[2] = 666;
+                s[3] = 125;
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            {
+                s[0] = 129;
+                s[1] = b.double_Push_lamp_RGB_level[0];
+                s[2] = b.double_Push_lamp_RGB_level[1];
+                s[3] = b.double_Push_lamp_RGB_level[2];
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            {
+                s[0] = 130;
+                s[1] = b.double_Push_lamp_RGB_level[0];
+                s[2] = b.double_Push_lamp_RGB_level[1];
+                s[3] = b.double_Push_lamp_RGB_level[2];
+                s[4] = b.double_Push_lamp_RGB_level[3];
+            }
+            else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            {
+                s[0] = 16;
+                s[1] = b.double_Push_lamp_Xy_level[0];
+                s[2] = b.double_Push_lamp_Xy_level[1];
+            }
+
+
+            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(s);
+            DT8tw.ShowDialog(DLC02.Properties.Resources.SettingForTitle);
+
+
+            if (DT8tw.DialogResult == DialogResult.OK)
+            {
+                if (ButtonLampTypecomboBox.SelectedIndex == 1)
+                {
+                    b.double_Push_lamp_Tc_level = DT8tw.g_DT8SetValue[1];
+                    // 65535 is the masked value, and returning here keeps it out of the Kelvin
+                    // division.
+                    if (b.double_Push_lamp_Tc_level == 65535)
+                    {
+                        doublepushColorTextbox.Text = "MASK";
+                        return;
+                    }
+                    // Same mired to Kelvin conversion as for the short press, rounded to the
+                    // nearest hundred. For example 153 gives 6535, which shows as 6500K.
+                    s[0] = 1000000 / b.double_Push_lamp_Tc_level;
+                    if (s[0] % 100 >= 50) s[0] += 100;
+                    s[0] -= s[0] % 100;
+                    doublepushColorTextbox.Text = s[0].ToString() + "K";
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+                {
+                    b.double_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
+                    b.double_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
+                    b.double_Push_lamp_RGB_level[2] = (byte)(DT8tw.g_DT8SetValue[3]);
+                    if (b.double_Push_lamp_RGB_level[0] == 255 && b.double_Push_lamp_RGB_level[1] == 255 && b.double_Push_lamp_RGB_level[2] == 255)
+                    {
+                        doublepushColorTextbox.BackColor = Color.WhiteSmoke;
+                        doublepushColorTextbox.Text = "MASK";
+                        return;
+                    }
+
+                    Color s1 = Color.FromArgb((int)b.double_Push_lamp_RGB_level[0], (int)b.double_Push_lamp_RGB_level[1], (int)b.double_Push_lamp_RGB_level[2]);
+                    doublepushColorTextbox.BackColor = s1;
+                    doublepushColorTextbox.Text = b.double_Push_lamp_RGB_level[0].ToString() + "," + b.double_Push_lamp_RGB_level[1].ToString() + "," + b.double_Push_lamp_RGB_level[2].ToString();
+
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+                {
+                    b.double_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
+                    b.double_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
+                    b.double_Push_lamp_RGB_level[2] = (byte)(DT8tw.g_DT8SetValue[3]);
+                    b.double_Push_lamp_RGB_level[3] = (byte)(DT8tw.g_DT8SetValue[4]);
+                    if (b.double_Push_lamp_RGB_level[0] == 255 && b.double_Push_lamp_RGB_level[1] == 255 && b.double_Push_lamp_RGB_level[2] == 255 && b.double_Push_lamp_RGB_level[3] == 255)
+                    {
+                        doublepushColorTextbox.Text = "MASK";
+                        doublepushColorTextbox.BackColor = Color.WhiteSmoke;
+                        return;
+                    }
+                    Color s1 = DLC_Main_Form.InputARGB_ToRGB(b.double_Push_lamp_RGB_level[3], b.double_Push_lamp_RGB_level[0], b.double_Push_lamp_RGB_level[1], b.double_Push_lamp_RGB_level[2]);
+                    doublepushColorTextbox.BackColor = s1;
+                    doublepushColorTextbox.Text = b.double_Push_lamp_RGB_level[3].ToString() + "," + b.double_Push_lamp_RGB_level[0].ToString() + "," + b.double_Push_lamp_RGB_level[1].ToString() + "," + b.double_Push_lamp_RGB_level[2].ToString();
+
+                }
+                else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+                {
+                    b.double_Push_lamp_Xy_level[0] = DT8tw.g_DT8SetValue[1];
+                    b.double_Push_lamp_Xy_level[1] = DT8tw.g_DT8SetValue[2];
+
+                    string ResX;
+                    string ResY;
+                    float t_X = 0;
+                    float t_Y = 0;
+                    // Same xy scaling as for the short press. Each coordinate is divided by 65534,
+                    // and 65535 is reported as MASK.
+                    t_X = (float)b.double_Push_lamp_Xy_level[0] / 65534;
+                    t_Y = (float)b.double_Push_lamp_Xy_level[1] / 65534;
+                    t_X = (float)Math.Round(t_X, 2);
+                    t_Y = (float)Math.Round(t_Y, 2);
+                    ResX = t_X.ToString();
+                    ResY = t_Y.ToString();
+
+                    if (b.double_Push_lamp_Xy_level[0] == 65535)
+                        ResX = "MASK";
+                    if (b.double_Push_lamp_Xy_level[1] == 65535)
+                        ResY = "MASK";
+                    doublepushColorTextbox.Text = ResX + ", " + ResY;
+
+                    byte[] RGB_Status = xyToRgb.InputXyReturnRgb(b.double_Push_lamp_Xy_level[0], b.double_Push_lamp_Xy_level[1], 100);
+                    Color s1 = Color.FromArgb((int)RGB_Status[0], (int)RGB_Status[1], (int)RGB_Status[2]);
+                    doublepushColorTextbox.BackColor = s1;
+                }
+            }
+
+        }
+        #endregion
+    }
+}

@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DLC02.Properties;
-using DLC_Structure;
 
 namespace DLC02
 {
@@ -30,6 +29,8 @@ namespace DLC02
         public ConnectFaceDialog()
         {
             InitializeComponent();
+            // Mono raises AfterSelect while the tree is filled, whose Invoke needs the handle.
+            CreateHandle();
             ConnectFaceInit();
             // Connection changes reported by the main form refresh the button states through
             // Connect_Status.
@@ -81,6 +82,10 @@ namespace DLC02
                 // closed with OK.
                 if (stateInfo_Connect.ErrorTip == null)
                 {
+                    if (stateInfo_Connect.IsChangePassword)
+                    {
+                        c_selectFace.Password = stateInfo_Connect.NewPassword;
+                    }
                     FaceValueToBusValue(c_selectFace);
                     DialogResult = DialogResult.OK;
 

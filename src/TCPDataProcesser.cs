@@ -89,8 +89,9 @@ namespace DLC02
                     socket.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                exception = ex.Message;
             }
             // Returns null on success, otherwise the connect error message.
             if (exception==null&&socket.Connected)  //null:成功  not null:失败
@@ -194,22 +195,8 @@ namespace DLC02
         public void disconnectTcpSever(bool putConnectStatus)
         {
             isConnect = false;
-            try
-            {
-                // Only wait handles of reads or writes still pending are closed.
-                if (asyncResultRead!=null)
-                {
-                    if (!asyncResultRead.IsCompleted)
-                        asyncResultRead.AsyncWaitHandle.Close();
-                }
-                if (asyncResultWrite != null)
-                {
-                    if (!asyncResultWrite.IsCompleted)
-                        asyncResultWrite.AsyncWaitHandle.Close();
-                }
-            }
-            catch
-            { }
+            // Reads or writes still pending end when the socket closes below; their wait handles
+            // stay open, as the socket still sets them when it completes them.
             try
             {
                 // Each step has its own catch, so a failed shutdown, for example on a socket that
@@ -291,9 +278,10 @@ namespace DLC02
                 }
                 else if (readLength == 0)
                 {
-                    // A zero-length read means the peer closed. Reading stops and only the flag is
-                    // cleared, with no status callback.
+                    // A zero-length read means the peer closed. Reading stops and the change is
+                    // reported.
                     isConnect = false;
+                    connectStatus(false);
                 }
             }
             catch (Exception)

@@ -1,0 +1,90 @@
+namespace DLC02
+{
+    partial class DLC_Main_Form
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.connectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.projectTreeView = new System.Windows.Forms.TreeView();
+            this.mainStatusStrip = new System.Windows.Forms.StatusStrip();
+            this.connectStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.mainMenuStrip.SuspendLayout();
+            this.mainStatusStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // mainMenuStrip
+            // 
+            this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.connectionMenuItem});
+            this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
+            this.mainMenuStrip.Name = "mainMenuStrip";
+            this.mainMenuStrip.Size = new System.Drawing.Size(800, 24);
+            // 
+            // connectionMenuItem
+            // 
+            this.connectionMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.connectMenuItem});
+            this.connectionMenuItem.Name = "connectionMenuItem";
+            this.connectionMenuItem.Text = "Controller";
+            // 
+            // connectMenuItem
+            // 
+            this.connectMenuItem.Name = "connectMenuItem";
+            this.connectMenuItem.Text = "Connect...";
+            this.connectMenuItem.Click += new System.EventHandler(this.connectMenuItem_Click);
+            // 
+            // projectTreeView
+            // 
+            this.projectTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.projectTreeView.HideSelection = false;
+            this.projectTreeView.Name = "projectTreeView";
+            // 
+            // mainStatusStrip
+            // 
+            this.mainStatusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.connectStatusLabel});
+            this.mainStatusStrip.Name = "mainStatusStrip";
+            // 
+            // connectStatusLabel
+            // 
+            this.connectStatusLabel.Name = "connectStatusLabel";
+            this.connectStatusLabel.Text = "Not connected";
+            // 
+            // DLC_Main_Form
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.projectTreeView);
+            this.Controls.Add(this.mainStatusStrip);
+            this.Controls.Add(this.mainMenuStrip);
+            this.MainMenuStrip = this.mainMenuStrip;
+            this.Name = "DLC_Main_Form";
+            this.Text = "DLC-02";
+            this.mainMenuStrip.ResumeLayout(false);
+            this.mainMenuStrip.PerformLayout();
+            this.mainStatusStrip.ResumeLayout(false);
+            this.mainStatusStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.MenuStrip mainMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem connectionMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem connectMenuItem;
+        private System.Windows.Forms.TreeView projectTreeView;
+        private System.Windows.Forms.StatusStrip mainStatusStrip;
+        private System.Windows.Forms.ToolStripStatusLabel connectStatusLabel;
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace DLC02
+{
+    /// <summary>
+    /// The main window: the project tree and the menu that opens the dialogs. The project data
+    /// and the link to the controller are static, so the dialogs reach them through the type name.
+    /// </summary>
+    public partial class DLC_Main_Form : Form
+    {
+        #region project data
+        /// <summary>
+        /// Index 1 = bus A, 2 = bus B; index 0 is unused.
+        /// </summary>
+        public static List<BUS> Bus = new List<BUS>();
+        public static List<Relay_device> Relay = new List<Relay_device>();
+        public static List<Sequence_event> sequence_Events = new List<Sequence_event>();
+        public static List<Time_event> Time_list = new List<Time_event>();
+        public static DLC_02_device DLC_02 = new DLC_02_device();
+        public static List<EFFECT> Effect = new List<EFFECT>();
+        public static Rename_Save rename_Save = new Rename_Save();
+        public static List<Login_Instance> LoginDevice_List = new List<Login_Instance>();
+        public static List<CombinationOutput> Combination_Output_List = new List<CombinationOutput>();
+        public static List<HCL> HCL_List = new List<HCL>();
+        public static List<connectFace> connectFace = new List<connectFace>();
+        public static Project_Info project = new Project_Info();
+        #endregion
+
+        #region state
+        public static Communication_Error_Flag Communication_Error_Flag = Communication_Error_Flag.Idle;
+        public static bool isConnect;
+        public static System_Operating_Mode Operating_Mode = System_Operating_Mode.Idle;
+        /// <summary>
+        /// [bus 0 = A, 1 = B, short address]
+        /// </summary>
+        public static Lamp_status[,] lampStatusList = new Lamp_status[2, 64];
+        /// <summary>
+        /// Percent light output for the raw DALI values 0 to 254: the DALI logarithmic curve and
+        /// the linear one.
+        /// </summary>
+        public static double[] LightLevel = new double[255];
+        public static double[] Liner_LightLevel = new double[255];
+        /// <summary>
+        /// Wakes a worker that waits for the controller when the user aborts.
+        /// </summary>
+        public EventWaitHandle recEvent = new AutoResetEvent(false);
+        #endregion
+
+        public delegate void ConnectDelegate(bool isConnected);
+        public static event ConnectDelegate ConnectChangeEvevt;
+        public delegate void ReadLightValueDelegate(int lightvalue);
+        public static event ReadLightValueDelegate ReadLightValue;
+
+        static DLC_Main_Form()
+        {
+            for (int i = 1; i < 255; i++)
+            {
+                LightLevel[i] = Math.Pow(10, (i - 1) * 3 / 253d - 1);
+                Liner_LightLevel[i] = i * 100 / 254d;
+            }
+            connectFaceListInit();
+            FaceValueToBusValue(connectFace[0]);
+            LinkInit();
+        }
+
+        public DLC_Main_Form()
+        {
+            InitializeComponent();
+            ConnectChangeEvevt += Connect_Status;
+            RefreshTree();
+        }
+
+        private void Connect_Status(bool isConnected)
+        {
+            BeginInvoke(new MethodInvoker(RefreshStatus));
+        }
+
+        private void RefreshStatus()
+        {
+            connectStatusLabel.Text = isConnect ? "Connected: " + DLC_02.Name + " " + DLC_02.Version + " (ID " + DLC_02.ID + ")" : "Not connected";
+        }
+
+        private void connectMenuItem_Click(object sender, EventArgs e)
+        {
+            using (ConnectFaceDialog dialog = new ConnectFaceDialog())
+            {
+                if (dialog.ShowDialog(System_Operating_Mode.Connect_USB_TCP, ConnectWork, null, connectMenuItem.Text, isConnect) == DialogResult.OK && isConnect)
+                {
+                    DLC_02 = connectedDevice;
+                }
+            }
+            RefreshStatus();
+            RefreshTree();
+        }
+
+        /// <summary>
+        /// Adds a connection profile with its own empty project: three buses (0 unused) and four
+        /// relays. Index is one above the highest in use, so it stays unique.
+        /// </summary>
+        public static void connectFaceListInit()
+        {
+            int index = 1;
+            foreach (connectFace face in connectFace)
+            {
+                if (face.Index >= index)
+                {
+                    index = face.Index + 1;
+                }
+            }
+            connectFace face_new = new connectFace();
+            face_new.Index = index;
+            face_new.Name = "ConnectName" + index;
+            face_new.Text = "DLC-02 " + index;
+            for (byte i = 0; i < 3; i++)
+            {
+                BUS bus = new BUS(i);
+                bus.FaceIndex = index;
+                bus.FaceText = face_new.Text;
+                face_new.bus.Add(bus);
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                face_new.Relay.Add(new Relay_device() { Name = "Relay " + (i + 1) });
+            }
+            connectFace.Add(face_new);
+        }
+
+        private static void FaceValueToBusValue(connectFace face)
+        {
+            Bus = face.bus;
+            Relay = face.Relay;
+            sequence_Events = face.sequence_Events;
+            Time_list = face.Time_list;
+            DLC_02 = face.DLC_02;
+            Effect = face.Effect;
+            rename_Save = face.rename_Save;
+            LoginDevice_List = face.Login_Instance;
+            Combination_Output_List = face.CombinationOutp;
+            HCL_List = face.Hcl_List;
+        }
+
+        /// <summary>
+        /// White comes first, as the callers pass the RGBW array: white lifts all three channels.
+        /// </summary>
+        public static Color InputARGB_ToRGB(byte w, byte r, byte g, byte b)
+        {
+            return Color.FromArgb(Math.Min(255, r + w), Math.Min(255, g + w), Math.Min(255, b + w));
+        }
+
+        /// <summary>
+        /// Called when a dialog's background job has ended: the system is free for the next one.
+        /// </summary>
+        public static void backgroundMonitorEndClearFlag()
+        {
+            Operating_Mode = System_Operating_Mode.Idle;
+        }
+
+        /// <summary>
+        /// Lamp test: sends the DALI command cmd (5 = recall max level, 0 = off) to one lamp; bus
+        /// 1 = A, 2 = B.
+        /// </summary>
+        public static void On_test_data_send(byte cmd, int bus, int shortAddress)
+        {
+        }
+
+        /// <summary>
+        /// Lamp test: sends the DALI command cmd to every lamp of the bus (broadcast).
+        /// </summary>
+        public static void test_data_send(byte cmd, int bus)
+        {
+        }
+
+        #region tree
+        public void RefreshTree()
+        {
+            projectTreeView.BeginUpdate();
+            projectTreeView.Nodes.Clear();
+            for (int b = 1; b <= 2; b++)
+            {
+                TreeNode busNode = projectTreeView.Nodes.Add(b == 1 ? "Bus A" : "Bus B");
+                busNode.Tag = Bus[b];
+                TreeNode lampNode = busNode.Nodes.Add("Lamps");
+                foreach (LED_device led in Bus[b].LED_list)
+                {
+                    lampNode.Nodes.Add(led.TextRelation).Tag = led;
+                }
+                TreeNode groupNode = busNode.Nodes.Add("Groups");
+                foreach (Group group in Bus[b].Group_list)
+                {
+                    groupNode.Nodes.Add(group.Text).Tag = group;
+                }
+                TreeNode deviceNode = busNode.Nodes.Add("Input devices");
+                foreach (Input_device device in Bus[b].Input_device_list)
+                {
+                    TreeNode node = deviceNode.Nodes.Add(device.TextRelation);
+                    node.Tag = device;
+                    foreach (Instance instance in device.Instance_List ?? new Instance[0])
+                    {
+                        node.Nodes.Add(instance.Text).Tag = instance;
+                    }
+                }
+            }
+            AddListNode("Effects", Effect, e => e.Effect_Text);
+            AddListNode("Timers", Time_list, t => t.Text);
+            AddListNode("Sequences", sequence_Events, s => s.Text);
+            AddListNode("Relays", Relay, r => r.Name);
+            AddListNode("Combination outputs", Combination_Output_List, c => c.Combination_Text);
+            AddListNode("HCL", HCL_List, h => h.Hcl_Text);
+            AddListNode("Sensor interactions", LoginDevice_List, l => l.Text);
+            projectTreeView.Nodes[0].Expand();
+            projectTreeView.Nodes[1].Expand();
+            projectTreeView.EndUpdate();
+        }
+
+        private void AddListNode<T>(string text, List<T> list, Func<T, string> itemText)
+        {
+            TreeNode listNode = projectTreeView.Nodes.Add(text);
+            listNode.Tag = list;
+            foreach (T item in list)
+            {
+                listNode.Nodes.Add(itemText(item)).Tag = item;
+            }
+        }
+        #endregion
+    }
+}

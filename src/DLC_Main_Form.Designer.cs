@@ -16,6 +16,7 @@ namespace DLC02
         private void InitializeComponent()
         {
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.scanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.connectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.connectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.projectTreeView = new System.Windows.Forms.TreeView();
@@ -36,7 +37,8 @@ namespace DLC02
             // connectionMenuItem
             // 
             this.connectionMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.connectMenuItem});
+            this.connectMenuItem,
+            this.scanMenuItem});
             this.connectionMenuItem.Name = "connectionMenuItem";
             this.connectionMenuItem.Text = "Controller";
             // 
@@ -45,6 +47,12 @@ namespace DLC02
             this.connectMenuItem.Name = "connectMenuItem";
             this.connectMenuItem.Text = "Connect...";
             this.connectMenuItem.Click += new System.EventHandler(this.connectMenuItem_Click);
+            // 
+            // scanMenuItem
+            // 
+            this.scanMenuItem.Name = "scanMenuItem";
+            this.scanMenuItem.Text = "Scan buses...";
+            this.scanMenuItem.Click += new System.EventHandler(this.scanMenuItem_Click);
             // 
             // projectTreeView
             // 
@@ -83,6 +91,7 @@ namespace DLC02
         private System.Windows.Forms.MenuStrip mainMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem connectionMenuItem;
         private System.Windows.Forms.ToolStripMenuItem connectMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem scanMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.StatusStrip mainStatusStrip;
         private System.Windows.Forms.ToolStripStatusLabel connectStatusLabel;

@@ -97,6 +97,15 @@ namespace DLC02
             RefreshTree();
         }
 
+        private void scanMenuItem_Click(object sender, EventArgs e)
+        {
+            using (PopupDialog dialog = new PopupDialog(null, this))
+            {
+                dialog.ShowDialog(System_Operating_Mode.Bus_Searching, ScanWork, null);
+            }
+            RefreshTree();
+        }
+
         /// <summary>
         /// Adds a connection profile with its own empty project: three buses (0 unused) and four
         /// relays. Index is one above the highest in use, so it stays unique.

@@ -26,6 +26,7 @@ namespace DeviceStandIn
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
         private TcpListener listener;
+        private readonly List<TcpClient> clients = new List<TcpClient>();
         private readonly object stateLock = new object();
         private byte dtr0;
 
@@ -48,6 +49,10 @@ namespace DeviceStandIn
                     while (true)
                     {
                         TcpClient client = listener.AcceptTcpClient();
+                        lock (clients)
+                        {
+                            clients.Add(client);
+                        }
                         new Thread(() => Serve(client)) { IsBackground = true }.Start();
                     }
                 }
@@ -59,9 +64,16 @@ namespace DeviceStandIn
             thread.Start();
         }
 
+        /// <summary>
+        /// Stops listening and drops every connection.
+        /// </summary>
         public void Stop()
         {
             listener.Stop();
+            lock (clients)
+            {
+                clients.ForEach(c => c.Close());
+            }
         }
 
         private void Serve(TcpClient client)

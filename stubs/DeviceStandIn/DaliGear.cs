@@ -19,6 +19,10 @@ namespace DeviceStandIn
         /// </summary>
         public byte[] Scenes = new byte[16] { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
         public ushort Groups;
+        /// <summary>
+        /// A broken lamp: it is listed by the addressing but obeys and answers nothing.
+        /// </summary>
+        public bool Faulty;
 
         public bool Answers(byte a)
         {
@@ -43,6 +47,10 @@ namespace DeviceStandIn
         /// </summary>
         public byte? Execute(byte a, byte b, byte dtr0)
         {
+            if (Faulty)
+            {
+                return null;
+            }
             if ((a & 1) == 0)
             {
                 SetLevel(b);

@@ -27,12 +27,13 @@ namespace DLC02.Tests
                 if (top != null && top.GetType().Name.Contains("MessageBox"))
                 {
                     Messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top));
-                    top.Close();
+                    top.DialogResult = DialogResult.OK;
                 }
                 else if (dialog != null && !driven)
                 {
                     driven = true;
-                    drive(dialog);
+                    // Later, so that a message box the step opens runs outside this tick.
+                    dialog.BeginInvoke(new Action(() => drive(dialog)));
                 }
                 else if (dialog != null && (DateTime.Now > limit || done != null && done(dialog)))
                 {

@@ -23,9 +23,16 @@ namespace DLC02.Tests
             face.IpPort = Controller.Port;
         }
 
+        /// <summary>
+        /// Stops the stand-in and waits until the program has seen the link drop.
+        /// </summary>
         public void Dispose()
         {
             Controller.Stop();
+            for (int i = 0; i < 100 && DLC_Main_Form.isConnect; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

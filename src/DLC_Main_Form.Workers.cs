@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+
+namespace DLC02
+{
+    /// <summary>
+    /// The background work that the dialogs start: each DoWork talks to the controller through
+    /// SendCommand and reports through Communication_Error_Flag and its e.Argument.
+    /// </summary>
+    public partial class DLC_Main_Form
+    {
+        private static readonly char[] BUS_Char = new char[] { 'X', 'A', 'B' };
+
+        #region scan
+        /// <summary>
+        /// PopupDialog Bus_Searching: asks the controller what sits on bus A and bus B, checks that
+        /// each lamp answers, and fills Bus[1] and Bus[2]. Extension keeps what the project has
+        /// and adds what is new; re-install starts both buses afresh.
+        /// </summary>
+        private void ScanWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            BackgroundStateInfo info = (BackgroundStateInfo)e.Argument;
+            Operating_Mode = System_Operating_Mode.Bus_Searching;
+            worker.ReportProgress(info.SCAN_PROGRESS_START);
+            List<LED_device>[] lamps = new List<LED_device>[3];
+            List<Input_device>[] devices = new List<Input_device>[3];
+            for (byte bus = 1; bus <= 2; bus++)
+            {
+                info.Bus_ID = BUS_Char[bus].ToString();
+                byte[] answer = SendCommand(Com_FunByte.addressing, new byte[] { bus }, recEvent);
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (answer == null)
+                {
+                    return;
+                }
+                lamps[bus] = new List<LED_device>();
+                devices[bus] = new List<Input_device>();
+                int pos = 0;
+                int lampCount = answer[pos++];
+                for (int i = 0; i < lampCount; i++, pos += 2)
+                {
+                    LED_device led = new LED_device();
+                    led.BusIndex = bus;
+                    led.LedIndex = answer[pos];
+                    led.ColorMode = (DT8_ColorMode)answer[pos + 1];
+                    led.TwMaxMinConfig[0] = answer[pos + 1];
+                    led.Name = "Lamp" + BUS_Char[bus] + answer[pos].ToString("00");
+                    led.Text = "Lamp " + answer[pos];
+                    // Every lamp found must answer a status query.
+                    byte[] status = SendCommand(Com_FunByte.pass_through, new byte[] { bus, (byte)(answer[pos] << 1 | 1), 0x90 }, recEvent);
+                    if (status == null || status[0] != 1)
+                    {
+                        info.Scan_error_lamp[bus - 1] += answer[pos] + ",";
+                    }
+                    lamps[bus].Add(led);
+                }
+                int deviceCount = answer[pos++];
+                for (int i = 0; i < deviceCount; i++)
+                {
+                    Input_device device = new Input_device();
+                    device.BusIndex = bus;
+                    device.ShortAddress = answer[pos];
+                    Array.Copy(answer, pos + 1, device.Gtin_Byte, 0, 6);
+                    device.Name = "Device" + BUS_Char[bus] + answer[pos].ToString("00");
+                    device.NodeName = device.Name;
+                    device.Text = "Device " + answer[pos];
+                    device.NodeSymbol = device.TextRelation;
+                    device.LinkRealDevice = true;
+                    device.ScanHaveDeivce = true;
+                    device.DeviceIndex = (byte)i;
+                    device.Instance_Num = answer[pos + 7];
+                    device.Instance_List = new Instance[device.Instance_Num];
+                    for (int k = 0; k < device.Instance_Num; k++)
+                    {
+                        Instance instance = NewInstance(device, (Instance_Type)answer[pos + 8 + k], k);
+                        if (instance == null)
+                        {
+                            info.Scan_error_device[bus - 1] += device.ShortAddress + ",";
+                            instance = new Undefined_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+                        }
+                        instance.Instance_Index = k;
+                        instance.Name = device.Name + "_" + k;
+                        instance.Text = device.Text + "." + k + " " + instance.GetType().Name.Replace("_Instance", "");
+                        instance.LinkRealInstance = true;
+                        device.Instance_List[k] = instance;
+                    }
+                    pos += 8 + device.Instance_Num;
+                    devices[bus].Add(device);
+                }
+                worker.ReportProgress(bus == 1 ? info.SCAN_PROGRESS_ADDR : info.SCAN_PROGRESS_ADDR_1);
+            }
+            for (int bus = 1; bus <= 2; bus++)
+            {
+                if (info.selected_state == BackgroundStateInfo.Scan_selected.reInstall)
+                {
+                    Bus[bus].LED_list.Clear();
+                    Bus[bus].Input_device_list.Clear();
+                    foreach (Group group in Bus[bus].Group_list)
+                    {
+                        Array.Clear(group.LampMember, 0, group.LampMember.Length);
+                    }
+                }
+                foreach (LED_device led in lamps[bus])
+                {
+                    if (!Bus[bus].LED_list.Any(l => l.LedIndex == led.LedIndex))
+                    {
+                        Bus[bus].LED_list.Add(led);
+                    }
+                }
+                foreach (Input_device device in devices[bus])
+                {
+                    if (!Bus[bus].Input_device_list.Any(d => d.ShortAddress == device.ShortAddress))
+                    {
+                        Bus[bus].Input_device_list.Add(device);
+                    }
+                }
+                Bus[bus].LED_list.Sort((a, b) => a.LedIndex.CompareTo(b.LedIndex));
+            }
+            if (info.Scan_error_lamp[0] != "" || info.Scan_error_lamp[1] != "")
+            {
+                Communication_Error_Flag = Communication_Error_Flag.Scan_Lamp_Read_Error;
+            }
+            else if (info.Scan_error_device[0] != "" || info.Scan_error_device[1] != "")
+            {
+                Communication_Error_Flag = Communication_Error_Flag.Scan_Device_Read_Error;
+            }
+            worker.ReportProgress(info.SCAN_PROGRESS_SUM);
+        }
+
+        /// <summary>
+        /// The instance of the given type, also listed in the device's list for that type; null
+        /// for a type that an input device does not have.
+        /// </summary>
+        private static Instance NewInstance(Input_device device, Instance_Type type, int index)
+        {
+            byte bus = device.BusIndex;
+            switch (type)
+            {
+                case Instance_Type.Button_type:
+                    Button_Instance button = new Button_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+                    device.button_Instances.Add(button);
+                    return button;
+                case Instance_Type.Occupancy_type:
+                    Sensor_Occupancy_Instance occupancy = new Sensor_Occupancy_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+                    device.sensor_Occupancy_Instances.Add(occupancy);
+                    return occupancy;
+                case Instance_Type.Light_type:
+                    Sensor_Light_Instance light = new Sensor_Light_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+                    device.sensor_Light_Instances.Add(light);
+                    return light;
+                case Instance_Type.Absolute_type:
+                    Absolute_Instance absolute = new Absolute_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+                    device.absolute_Instances.Add(absolute);
+                    return absolute;
+                case Instance_Type.Undefined_type:
+                    return new Undefined_Instance(device.Name, bus, device.ShortAddress, device.DeviceIndex);
+            }
+            return null;
+        }
+        #endregion
+    }
+}

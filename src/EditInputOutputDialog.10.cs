@@ -1,12 +1,6 @@
 using Newtonsoft.Json.Linq;
-using DynamicCombinationInterface;
-using PageHelpDLL.Reference;
-using PageHelpForms;
-using DLC02.Reference;
 using System;
 using System.Windows.Forms;
-using AltoNLib;
-using AltoControls;
 
 namespace DLC02
 {
@@ -234,7 +228,7 @@ namespace DLC02
             double dd;
             try
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     // In percentage mode the bound comes from the high text box as typed, not from
                     // the stored value. For example, if High reads 50 and 48 is typed, the box
@@ -278,7 +272,7 @@ namespace DLC02
             }
             Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
             double dd;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
             {
                 try
                 {
@@ -346,7 +340,7 @@ namespace DLC02
             double dd;
             try
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     dd = Convert.ToSingle(tbLightHighValue.Text.Trim());
                     if (dd > 100)
@@ -399,7 +393,7 @@ namespace DLC02
 
             Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
             double dd;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
             {
                 try
                 {
@@ -518,7 +512,7 @@ namespace DLC02
             float fv = 0;
             try
             {   
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     fv = (float)Convert.ToDouble(str);
                     if (fv > 97)
@@ -555,7 +549,7 @@ namespace DLC02
             string str = ReguOFFTheresholdTbox.Text;
             if (str == "")
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     ReguOFFTheresholdTbox.Text = uo.OFFValueThreshod.ToString("0");
                 }
@@ -566,7 +560,7 @@ namespace DLC02
                 return;
             }
             float fv = 0;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
             {
                 try
                 {
@@ -653,7 +647,7 @@ namespace DLC02
             float fv = 0;
             try
             {   
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     fv = (float)Convert.ToDouble(str);
                     if (fv > 97)
@@ -689,7 +683,7 @@ namespace DLC02
             string str = ReguONTheresholdTbox.Text;
             if (str == "" || str == ".")
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
                 {
                     ReguONTheresholdTbox.Text = uo.OnValueThreshod.ToString("0");
                 }
@@ -700,7 +694,7 @@ namespace DLC02
                 return;
             }
             float fv = 0;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
             {
                 try
                 {
@@ -895,7 +889,7 @@ namespace DLC02
             }
 
             Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percentage)
+            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
             {
                 TwiilightReferenceS1Lab.Text = "%";
                 TwiilightReferenceS2Lab.Text = "%";

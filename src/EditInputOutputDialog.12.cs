@@ -7,11 +7,7 @@ using System.Resources;
 using DLC02.Properties;
 
 using Newtonsoft.Json.Linq;
-using static DLC02.ExternalDetectorControl_Temperature;
 using static DLC02.DLC_Main_Form;
-using static DLC02.DLC_Common;
-using static DLC02.Output_Instance;
-using static DLC02.Constant;
 
 using Newtonsoft.Json;
 using ToolTip = System.Windows.Forms.ToolTip;
@@ -258,7 +254,7 @@ namespace DLC02
         /// </summary>
         private void SunlightCabrationStart_Click(object sender, EventArgs e)
         {
-            if (Operating_Mode != mode.Common)
+            if (Operating_Mode != System_Operating_Mode.Idle)
             {
                 MessageBox.Show(Resources.TryLaterText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -383,7 +379,7 @@ namespace DLC02
                 // Level and lux readings are kept in separate fields (sunlight*SensorValue and
                 // lx_sunlight*SensorValue). Switching units therefore never reinterprets one as
                 // the other.
-                if (output_instance.light_Sensor_Unit == Light_Sensor_Unit.Level)
+                if (output_instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     try
                     {
@@ -508,7 +504,7 @@ namespace DLC02
             }
             else if (text_index == "1" || text_index == "3")
             {
-                if (output_instance.light_Sensor_Unit == Light_Sensor_Unit.Level)
+                if (output_instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     try
                     {

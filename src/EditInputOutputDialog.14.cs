@@ -1,4 +1,3 @@
-using AltoControls;
 using System;
 using System.Drawing;
 using System.Windows;
@@ -188,7 +187,7 @@ namespace DLC02
         {
             this.Loa1EnvirLightLevelReadBtn.Enabled = false;
             // A read is refused unless the main form is in normal mode.
-            if (DLC_Main_Form.Operating_Mode != DLC_Main_Form.OperatingMode.Normal_Mode)
+            if (DLC_Main_Form.Operating_Mode != System_Operating_Mode.Idle)
             {
                 int num1 = (int)MessageBox.Show(Properties.Resources.TryLaterText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Loa1EnvirLightLevelDisplayLab.Text = "--.- %";
@@ -798,7 +797,7 @@ namespace DLC02
                 case Instance_Type.Button_type:
                     for (int index = 0; index < this.eFFECT.button_Instances.Count; ++index)
                     {
-                        if (this.eFFECT.button_Instances[index].long_Push_Lamp != Push_Long_Action.NoAction)
+                        if (this.eFFECT.button_Instances[index].long_Push_Lamp != Long_Push_Lamp_action.Disable)
                             return false;
                     }
                     break;

@@ -72,7 +72,7 @@ namespace DLC02
                 if (instance_name == eFFECT.LoginDevice_List[i].Name)
                 {
                     this.current_instance = eFFECT.LoginDevice_List[i];
-                    if (eFFECT.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Undefined)
+                    if (eFFECT.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Occupancy_Array)
                         return Instance_Type.Login_type;
                     else if (eFFECT.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Light_OccupancyArray_Mode1)
                         return Instance_Type.Light_OccupancyArray_Mode1_type;
@@ -106,7 +106,7 @@ namespace DLC02
                 if (instance_name == DLC_Main_Form.LoginDevice_List[i].Name)
                 {
                     this.current_instance = DLC_Main_Form.LoginDevice_List[i];
-                    if (DLC_Main_Form.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Undefined)
+                    if (DLC_Main_Form.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Occupancy_Array)
                         instance_type = Instance_Type.Login_type;
                     else if (DLC_Main_Form.LoginDevice_List[i].loginDeviceFunc == LoginDeviceFunc.Light_OccupancyArray_Mode1)
                         instance_type = Instance_Type.Light_OccupancyArray_Mode1_type;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ColorPicker;
 
 namespace DLC02
 {
@@ -19,7 +18,7 @@ namespace DLC02
 
             // A read is only attempted in Normal operating mode, and only while the device is
             // connected.
-            if (DLC_Main_Form.Operating_Mode != Operating_Mode.Normal)
+            if (DLC_Main_Form.Operating_Mode != System_Operating_Mode.Idle)
             {
 
                 MessageBox.Show(Properties.Resources.TryLaterText, "",
@@ -96,7 +95,7 @@ namespace DLC02
                 // The cast assumes current_instance matches the selected tab. A mismatch throws
                 // InvalidCastException.
                 Sensor_Light_Instance instance = (Sensor_Light_Instance)current_instance;
-                if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent9536)
+                if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     lblLightValue.Text = LightSensorDALIvalueToLightLevel(lightvalue).ToString("0.0") + " %";
                 }
@@ -109,7 +108,7 @@ namespace DLC02
             {
                 if (current_instance == null) return;
                 Login_Instance instance = (Login_Instance)current_instance;
-                if (instance.Loa1_Light_Uint == Light_Sensor_Unit.Percent9536)
+                if (instance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
                     this.Loa1EnvirLightLevelDisplayLab.Text = LightSensorDALIvalueToLightLevel(lightvalue).ToString("0.0") + " %";
                 }
@@ -131,7 +130,7 @@ namespace DLC02
             {
                 if (current_instance == null) return lightLevel;
                 Sensor_Light_Instance instance = (Sensor_Light_Instance)current_instance;
-                if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent9536)
+                if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     // Maps the raw range 0-1023 to 0-100 %. For example, 512 gives 50.05, shown as
                     // "50.0 %".
@@ -152,7 +151,7 @@ namespace DLC02
             {
                 if (current_instance == null) return lightLevel;
                 Login_Instance instance = (Login_Instance)current_instance;
-                if (instance.Loa1_Light_Uint == Light_Sensor_Unit.Percent9536)
+                if (instance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
                     lightLevel = (float)(lightSensorDaliValue / 1023d * 100d);
 
@@ -279,7 +278,7 @@ namespace DLC02
                     {
                         instance_value.calibrationOffValue = backgroundStateInfo_Effect.light_value_Off;
                         instance_value.calibrationOnValue = backgroundStateInfo_Effect.light_value_On;
-                        if (instance_value.light_Sensor_Unit == Light_Sensor_Unit.Percent9536)
+                        if (instance_value.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                         {
                           // Conversion uses the currently selected tab, so the displayed levels
                           // follow the rules of LightSensorDALIvalueToLightLevel.
@@ -384,6 +383,8 @@ namespace DLC02
         private void effectColorModeCombox_SelectedIndexChanged(object sender, EventArgs e)
         {
         }      
+        // No known lamp type value means "Dynamic" (lamp types are 0-4), so -1 matches none of them.
+        private static class Lamp_Type { public const int Dynamic = -1; }
         /// <summary>
         /// Returns true only when every button, occupancy, absolute and timer instance is Dynamic.
         /// Empty lists count as true. A break leaves only its own loop, and the later loops still

@@ -1,4 +1,3 @@
-using CustomControlDll.AltoControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,11 +1,8 @@
-using DLC02.EditInput_Ouput_Dialog;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using static DLC02.DLC_Main_Form;
 using DLC02.Properties;
-using static DLC02.Main_Form;
-using DLC02.Controls;
 
 namespace DLC02
 {
@@ -324,7 +321,7 @@ namespace DLC02
                 // the coloured image.
                 switch (timeActionComboBox.SelectedIndex)
                 {
-                    case (int)Time_event_Tc_action.Go_to_level:
+                    case (int)Time_event_Tc_action.Go_to_level_Tc:
                         timeActionNumeric.Enabled = true;
                         timeActionLevelValueLabel.Enabled = true;
                         timeActionTrackBar.Enabled = true;
@@ -341,7 +338,7 @@ namespace DLC02
                 ((Time_event)current_instance).time_Event_RGB_Action = (Time_event_RGB_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
                 {
-                    case (int)Time_event_RGB_action.Go_to_level:
+                    case (int)Time_event_RGB_action.Go_to_level_Colour:
                         timeActionNumeric.Enabled = true;
                         timeActionLevelValueLabel.Enabled = true;
                         timeActionTrackBar.Enabled = true;
@@ -358,7 +355,7 @@ namespace DLC02
                 ((Time_event)current_instance).time_Event_RGBW_Action = (Time_event_RGBW_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
                 {
-                    case (int)Time_event_RGBW_action.Go_to_level:
+                    case (int)Time_event_RGBW_action.Go_to_level_Colour:
                         timeActionNumeric.Enabled = true;
                         timeActionLevelValueLabel.Enabled = true;
                         timeActionTrackBar.Enabled = true;
@@ -375,7 +372,7 @@ namespace DLC02
                 ((Time_event)current_instance).time_Event_Xy_Action = (Time_event_Xy_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
                 {
-                    case (int)Time_event_Xy_action.Go_to_level:
+                    case (int)Time_event_Xy_action.Go_to_level_Colour:
                         timeActionNumeric.Enabled = true;
                         timeActionLevelValueLabel.Enabled = true;
                         timeActionTrackBar.Enabled = true;

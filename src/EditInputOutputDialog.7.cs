@@ -1,4 +1,3 @@
-using AltoControls;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -81,9 +80,9 @@ namespace DLC02
 
                 switch (shortPushComboBox.SelectedIndex)
                 {
-                    case (int)Short_Push_Lamp_action.NoAction:
+                    case (int)Short_Push_Lamp_action.Disable:
                         break;
-                    case (int)Short_Push_Lamp_action.On:
+                    case (int)Short_Push_Lamp_action.Go_to_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         // With last-level mode on, the level controls stay disabled because the
@@ -96,7 +95,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Lamp_action.Adlc_Preset:
+                    case (int)Short_Push_Lamp_action.Toggle_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         if (!b.short_Push_last_Level_Flag)
@@ -110,12 +109,12 @@ namespace DLC02
                             this.pushButtonTogMoCheckbox.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Lamp_action.Adlc_Scene:
+                    case (int)Short_Push_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_Lamp_action.Adlb_Scene:
+                    case (int)Short_Push_Lamp_action.Go_to_Scene:
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
@@ -130,9 +129,9 @@ namespace DLC02
 
                 switch (shortPushComboBox.SelectedIndex)
                 {
-                    case (int)Short_Push_Tc_Lamp_action.NoAction:
+                    case (int)Short_Push_Tc_Lamp_action.Disable:
                         break;
-                    case (int)Short_Push_Tc_Lamp_action.On:
+                    case (int)Short_Push_Tc_Lamp_action.Go_to_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         if (!b.short_Push_last_Level_Flag)
@@ -143,7 +142,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Tc_Lamp_action.Set_Colour:
+                    case (int)Short_Push_Tc_Lamp_action.Go_to_level_and_Tc:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -156,7 +155,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Tc_Lamp_action.Adlc_Preset:
+                    case (int)Short_Push_Tc_Lamp_action.Toggle_level_Tc:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -170,18 +169,18 @@ namespace DLC02
                         }
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         break;
-                    case (int)Short_Push_Tc_Lamp_action.Adlc_Scene:
+                    case (int)Short_Push_Tc_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_Tc_Lamp_action.Adlb_Scene:
+                    case (int)Short_Push_Tc_Lamp_action.Go_to_Scene:
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
                     // Local action enables the level label and the colour button, but not the
                     // level inputs or the mode panel.
-                    case (int)Short_Push_Tc_Lamp_action.Adlb_Local:
+                    case (int)Short_Push_Tc_Lamp_action.Go_to_Tc:
                         this.shortLevelLabel.Enabled = true;
                         this.shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
@@ -197,9 +196,9 @@ namespace DLC02
 
                 switch (shortPushComboBox.SelectedIndex)
                 {
-                    case (int)Short_Push_RGB_Lamp_action.NoAction:
+                    case (int)Short_Push_RGB_Lamp_action.Disable:
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.On:
+                    case (int)Short_Push_RGB_Lamp_action.Go_to_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         if (!b.short_Push_last_Level_Flag)
@@ -210,7 +209,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.Set_Colour:
+                    case (int)Short_Push_RGB_Lamp_action.Go_to_level_and_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -223,7 +222,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.Adlc_Preset:
+                    case (int)Short_Push_RGB_Lamp_action.Toggle_level_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -237,16 +236,16 @@ namespace DLC02
                         }
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.Adlc_Scene:
+                    case (int)Short_Push_RGB_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.Adlb_Scene:
+                    case (int)Short_Push_RGB_Lamp_action.Go_to_Scene:
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_RGB_Lamp_action.Adlb_Local:
+                    case (int)Short_Push_RGB_Lamp_action.Go_to_Colour:
                         shortLevelLabel.Enabled = true;
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
@@ -262,9 +261,9 @@ namespace DLC02
 
                 switch (shortPushComboBox.SelectedIndex)
                 {
-                    case (int)Short_Push_RGBW_Lamp_action.NoAction:
+                    case (int)Short_Push_RGBW_Lamp_action.Disable:
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.On:
+                    case (int)Short_Push_RGBW_Lamp_action.Go_to_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         if (!b.short_Push_last_Level_Flag)
@@ -275,7 +274,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.Set_Colour:
+                    case (int)Short_Push_RGBW_Lamp_action.Go_to_level_and_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -288,7 +287,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.Adlc_Preset:
+                    case (int)Short_Push_RGBW_Lamp_action.Toggle_level_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -302,16 +301,16 @@ namespace DLC02
                         }
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.Adlc_Scene:
+                    case (int)Short_Push_RGBW_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.Adlb_Scene:
+                    case (int)Short_Push_RGBW_Lamp_action.Go_to_Scene:
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_RGBW_Lamp_action.Adlb_Local:
+                    case (int)Short_Push_RGBW_Lamp_action.Go_to_Colour:
                         shortLevelLabel.Enabled = true;
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
@@ -330,9 +329,9 @@ namespace DLC02
 
                 switch (shortPushComboBox.SelectedIndex)
                 {
-                    case (int)Short_Push_Xy_Lamp_action.NoAction:
+                    case (int)Short_Push_Xy_Lamp_action.Disable:
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.On:
+                    case (int)Short_Push_Xy_Lamp_action.Go_to_level:
                         ShortLevelModelabel.Enabled = true;
                         this.ShortLevelModePanel.Enabled = true;
                         if (!b.short_Push_last_Level_Flag)
@@ -343,7 +342,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.Set_Colour:
+                    case (int)Short_Push_Xy_Lamp_action.Go_to_level_and_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -356,7 +355,7 @@ namespace DLC02
                             this.shortLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.Adlc_Preset:
+                    case (int)Short_Push_Xy_Lamp_action.Toggle_level_Colour:
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;
                         ShortLevelModelabel.Enabled = true;
@@ -370,16 +369,16 @@ namespace DLC02
                         }
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.Adlc_Scene:
+                    case (int)Short_Push_Xy_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.Adlb_Scene:
+                    case (int)Short_Push_Xy_Lamp_action.Go_to_Scene:
                         this.shortSceneLabel.Enabled = true;
                         this.shortSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Short_Push_Xy_Lamp_action.Adlb_Local:
+                    case (int)Short_Push_Xy_Lamp_action.Go_to_Colour:
                         shortLevelLabel.Enabled = true;
                         shortpushColorButton.Enabled = true;
                         shortpushColorButton.BackgroundImage = DLC02.Properties.Resources.场景三原色;

@@ -39,13 +39,13 @@ namespace DLC02
 
             // Each lamp type has its own double-push enum and its own field on the instance. Only
             // the field for the selected type is written, and the others keep their values.
-            if(ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.Dimming_type)
+            if(ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.double_Push_Lamp = (Double_Push_Lamp_action)doublePushComboBox.SelectedIndex;
                 switch (doublePushComboBox.SelectedIndex)
                 {
-                    case (int)Double_Push_Lamp_action.Scene_Intensity_up:
+                    case (int)Double_Push_Lamp_action.Go_to_level:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         // With the "last level" flag set, the stored level is not used, so the
@@ -58,7 +58,7 @@ namespace DLC02
                             doubleLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Double_Push_Lamp_action.Scene:
+                    case (int)Double_Push_Lamp_action.Go_to_Scene:
                         doubleSceneLabel.Enabled = true;
                         doubleSceneEditCombo.Enabled = true;
                         break;
@@ -66,13 +66,13 @@ namespace DLC02
                         break;
                 }
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.TcLight_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.double_Push_Tc_Lamp = (Double_Push_Tc_Lamp_action)doublePushComboBox.SelectedIndex;
                 switch (doublePushComboBox.SelectedIndex)
                 {
-                    case (int)Double_Push_Tc_Lamp_action.Scene_Intensity_up:
+                    case (int)Double_Push_Tc_Lamp_action.Go_to_level:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -83,11 +83,11 @@ namespace DLC02
                             doubleLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Double_Push_Tc_Lamp_action.Scene:
+                    case (int)Double_Push_Tc_Lamp_action.Go_to_Scene:
                         doubleSceneLabel.Enabled = true;
                         doubleSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Double_Push_Tc_Lamp_action.Scene_Tc:
+                    case (int)Double_Push_Tc_Lamp_action.Go_to_level_and_Tc:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -104,13 +104,13 @@ namespace DLC02
                         break;
                 }
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.RGB_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.double_Push_RGB_Lamp = (Double_Push_RGB_Lamp_action)doublePushComboBox.SelectedIndex;
                 switch (doublePushComboBox.SelectedIndex)
                 {
-                    case (int)Double_Push_RGB_Lamp_action.Scene_Intensity_up:
+                    case (int)Double_Push_RGB_Lamp_action.Go_to_level:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -121,11 +121,11 @@ namespace DLC02
                             doubleLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Double_Push_RGB_Lamp_action.Scene:
+                    case (int)Double_Push_RGB_Lamp_action.Go_to_Scene:
                         doubleSceneLabel.Enabled = true;
                         doubleSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Double_Push_RGB_Lamp_action.Scene_RGB:
+                    case (int)Double_Push_RGB_Lamp_action.Go_to_level_and_Colour:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -142,13 +142,13 @@ namespace DLC02
                         break;
                 }
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.RGBW_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.double_Push_RGBW_Lamp = (Double_Push_RGBW_Lamp_action)doublePushComboBox.SelectedIndex;
                 switch (doublePushComboBox.SelectedIndex)
                 {
-                    case (int)Double_Push_RGBW_Lamp_action.Scene_Intensity_up:
+                    case (int)Double_Push_RGBW_Lamp_action.Go_to_level:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -159,11 +159,11 @@ namespace DLC02
                             doubleLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Double_Push_RGBW_Lamp_action.Scene:
+                    case (int)Double_Push_RGBW_Lamp_action.Go_to_Scene:
                         doubleSceneLabel.Enabled = true;
                         doubleSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Double_Push_RGBW_Lamp_action.Scene_RGBW:
+                    case (int)Double_Push_RGBW_Lamp_action.Go_to_level_and_Colour:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -180,13 +180,13 @@ namespace DLC02
                         break;
                 }
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.Xy_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.double_Push_Xy_Lamp = (Double_Push_Xy_Lamp_action)doublePushComboBox.SelectedIndex;
                 switch (doublePushComboBox.SelectedIndex)
                 {
-                    case (int)Double_Push_Xy_Lamp_action.Scene_Intensity_up:
+                    case (int)Double_Push_Xy_Lamp_action.Go_to_level:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -197,11 +197,11 @@ namespace DLC02
                             doubleLevelValueLabel.Enabled = true;
                         }
                         break;
-                    case (int)Double_Push_Xy_Lamp_action.Scene:
+                    case (int)Double_Push_Xy_Lamp_action.Go_to_Scene:
                         doubleSceneLabel.Enabled = true;
                         doubleSceneEditCombo.Enabled = true;
                         break;
-                    case (int)Double_Push_Xy_Lamp_action.Scene_Xy:
+                    case (int)Double_Push_Xy_Lamp_action.Go_to_level_and_Colour:
                         DoubLevelModelabel.Enabled = true;
                         DoubLevelModePanel.Enabled = true;
                         if (!instance.double_Push_last_Level_Flag)
@@ -278,7 +278,7 @@ namespace DLC02
         {
             if (current_instance == null)
                 return;
-            if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.Dimming_type)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.long_Push_Lamp = (Long_Push_Lamp_action)longPushComboBox.SelectedIndex;
@@ -293,7 +293,7 @@ namespace DLC02
                     }
                     
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.TcLight_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.long_Push_Tc_Lamp = (Long_Push_Tc_Lamp_action)longPushComboBox.SelectedIndex;
@@ -305,7 +305,7 @@ namespace DLC02
                     }
                     
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.RGB_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.long_Push_RGB_Lamp = (Long_Push_RGB_Lamp_action)longPushComboBox.SelectedIndex;
@@ -317,7 +317,7 @@ namespace DLC02
                     }
                     
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.RGBW_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.long_Push_RGBW_Lamp = (Long_Push_RGBW_Lamp_action)longPushComboBox.SelectedIndex;
@@ -329,7 +329,7 @@ namespace DLC02
                     }
                     
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Light_Type.Xy_type)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 Button_Instance instance = (Button_Instance)current_instance;
                 instance.long_Push_Xy_Lamp = (Long_Push_Xy_Lamp_action)longPushComboBox.SelectedIndex;
@@ -446,22 +446,22 @@ namespace DLC02
 
             Button_Instance instance = (Button_Instance)current_instance;
             instance.short_Push_Sequence = (Short_Push_Sequence_action)SeqButtonShortPushCbox.SelectedIndex;
-            if(instance.short_Push_Sequence == Short_Push_Sequence_action.No_Action && instance.double_Push_Sequence == Double_Push_Sequence_action.No_Action)
+            if(instance.short_Push_Sequence == Short_Push_Sequence_action.Disable && instance.double_Push_Sequence == Double_Push_Sequence_action.Disable)
             {
                 return ;
             }
             // Stop needs only the reaction-on-stop setting, because the cycle settings apply only
             // to actions that run a sequence.
-            if (instance.short_Push_Sequence == Short_Push_Sequence_action.Sequence_Stop || instance.short_Push_Sequence == Short_Push_Sequence_action.No_Action)
+            if (instance.short_Push_Sequence == Short_Push_Sequence_action.Sequence_Stop || instance.short_Push_Sequence == Short_Push_Sequence_action.Disable)
             {
-                if (instance.double_Push_Sequence == Double_Push_Sequence_action.Sequence_Stop || instance.double_Push_Sequence == Double_Push_Sequence_action.No_Action)
+                if (instance.double_Push_Sequence == Double_Push_Sequence_action.Sequence_Stop || instance.double_Push_Sequence == Double_Push_Sequence_action.Disable)
                 {
                     ReacStopLabel3.Enabled = true;
                     panel2.Enabled = true;
                     return;
                 }
             }
-            if (instance.short_Push_Sequence != Short_Push_Sequence_action.No_Action || instance.double_Push_Sequence != Double_Push_Sequence_action.No_Action)
+            if (instance.short_Push_Sequence != Short_Push_Sequence_action.Disable || instance.double_Push_Sequence != Double_Push_Sequence_action.Disable)
             {
                 label20.Enabled = true;
                 panel5.Enabled = true;
@@ -501,20 +501,20 @@ namespace DLC02
 
             Button_Instance instance = (Button_Instance)current_instance;
             instance.double_Push_Sequence = (Double_Push_Sequence_action)SeqButtonDouPuCbox.SelectedIndex;
-            if (instance.short_Push_Sequence == Short_Push_Sequence_action.No_Action && instance.double_Push_Sequence == Double_Push_Sequence_action.No_Action)
+            if (instance.short_Push_Sequence == Short_Push_Sequence_action.Disable && instance.double_Push_Sequence == Double_Push_Sequence_action.Disable)
             {
                 return;
             }
-            if (instance.short_Push_Sequence == Short_Push_Sequence_action.Sequence_Stop || instance.short_Push_Sequence == Short_Push_Sequence_action.No_Action)
+            if (instance.short_Push_Sequence == Short_Push_Sequence_action.Sequence_Stop || instance.short_Push_Sequence == Short_Push_Sequence_action.Disable)
             {
-                if (instance.double_Push_Sequence == Double_Push_Sequence_action.Sequence_Stop || instance.double_Push_Sequence == Double_Push_Sequence_action.No_Action)
+                if (instance.double_Push_Sequence == Double_Push_Sequence_action.Sequence_Stop || instance.double_Push_Sequence == Double_Push_Sequence_action.Disable)
                 {
                     ReacStopLabel3.Enabled = true;
                     panel2.Enabled = true;
                     return;
                 }
             }
-            if (instance.short_Push_Sequence != Short_Push_Sequence_action.No_Action || instance.double_Push_Sequence != Double_Push_Sequence_action.No_Action)
+            if (instance.short_Push_Sequence != Short_Push_Sequence_action.Disable || instance.double_Push_Sequence != Double_Push_Sequence_action.Disable)
             {
                 label20.Enabled = true;
                 panel5.Enabled = true;

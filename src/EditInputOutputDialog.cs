@@ -1,5 +1,4 @@
 using DLC02.Properties;
-using DLC_Database;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

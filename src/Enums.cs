@@ -1123,3 +1123,14 @@ namespace DLC02
         Download,
     }
 }
+
+namespace DLC02
+{
+    /// <summary>State of the mouse button over the xy chart in DT8TwSetValueDialog.</summary>
+    public enum MouseStatus
+    {
+        Off,
+        MouseDown,
+        MouseUp,
+    }
+}

@@ -16,6 +16,9 @@ namespace DLC02
         private void InitializeComponent()
         {
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.currentSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lampTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.scanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.connectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.connectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -29,7 +32,8 @@ namespace DLC02
             // mainMenuStrip
             // 
             this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.connectionMenuItem});
+            this.connectionMenuItem,
+            this.toolsMenuItem});
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = "mainMenuStrip";
             this.mainMenuStrip.Size = new System.Drawing.Size(800, 24);
@@ -53,6 +57,26 @@ namespace DLC02
             this.scanMenuItem.Name = "scanMenuItem";
             this.scanMenuItem.Text = "Scan buses...";
             this.scanMenuItem.Click += new System.EventHandler(this.scanMenuItem_Click);
+            // 
+            // toolsMenuItem
+            // 
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lampTestMenuItem,
+            this.currentSettingMenuItem});
+            this.toolsMenuItem.Name = "toolsMenuItem";
+            this.toolsMenuItem.Text = "Tools";
+            // 
+            // lampTestMenuItem
+            // 
+            this.lampTestMenuItem.Name = "lampTestMenuItem";
+            this.lampTestMenuItem.Text = "Lamp test...";
+            this.lampTestMenuItem.Click += new System.EventHandler(this.lampTestMenuItem_Click);
+            // 
+            // currentSettingMenuItem
+            // 
+            this.currentSettingMenuItem.Name = "currentSettingMenuItem";
+            this.currentSettingMenuItem.Text = "Current setting...";
+            this.currentSettingMenuItem.Click += new System.EventHandler(this.currentSettingMenuItem_Click);
             // 
             // projectTreeView
             // 
@@ -92,6 +116,9 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem connectionMenuItem;
         private System.Windows.Forms.ToolStripMenuItem connectMenuItem;
         private System.Windows.Forms.ToolStripMenuItem scanMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem lampTestMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currentSettingMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.StatusStrip mainStatusStrip;
         private System.Windows.Forms.ToolStripStatusLabel connectStatusLabel;

@@ -165,5 +165,47 @@ namespace DLC02
             return null;
         }
         #endregion
+
+        #region lamp test and current setting
+        /// <summary>
+        /// LampTestDialog's addressing run: lamps the controller finds on a bus are OFF, all other
+        /// addresses OFFLine.
+        /// </summary>
+        private void LampTestWork(object sender, DoWorkEventArgs e)
+        {
+            Operating_Mode = System_Operating_Mode.Lamp_Test;
+            for (byte bus = 1; bus <= 2; bus++)
+            {
+                byte[] answer = SendCommand(Com_FunByte.addressing, new byte[] { bus });
+                if (answer == null)
+                {
+                    return;
+                }
+                for (int address = 0; address < 64; address++)
+                {
+                    lampStatusList[bus - 1, address] = Lamp_status.OFFLine;
+                }
+                for (int i = 0; i < answer[0]; i++)
+                {
+                    lampStatusList[bus - 1, answer[1 + i * 2]] = Lamp_status.OFF;
+                }
+            }
+        }
+
+        /// <summary>
+        /// CurrentSettingDialog: the level worked out from the currents becomes the maximum level
+        /// of the lamp (or of every lamp on the bus for broadcast 0xFF): DTR0, then SET MAX LEVEL.
+        /// </summary>
+        private void CurrentSettingWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundStateInfo_CurrentSet info = (BackgroundStateInfo_CurrentSet)e.Argument;
+            byte level = (byte)Math.Max(0, Math.Min(254, Math.Round(info.currentPercent)));
+            byte address = info.address == 0xFF ? (byte)0xFF : (byte)(info.address << 1 | 1);
+            if (SendCommand(Com_FunByte.pass_through, new byte[] { info.BusId, 0xA3, level }) != null)
+            {
+                SendCommand(Com_FunByte.pass_through, new byte[] { info.BusId, address, 0x2A });
+            }
+        }
+        #endregion
     }
 }

@@ -106,6 +106,22 @@ namespace DLC02
             RefreshTree();
         }
 
+        private void lampTestMenuItem_Click(object sender, EventArgs e)
+        {
+            using (LampTestDialog dialog = new LampTestDialog(null, LampTestWork, null))
+            {
+                dialog.ShowDialog(lampTestMenuItem.Text);
+            }
+        }
+
+        private void currentSettingMenuItem_Click(object sender, EventArgs e)
+        {
+            using (CurrentSettingDialog dialog = new CurrentSettingDialog())
+            {
+                dialog.ShowDialog(System_Operating_Mode.Idle, CurrentSettingWork, null, currentSettingMenuItem.Text);
+            }
+        }
+
         /// <summary>
         /// Adds a connection profile with its own empty project: three buses (0 unused) and four
         /// relays. Index is one above the highest in use, so it stays unique.
@@ -174,6 +190,7 @@ namespace DLC02
         /// </summary>
         public static void On_test_data_send(byte cmd, int bus, int shortAddress)
         {
+            SendCommand(Com_FunByte.pass_through, new byte[] { (byte)bus, (byte)(shortAddress << 1 | 1), cmd });
         }
 
         /// <summary>
@@ -181,6 +198,7 @@ namespace DLC02
         /// </summary>
         public static void test_data_send(byte cmd, int bus)
         {
+            SendCommand(Com_FunByte.pass_through, new byte[] { (byte)bus, 0xFF, cmd });
         }
 
         #region tree

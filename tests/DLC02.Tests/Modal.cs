@@ -8,14 +8,14 @@ namespace DLC02.Tests
 {
     /// <summary>
     /// Drives a modal dialog the way a user would: open() shows it (e.g. a menu click); once it is
-    /// up, drive(dialog) runs; message boxes are read into Messages and closed; when done(dialog)
+    /// up (and ready(dialog) holds), drive(dialog) runs; message boxes are read into Messages and closed; when done(dialog)
     /// holds, or after the time limit, the dialog is closed if it has not closed itself.
     /// </summary>
     static class Modal
     {
         public static List<string> Messages = new List<string>();
 
-        public static void Run<T>(Action open, Action<T> drive, Func<T, bool> done = null, int seconds = 20) where T : Form
+        public static void Run<T>(Action open, Action<T> drive, Func<T, bool> done = null, Func<T, bool> ready = null, int seconds = 20) where T : Form
         {
             bool driven = false;
             DateTime limit = DateTime.Now.AddSeconds(seconds);
@@ -29,7 +29,7 @@ namespace DLC02.Tests
                     Messages.Add((string)top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top));
                     top.DialogResult = DialogResult.OK;
                 }
-                else if (dialog != null && !driven)
+                else if (dialog != null && !driven && (ready == null || ready(dialog)))
                 {
                     driven = true;
                     // Later, so that a message box the step opens runs outside this tick.

@@ -16,6 +16,12 @@ namespace DLC02
         private void InitializeComponent()
         {
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.adminPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.changePasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.loginMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.setPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.projectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.summerTimeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.currentSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lampTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,7 +39,8 @@ namespace DLC02
             // 
             this.mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.connectionMenuItem,
-            this.toolsMenuItem});
+            this.toolsMenuItem,
+            this.projectMenuItem});
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.Name = "mainMenuStrip";
             this.mainMenuStrip.Size = new System.Drawing.Size(800, 24);
@@ -62,7 +69,8 @@ namespace DLC02
             // 
             this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lampTestMenuItem,
-            this.currentSettingMenuItem});
+            this.currentSettingMenuItem,
+            this.summerTimeMenuItem});
             this.toolsMenuItem.Name = "toolsMenuItem";
             this.toolsMenuItem.Text = "Tools";
             // 
@@ -77,6 +85,46 @@ namespace DLC02
             this.currentSettingMenuItem.Name = "currentSettingMenuItem";
             this.currentSettingMenuItem.Text = "Current setting...";
             this.currentSettingMenuItem.Click += new System.EventHandler(this.currentSettingMenuItem_Click);
+            // 
+            // summerTimeMenuItem
+            // 
+            this.summerTimeMenuItem.Name = "summerTimeMenuItem";
+            this.summerTimeMenuItem.Text = "Summer time...";
+            this.summerTimeMenuItem.Click += new System.EventHandler(this.summerTimeMenuItem_Click);
+            // 
+            // projectMenuItem
+            // 
+            this.projectMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.setPasswordMenuItem,
+            this.loginMenuItem,
+            this.changePasswordMenuItem,
+            this.adminPasswordMenuItem});
+            this.projectMenuItem.Name = "projectMenuItem";
+            this.projectMenuItem.Text = "Project";
+            // 
+            // setPasswordMenuItem
+            // 
+            this.setPasswordMenuItem.Name = "setPasswordMenuItem";
+            this.setPasswordMenuItem.Text = "Set password...";
+            this.setPasswordMenuItem.Click += new System.EventHandler(this.setPasswordMenuItem_Click);
+            // 
+            // loginMenuItem
+            // 
+            this.loginMenuItem.Name = "loginMenuItem";
+            this.loginMenuItem.Text = "Log in...";
+            this.loginMenuItem.Click += new System.EventHandler(this.loginMenuItem_Click);
+            // 
+            // changePasswordMenuItem
+            // 
+            this.changePasswordMenuItem.Name = "changePasswordMenuItem";
+            this.changePasswordMenuItem.Text = "Change password...";
+            this.changePasswordMenuItem.Click += new System.EventHandler(this.changePasswordMenuItem_Click);
+            // 
+            // adminPasswordMenuItem
+            // 
+            this.adminPasswordMenuItem.Name = "adminPasswordMenuItem";
+            this.adminPasswordMenuItem.Text = "Controller admin password...";
+            this.adminPasswordMenuItem.Click += new System.EventHandler(this.adminPasswordMenuItem_Click);
             // 
             // projectTreeView
             // 
@@ -119,6 +167,12 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem lampTestMenuItem;
         private System.Windows.Forms.ToolStripMenuItem currentSettingMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem summerTimeMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem projectMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setPasswordMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loginMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem changePasswordMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adminPasswordMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.StatusStrip mainStatusStrip;
         private System.Windows.Forms.ToolStripStatusLabel connectStatusLabel;

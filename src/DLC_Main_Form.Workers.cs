@@ -207,5 +207,62 @@ namespace DLC02
             }
         }
         #endregion
+
+        #region summer time and admin password
+        /// <summary>
+        /// SummerTimeSettingDialog: reads the 11 summer-time bytes into SummerDataTime, or writes
+        /// them. A controller that does not answer is reported as MCU_NO_Report_SPECIAL, a refused
+        /// write as Write_Failed.
+        /// </summary>
+        private void SummerTimeWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundStateInfo_Summer info = (BackgroundStateInfo_Summer)e.Argument;
+            byte[] request = new byte[1 + info.SummerDataTime.Length];
+            request[0] = (byte)info.operationMode;
+            if (info.operationMode == summerOperationMode.Write)
+            {
+                Array.Copy(info.SummerDataTime, 0, request, 1, info.SummerDataTime.Length);
+                request = SendCommand(Com_FunByte.Daylight_saving, request);
+                if (request == null && Communication_Error_Flag != Communication_Error_Flag.Reconnect_Failed)
+                {
+                    Communication_Error_Flag = Communication_Error_Flag.Write_Failed;
+                }
+                return;
+            }
+            byte[] answer = SendCommand(Com_FunByte.Daylight_saving, new byte[] { request[0] });
+            if (answer == null || answer.Length != info.SummerDataTime.Length)
+            {
+                NoReply();
+                return;
+            }
+            Array.Copy(answer, info.SummerDataTime, answer.Length);
+        }
+
+        /// <summary>
+        /// ProjectSetSecret's admin tab: the controller's admin password (BackgroundStateInfo_public
+        /// .str), which the next connect needs.
+        /// </summary>
+        private void AdminPasswordWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundStateInfo_public info = (BackgroundStateInfo_public)e.Argument;
+            if (SendCommand(Com_FunByte.Set_Password, System.Text.Encoding.ASCII.GetBytes(info.str)) == null)
+            {
+                NoReply();
+                return;
+            }
+            loginPassword = info.str;
+        }
+
+        /// <summary>
+        /// A request the controller did not answer, as the dialogs report it.
+        /// </summary>
+        private static void NoReply()
+        {
+            if (Communication_Error_Flag != Communication_Error_Flag.Reconnect_Failed)
+            {
+                Communication_Error_Flag = Communication_Error_Flag.MCU_NO_Report_SPECIAL;
+            }
+        }
+        #endregion
     }
 }

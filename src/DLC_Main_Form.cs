@@ -122,6 +122,69 @@ namespace DLC02
             }
         }
 
+        private void summerTimeMenuItem_Click(object sender, EventArgs e)
+        {
+            byte[] summerTime = new byte[11];
+            if (isConnect)
+            {
+                byte[] answer = SendCommand(Com_FunByte.Daylight_saving, new byte[] { (byte)summerOperationMode.Read });
+                if (answer != null && answer.Length == summerTime.Length)
+                {
+                    summerTime = answer;
+                }
+                else
+                {
+                    // Tells the dialog that the controller did not answer.
+                    summerTime[0] = 0xFF;
+                }
+                Communication_Error_Flag = Communication_Error_Flag.Idle;
+            }
+            using (SummerTimeSettingDialog dialog = new SummerTimeSettingDialog(summerTime))
+            {
+                dialog.InitParameter();
+                dialog.ShowDialog(SummerTimeWork, null, summerTimeMenuItem.Text);
+            }
+        }
+
+        private void ProjectSecret(Project_Secret_Type type, string title)
+        {
+            using (ProjectSetSecret dialog = new ProjectSetSecret(type, project.secretStr, title))
+            {
+                if (type == Project_Secret_Type.admin_Change)
+                {
+                    dialog.ShowDialog(System_Operating_Mode.Idle, AdminPasswordWork);
+                }
+                else
+                {
+                    dialog.ShowDialog();
+                }
+                if (type == Project_Secret_Type.Login && dialog.OpenSecretTrue)
+                {
+                    connectStatusLabel.Text = "Logged in to the project";
+                }
+            }
+        }
+
+        private void setPasswordMenuItem_Click(object sender, EventArgs e)
+        {
+            ProjectSecret(Project_Secret_Type.Set, setPasswordMenuItem.Text);
+        }
+
+        private void loginMenuItem_Click(object sender, EventArgs e)
+        {
+            ProjectSecret(Project_Secret_Type.Login, loginMenuItem.Text);
+        }
+
+        private void changePasswordMenuItem_Click(object sender, EventArgs e)
+        {
+            ProjectSecret(Project_Secret_Type.CHange, changePasswordMenuItem.Text);
+        }
+
+        private void adminPasswordMenuItem_Click(object sender, EventArgs e)
+        {
+            ProjectSecret(Project_Secret_Type.admin_Change, adminPasswordMenuItem.Text);
+        }
+
         /// <summary>
         /// Adds a connection profile with its own empty project: three buses (0 unused) and four
         /// relays. Index is one above the highest in use, so it stays unique.

@@ -57,6 +57,16 @@ namespace DLC02.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>
+        /// Types into a text box and leaves it.
+        /// </summary>
+        public static void Type(object owner, string textBox, string text)
+        {
+            TextBox box = Field<TextBox>(owner, textBox);
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
         public static void Click(object owner, string menuOrButton)
         {
             object item = Field<object>(owner, menuOrButton);

@@ -108,7 +108,7 @@ namespace DLC02
             this.BulkXyRabtn.Checked = false;
             this.BulkRgbRabtn.Checked = false;
             this.BulkRgbwRabtn.Checked = false;
-            if (dT8_Color == DT8_ColorMode.None)
+            if (dT8_Color == DT8_ColorMode.TheDeviceIsDT6)
             {
                 this.BulkNormalRabtn.Checked = true;
             }
@@ -343,7 +343,7 @@ namespace DLC02
         {
             if (this.BulkNormalRabtn.Checked)
             {
-                this.colorMode = (byte)DT8_ColorMode.None;
+                this.colorMode = (byte)DT8_ColorMode.TheDeviceIsDT6;
             }
             else if (this.BulkTcRabtn.Checked)
             {
@@ -396,7 +396,7 @@ namespace DLC02
                         // In plain mode the remove flags are rebuilt from the levels rather than
                         // taken from the dialog. A level of 0xff marks the scene removed, and any
                         // other level keeps it.
-                        if (colorMode == (byte)DT8_ColorMode.None)
+                        if (colorMode == (byte)DT8_ColorMode.TheDeviceIsDT6)
                         {
                             for (int i = 0; i < 16; i++)
                             {
@@ -450,7 +450,7 @@ namespace DLC02
                         DLC_Main_Form.Bus[bus_index].LED_list[i].GroupDownloadFlag = true;
                         // Colour data is copied only for the selected mode. Values the lamp holds
                         // for the other colour modes are left as they were.
-                        if (colorMode == (byte)DT8_ColorMode.None)
+                        if (colorMode == (byte)DT8_ColorMode.TheDeviceIsDT6)
                         {
                             // Levels, percentages and remove flags are copied in every mode. These
                             // loops are bounded by the lamp's arrays, so those must not be longer

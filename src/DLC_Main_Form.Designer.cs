@@ -15,7 +15,11 @@ namespace DLC02
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.bulkSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editGroupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nodeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.adminPasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changePasswordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loginMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -128,9 +132,31 @@ namespace DLC02
             // 
             // projectTreeView
             // 
+            this.projectTreeView.ContextMenuStrip = this.nodeContextMenu;
             this.projectTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.projectTreeView.HideSelection = false;
             this.projectTreeView.Name = "projectTreeView";
+            this.projectTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.projectTreeView_NodeMouseClick);
+            // 
+            // nodeContextMenu
+            // 
+            this.nodeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.editGroupMenuItem,
+            this.bulkSettingMenuItem});
+            this.nodeContextMenu.Name = "nodeContextMenu";
+            this.nodeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.nodeContextMenu_Opening);
+            // 
+            // editGroupMenuItem
+            // 
+            this.editGroupMenuItem.Name = "editGroupMenuItem";
+            this.editGroupMenuItem.Text = "Edit group...";
+            this.editGroupMenuItem.Click += new System.EventHandler(this.editGroupMenuItem_Click);
+            // 
+            // bulkSettingMenuItem
+            // 
+            this.bulkSettingMenuItem.Name = "bulkSettingMenuItem";
+            this.bulkSettingMenuItem.Text = "Bulk scene setting...";
+            this.bulkSettingMenuItem.Click += new System.EventHandler(this.bulkSettingMenuItem_Click);
             // 
             // mainStatusStrip
             // 
@@ -174,6 +200,9 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem changePasswordMenuItem;
         private System.Windows.Forms.ToolStripMenuItem adminPasswordMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
+        private System.Windows.Forms.ContextMenuStrip nodeContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem bulkSettingMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editGroupMenuItem;
         private System.Windows.Forms.StatusStrip mainStatusStrip;
         private System.Windows.Forms.ToolStripStatusLabel connectStatusLabel;
     }

@@ -264,5 +264,96 @@ namespace DLC02
             }
         }
         #endregion
+
+        #region groups and scenes
+        /// <summary>
+        /// One DALI forward frame to the lamps of a bus (a = address byte, b = opcode); false when
+        /// the controller did not take it.
+        /// </summary>
+        private static bool Dali(int bus, byte a, byte b)
+        {
+            return SendCommand(Com_FunByte.pass_through, new byte[] { (byte)bus, a, b }) != null;
+        }
+
+        /// <summary>
+        /// Sets DTR0, DTR1 and DTR2 (low byte first), then sends a DT8 command.
+        /// </summary>
+        private static bool DaliDT8(int bus, byte a, byte b, params byte[] dtr)
+        {
+            byte[] dtrAddress = new byte[] { 0xA3, 0xC3, 0xC5 };
+            for (int i = 0; i < dtr.Length; i++)
+            {
+                if (!Dali(bus, dtrAddress[i], dtr[i]))
+                {
+                    return false;
+                }
+            }
+            return Dali(bus, 0xC1, 8) && Dali(bus, a, b);
+        }
+
+        /// <summary>
+        /// The scene j of a lamp: for a DT8 lamp first its colour in the given mode as the
+        /// temporary colour, then the level (255 = removed) through DTR0 and SET SCENE.
+        /// </summary>
+        private static bool WriteScene(LED_device led, int j, DT8_ColorMode colorMode)
+        {
+            int bus = led.BusIndex;
+            byte a = (byte)(led.LedIndex << 1 | 1);
+            bool ok = true;
+            if (led.ColorMode != DT8_ColorMode.TheDeviceIsDT6 && !led.SceneRemove[j])
+            {
+                switch (colorMode)
+                {
+                    case DT8_ColorMode.Temperature_Tc:
+                        ok = led.SceneTw[j] == 65535 || DaliDT8(bus, a, 0xE7, (byte)led.SceneTw[j], (byte)(led.SceneTw[j] >> 8));
+                        break;
+                    case DT8_ColorMode.xy_Coordinate:
+                        ok = DaliDT8(bus, a, 0xE0, (byte)led.Scene_xy[j, 0], (byte)(led.Scene_xy[j, 0] >> 8)) && DaliDT8(bus, a, 0xE1, (byte)led.Scene_xy[j, 1], (byte)(led.Scene_xy[j, 1] >> 8));
+                        break;
+                    case DT8_ColorMode.RGB:
+                    case DT8_ColorMode.RGBW:
+                        ok = DaliDT8(bus, a, 0xEB, led.SceneRgbw[j, 0], led.SceneRgbw[j, 1], led.SceneRgbw[j, 2])
+                            && (colorMode == DT8_ColorMode.RGB || DaliDT8(bus, a, 0xEC, led.SceneRgbw[j, 3]));
+                        break;
+                }
+            }
+            return ok && Dali(bus, 0xA3, led.SceneRemove[j] ? (byte)255 : led.Scene[j]) && Dali(bus, a, (byte)(0x40 + j));
+        }
+
+        /// <summary>
+        /// BulkSettingSelection: writes the scenes of every lamp flagged GroupDownloadFlag on the
+        /// bus. A lamp that does not answer lands in the error table (download_Lamp_Error).
+        /// </summary>
+        private void GroupSceneWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            BackgroundStateInfo info = (BackgroundStateInfo)e.Argument;
+            Operating_Mode = System_Operating_Mode.Group_Write_Scene_Para;
+            int row = info.bus_index - 1;
+            foreach (LED_device led in Bus[info.bus_index].LED_list.Where(l => l.GroupDownloadFlag))
+            {
+                if (worker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                byte[] status = SendCommand(Com_FunByte.pass_through, new byte[] { led.BusIndex, (byte)(led.LedIndex << 1 | 1), 0x90 });
+                bool ok = status != null && status[0] == 1;
+                for (int j = 0; j < 16 && ok; j++)
+                {
+                    ok = WriteScene(led, j, (DT8_ColorMode)info.colorMode);
+                }
+                if (!ok)
+                {
+                    if (Communication_Error_Flag == Communication_Error_Flag.Reconnect_Failed)
+                    {
+                        return;
+                    }
+                    info.download_error_lamp[row, info.lamp_Length[row]++] = led.LedIndex;
+                }
+            }
+            Communication_Error_Flag = info.lamp_Length[row] > 0 ? Communication_Error_Flag.download_Lamp_Error : Communication_Error_Flag.Idle;
+        }
+        #endregion
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -185,6 +186,56 @@ namespace DLC02
             ProjectSecret(Project_Secret_Type.admin_Change, adminPasswordMenuItem.Text);
         }
 
+        #region tree node actions
+        private void projectTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            projectTreeView.SelectedNode = e.Node;
+        }
+
+        /// <summary>
+        /// Offers the actions that fit the selected node.
+        /// </summary>
+        private void nodeContextMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            object tag = projectTreeView.SelectedNode?.Tag;
+            editGroupMenuItem.Available = tag is Group;
+            bulkSettingMenuItem.Available = tag is Group;
+            e.Cancel = !nodeContextMenu.Items.Cast<ToolStripItem>().Any(item => item.Available);
+        }
+
+        private void editGroupMenuItem_Click(object sender, EventArgs e)
+        {
+            Group group = (Group)projectTreeView.SelectedNode.Tag;
+            int groupIndex = Array.IndexOf(Bus[group.Bus_index].Group_list, group);
+            using (EditGroupDialog dialog = new EditGroupDialog())
+            {
+                dialog.init_component(groupIndex, group.Bus_index, group.Text);
+                if (dialog.ShowDialog(editGroupMenuItem.Text) == DialogResult.OK)
+                {
+                    // The group's curve is its lamps' curve.
+                    foreach (LED_device led in Bus[group.Bus_index].LED_list.Where(l => group.LampMember[l.LedIndex]))
+                    {
+                        led.dimCurveType = group.dimCurveType;
+                    }
+                }
+            }
+            RefreshTree();
+        }
+
+        private void bulkSettingMenuItem_Click(object sender, EventArgs e)
+        {
+            Group group = (Group)projectTreeView.SelectedNode.Tag;
+            int groupIndex = Array.IndexOf(Bus[group.Bus_index].Group_list, group);
+            List<LED_device> lamps = Bus[group.Bus_index].LED_list.Where(l => group.LampMember[l.LedIndex]).ToList();
+            DimCurveType curve = lamps.Count > 0 ? lamps[0].dimCurveType : group.dimCurveType;
+            DT8_ColorMode colorMode = lamps.Count > 0 ? lamps[0].ColorMode : DT8_ColorMode.TheDeviceIsDT6;
+            using (BulkSettingSelection dialog = new BulkSettingSelection(group.Bus_index, groupIndex, curve, lamps.All(l => l.dimCurveType == curve), colorMode, lamps.All(l => l.ColorMode == colorMode)))
+            {
+                dialog.ShowDialog(bulkSettingMenuItem.Text, System_Operating_Mode.Group_Write_Scene_Para, GroupSceneWork, null);
+            }
+        }
+        #endregion
+
         /// <summary>
         /// Adds a connection profile with its own empty project: three buses (0 unused) and four
         /// relays. Index is one above the highest in use, so it stays unique.
@@ -281,7 +332,12 @@ namespace DLC02
                 TreeNode groupNode = busNode.Nodes.Add("Groups");
                 foreach (Group group in Bus[b].Group_list)
                 {
-                    groupNode.Nodes.Add(group.Text).Tag = group;
+                    TreeNode node = groupNode.Nodes.Add(group.Text);
+                    node.Tag = group;
+                    foreach (LED_device led in Bus[b].LED_list.Where(l => group.LampMember[l.LedIndex]))
+                    {
+                        node.Nodes.Add(led.TextRelation).Tag = led;
+                    }
                 }
                 TreeNode deviceNode = busNode.Nodes.Add("Input devices");
                 foreach (Input_device device in Bus[b].Input_device_list)

@@ -70,7 +70,7 @@ namespace DLC02
                 {
                     if (DLC_Main_Form.Bus[_bus_index].Group_list[_group_index].LampMember[i])
                     {
-                        IncludedlampListView.Items.Add(DLC_Main_Form.Bus[_bus_index].LED_list[i].TextRelation);
+                        IncludedlampListView.Items.Add(DLC_Main_Form.Bus[_bus_index].LED_list.Find(led => led.LedIndex == i).TextRelation);
                     }
 
                 }

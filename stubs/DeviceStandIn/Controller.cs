@@ -28,7 +28,8 @@ namespace DeviceStandIn
         private TcpListener listener;
         private readonly List<TcpClient> clients = new List<TcpClient>();
         private readonly object stateLock = new object();
-        private byte dtr0;
+        private byte[] dtr = new byte[3];
+        private bool dt8;
 
         public Controller(string dataFile)
         {
@@ -239,17 +240,29 @@ namespace DeviceStandIn
 
         private byte[] PassThrough(BusState bus, byte a, byte b)
         {
-            if (a == 0xA3)
+            switch (a)
             {
-                dtr0 = b;
-                return new byte[] { 0 };
+                case 0xA3:
+                    dtr[0] = b;
+                    return new byte[] { 0 };
+                case 0xC3:
+                    dtr[1] = b;
+                    return new byte[] { 0 };
+                case 0xC5:
+                    dtr[2] = b;
+                    return new byte[] { 0 };
+                case 0xC1:
+                    dt8 = b == 8;
+                    return new byte[] { 0 };
             }
+            bool dt8Command = dt8;
+            dt8 = false;
             byte? reply = null;
             foreach (DaliGear lamp in bus.Lamps)
             {
                 if (lamp.Answers(a))
                 {
-                    byte? r = lamp.Execute(a, b, dtr0);
+                    byte? r = lamp.Execute(a, b, dtr, dt8Command && lamp.ColourType != 0);
                     reply = reply ?? r;
                     Log("bus " + (State.Buses.IndexOf(bus) == 0 ? "A" : "B") + " lamp " + lamp.Address + ": level " + lamp.Level + ", max " + lamp.MaxLevel + ", scenes " + BitConverter.ToString(lamp.Scenes) + ", groups " + Convert.ToString(lamp.Groups, 2));
                 }

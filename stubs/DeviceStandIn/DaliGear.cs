@@ -20,6 +20,14 @@ namespace DeviceStandIn
         public byte[] Scenes = new byte[16] { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
         public ushort Groups;
         /// <summary>
+        /// DT8 colour: the temporary colour that the next scene store takes (Tc in mirek, x and y,
+        /// or R, G, B, W), the colour kept per scene (null while none), and the Tc limits (coolest,
+        /// warmest, physical coolest, physical warmest).
+        /// </summary>
+        public int[] TempColour = new int[4];
+        public int[][] SceneColours = new int[16][];
+        public int[] TcLimits = new int[4];
+        /// <summary>
         /// A broken lamp: it is listed by the addressing but obeys and answers nothing.
         /// </summary>
         public bool Faulty;
@@ -43,10 +51,12 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Carries out one forward frame meant for this lamp; returns the answer of a query, or
-        /// null. dtr0 is the bus's data transfer register.
+        /// null. dtr holds the bus's data transfer registers DTR0 to DTR2; dt8 tells that ENABLE
+        /// DEVICE TYPE 8 came just before.
         /// </summary>
-        public byte? Execute(byte a, byte b, byte dtr0)
+        public byte? Execute(byte a, byte b, byte[] dtr, bool dt8)
         {
+            byte dtr0 = dtr[0];
             if (Faulty)
             {
                 return null;
@@ -55,6 +65,10 @@ namespace DeviceStandIn
             {
                 SetLevel(b);
                 return null;
+            }
+            if (dt8)
+            {
+                return ExecuteDT8(b, dtr);
             }
             if (b == 0x00)
             {
@@ -90,6 +104,7 @@ namespace DeviceStandIn
             else if (b >= 0x40 && b <= 0x4F)
             {
                 Scenes[b - 0x40] = dtr0;
+                SceneColours[b - 0x40] = ColourType == 0 || dtr0 == 255 ? null : (int[])TempColour.Clone();
             }
             else if (b >= 0x50 && b <= 0x5F)
             {
@@ -126,6 +141,35 @@ namespace DeviceStandIn
             else if (b == 0xC1)
             {
                 return (byte)(Groups >> 8);
+            }
+            return null;
+        }
+
+        private byte? ExecuteDT8(byte b, byte[] dtr)
+        {
+            int value = dtr[1] << 8 | dtr[0];
+            switch (b)
+            {
+                case 0xE0:
+                    TempColour[0] = value;
+                    break;
+                case 0xE1:
+                    TempColour[1] = value;
+                    break;
+                case 0xE7:
+                    TempColour[0] = value;
+                    break;
+                case 0xEB:
+                    TempColour[0] = dtr[0];
+                    TempColour[1] = dtr[1];
+                    TempColour[2] = dtr[2];
+                    break;
+                case 0xEC:
+                    TempColour[3] = dtr[0];
+                    break;
+                case 0xF2:
+                    TcLimits[dtr[2] & 3] = value;
+                    break;
             }
             return null;
         }

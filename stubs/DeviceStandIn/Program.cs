@@ -22,7 +22,9 @@
 //                                                       instance count, instance types...)...]
 //   pass_through (0)         [bus, a, b]            -> [0] no answer, or [1, answer]: one DALI
 //                            forward frame (a = address byte, b = opcode or arc power) to the
-//                            lamps of the bus; see DaliGear for the commands it knows.
+//                            lamps of the bus; see DaliGear for the commands it knows. Special
+//                            commands: a = 0xA3/0xC3/0xC5 set DTR0/DTR1/DTR2 to b, a = 0xC1
+//                            enables device type b (8: the next command is a DT8 one).
 //   Daylight_saving (19)     [0] read               -> the 11 summer-time bytes
 //                            [1, 11 bytes] write    -> [1]
 //   Query_Monitor (24)       [bus, short address, instance]

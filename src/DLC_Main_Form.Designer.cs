@@ -17,6 +17,8 @@ namespace DLC02
         {
             this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.dt8LimitsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.instanceSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bulkSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editGroupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nodeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -142,7 +144,9 @@ namespace DLC02
             // 
             this.nodeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.editGroupMenuItem,
-            this.bulkSettingMenuItem});
+            this.bulkSettingMenuItem,
+            this.instanceSettingMenuItem,
+            this.dt8LimitsMenuItem});
             this.nodeContextMenu.Name = "nodeContextMenu";
             this.nodeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.nodeContextMenu_Opening);
             // 
@@ -157,6 +161,18 @@ namespace DLC02
             this.bulkSettingMenuItem.Name = "bulkSettingMenuItem";
             this.bulkSettingMenuItem.Text = "Bulk scene setting...";
             this.bulkSettingMenuItem.Click += new System.EventHandler(this.bulkSettingMenuItem_Click);
+            // 
+            // instanceSettingMenuItem
+            // 
+            this.instanceSettingMenuItem.Name = "instanceSettingMenuItem";
+            this.instanceSettingMenuItem.Text = "Instance settings...";
+            this.instanceSettingMenuItem.Click += new System.EventHandler(this.instanceSettingMenuItem_Click);
+            // 
+            // dt8LimitsMenuItem
+            // 
+            this.dt8LimitsMenuItem.Name = "dt8LimitsMenuItem";
+            this.dt8LimitsMenuItem.Text = "DT8 limits...";
+            this.dt8LimitsMenuItem.Click += new System.EventHandler(this.dt8LimitsMenuItem_Click);
             // 
             // mainStatusStrip
             // 
@@ -201,6 +217,8 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem adminPasswordMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.ContextMenuStrip nodeContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem dt8LimitsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem instanceSettingMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bulkSettingMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editGroupMenuItem;
         private System.Windows.Forms.StatusStrip mainStatusStrip;

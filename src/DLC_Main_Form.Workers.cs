@@ -51,6 +51,11 @@ namespace DLC02
                     led.LedIndex = answer[pos];
                     led.ColorMode = (DT8_ColorMode)answer[pos + 1];
                     led.TwMaxMinConfig[0] = answer[pos + 1];
+                    if (led.ColorMode == DT8_ColorMode.Temperature_Tc)
+                    {
+                        // 2700 K to 8000 K until the user sets the lamp's own limits.
+                        led.TwMaxMinConfig = new int[] { answer[pos + 1], 370, 125, 370, 125 };
+                    }
                     led.Name = "Lamp" + BUS_Char[bus] + answer[pos].ToString("00");
                     led.Text = "Lamp " + answer[pos];
                     // Every lamp found must answer a status query.

@@ -200,6 +200,8 @@ namespace DLC02
             object tag = projectTreeView.SelectedNode?.Tag;
             editGroupMenuItem.Available = tag is Group;
             bulkSettingMenuItem.Available = tag is Group;
+            instanceSettingMenuItem.Available = tag is Button_Instance || tag is Sensor_Light_Instance || tag is Absolute_Instance;
+            dt8LimitsMenuItem.Available = tag is LED_device led && (led.ColorMode == DT8_ColorMode.Temperature_Tc || led.ColorMode == DT8_ColorMode.RGB || led.ColorMode == DT8_ColorMode.RGBW);
             e.Cancel = !nodeContextMenu.Items.Cast<ToolStripItem>().Any(item => item.Available);
         }
 
@@ -232,6 +234,93 @@ namespace DLC02
             using (BulkSettingSelection dialog = new BulkSettingSelection(group.Bus_index, groupIndex, curve, lamps.All(l => l.dimCurveType == curve), colorMode, lamps.All(l => l.ColorMode == colorMode)))
             {
                 dialog.ShowDialog(bulkSettingMenuItem.Text, System_Operating_Mode.Group_Write_Scene_Para, GroupSceneWork, null);
+            }
+        }
+
+        /// <summary>
+        /// Opens the settings dialog of a button, light sensor or slider instance with its values;
+        /// OK puts the edited values back into the instance.
+        /// </summary>
+        private void instanceSettingMenuItem_Click(object sender, EventArgs e)
+        {
+            object tag = projectTreeView.SelectedNode.Tag;
+            string title = instanceSettingMenuItem.Text;
+            if (tag is Button_Instance button)
+            {
+                int[] setValue = new int[] { button.SetShortTimer, button.SetDoubleTimer, button.SetRepeatTimer, button.SetShortTimerMin, button.SetDoubleTimerMin, button.SetStuckTimer };
+                bool[] config = new bool[8];
+                for (int i = 0; i < 8; i++)
+                {
+                    config[i] = (button.EventFilter0_7 >> i & 1) == 1;
+                }
+                using (ConfigInstanceButtonDialog dialog = new ConfigInstanceButtonDialog(setValue, config))
+                {
+                    if (dialog.ShowDialog(title) == DialogResult.OK)
+                    {
+                        button.SetShortTimer = setValue[0];
+                        button.SetDoubleTimer = setValue[1];
+                        button.SetRepeatTimer = setValue[2];
+                        button.SetStuckTimer = setValue[3];
+                        button.EventFilter0_7 = 0;
+                        for (int i = 0; i < 8; i++)
+                        {
+                            button.EventFilter0_7 |= (byte)(config[i] ? 1 << i : 0);
+                        }
+                        button.buttonReleaseEventEnable = config[0];
+                        button.buttonPressEventEnable = config[1];
+                        button.shortPressEventEnable = config[2];
+                        button.doublePressEventEnable = config[3];
+                        button.longPressStartEventEnable = config[4];
+                        button.longPressRepeatEventEnable = config[5];
+                        button.longPressStopEventEnable = config[6];
+                        button.buttonStuckEventEnable = config[7];
+                    }
+                }
+            }
+            else if (tag is Sensor_Light_Instance light)
+            {
+                int[] value = new int[] { light.SetReportTime, light.SetDeadTime, light.SetHysteresis, light.SetHysteresusMin, light.illuminanceLevelFlag ? 1 : 0 };
+                using (ConfigInstanceLightDialog dialog = new ConfigInstanceLightDialog(value))
+                {
+                    if (dialog.ShowDialog(title) == DialogResult.OK)
+                    {
+                        light.SetReportTime = ConfigInstanceLightDialog.lightSensorConfigValue[0];
+                        light.SetDeadTime = ConfigInstanceLightDialog.lightSensorConfigValue[1];
+                        light.SetHysteresis = ConfigInstanceLightDialog.lightSensorConfigValue[2];
+                        light.SetHysteresusMin = ConfigInstanceLightDialog.lightSensorConfigValue[3];
+                        light.illuminanceLevelFlag = ConfigInstanceLightDialog.illmimaLevelFlag;
+                    }
+                }
+            }
+            else if (tag is Absolute_Instance absolute)
+            {
+                int[] value = new int[] { absolute.SetReportTimer, absolute.SetDeadTimer, absolute.AbsolutePositionEnable ? 1 : 0 };
+                using (ConfigInstanceAbsoluteDialog dialog = new ConfigInstanceAbsoluteDialog(value))
+                {
+                    if (dialog.ShowDialog(title) == DialogResult.OK)
+                    {
+                        absolute.SetReportTimer = ConfigInstanceAbsoluteDialog.AbsoluteSensorConfigValue[0];
+                        absolute.SetDeadTimer = ConfigInstanceAbsoluteDialog.AbsoluteSensorConfigValue[1];
+                        absolute.AbsolutePositionEnable = ConfigInstanceAbsoluteDialog.AbsoluteSensorConfigValue[2] == 1;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The DT8 limits of a Tc or RGB/RGBW lamp; OK keeps them on the lamp (Tc in mirek).
+        /// </summary>
+        private void dt8LimitsMenuItem_Click(object sender, EventArgs e)
+        {
+            LED_device led = (LED_device)projectTreeView.SelectedNode.Tag;
+            int[] config = (int[])led.TwMaxMinConfig.Clone();
+            using (DT8TwMaxMinDialog dialog = new DT8TwMaxMinDialog(config, led.TwStep))
+            {
+                if (dialog.ShowDialog(dt8LimitsMenuItem.Text) == DialogResult.OK)
+                {
+                    led.TwMaxMinConfig = config;
+                    led.TwStep = dialog.g_TwStepConfig;
+                }
             }
         }
         #endregion

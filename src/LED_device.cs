@@ -33,8 +33,9 @@ namespace DLC02
         public int[,] Scene_xy = new int[16, 2];
         public byte[,] SceneRgbw = new byte[16, 4];
         /// <summary>
-        /// DT8 limits as DT8TwMaxMinDialog edits them: [0] colour type, [1] warmest, [2] coolest,
-        /// [3] working min, [4] working max (mirek); for RGB/RGBW [1] is the RGBWAF control byte.
+        /// DT8 limits as DT8TwMaxMinDialog edits them: [0] colour type, [1] physical warmest, [2]
+        /// physical coolest, [3] warmest, [4] coolest (mirek); for RGB/RGBW [1] is the RGBWAF
+        /// control byte.
         /// </summary>
         public int[] TwMaxMinConfig = new int[5];
         public byte TwStep = 1;

@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+using CustomControl;
+using DLC02;
+using Xunit;
+
+namespace DLC02.Tests
+{
+    public class InstanceTests
+    {
+        static void Edit<T>(DLC_Main_Form form, object node, string textBox, string text, string button) where T : Form
+        {
+            GroupTests.Select(form, node);
+            Modal.Run<T>(() => Modal.Click(form, "instanceSettingMenuItem"), dialog =>
+            {
+                Modal.Type(dialog, textBox, text);
+                Modal.Click(dialog, button);
+            });
+        }
+
+        [Fact]
+        public void InstanceDialogsWriteOkIntoTheInstanceAndCancelLeavesIt()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                Input_device buttons = DLC_Main_Form.Bus[1].Input_device_list[0];
+                Button_Instance button = buttons.button_Instances[0];
+                Edit<ConfigInstanceButtonDialog>(form, button, "buttonSetValueTextbox0", "800", "ButtonInstanceSureButton");
+                Assert.Equal(800, button.SetShortTimer);
+                Edit<ConfigInstanceButtonDialog>(form, button, "buttonSetValueTextbox0", "900", "ButtonInstanceCancelButton");
+                Assert.Equal(800, button.SetShortTimer);
+                Sensor_Light_Instance light = DLC_Main_Form.Bus[1].Input_device_list[1].sensor_Light_Instances[0];
+                Edit<ConfigInstanceLightDialog>(form, light, "lightSensorTextbox0", "60", "lightSensorSureButton");
+                Assert.Equal(60, light.SetReportTime);
+                Absolute_Instance slider = DLC_Main_Form.Bus[2].Input_device_list[0].absolute_Instances[0];
+                Edit<ConfigInstanceAbsoluteDialog>(form, slider, "AbsoluteTextbox0", "77", "AbsoluteInstanceSureButton");
+                Assert.Equal(77, slider.SetReportTimer);
+            }
+        }
+
+        [Fact]
+        public void Dt8LimitsKeepTheirOrderAndAreStoredAsMirek()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                LED_device led = DLC_Main_Form.Bus[1].LED_list[2];
+                GroupTests.Select(form, led);
+                Modal.Run<DT8TwMaxMinDialog>(() => Modal.Click(form, "dt8LimitsMenuItem"), dialog =>
+                {
+                    Modal.Field<LTrackBar>(dialog, "TwMaxLTrackBar").L_Value = 4000;
+                    Modal.Field<LTrackBar>(dialog, "TwMinLTrackBar").L_Value = 5000;
+                    Modal.Click(dialog, "DT8TwMaxMinDiaButton");
+                });
+                int[] mirek = led.TwMaxMinConfig;
+                Assert.True(mirek[1] >= mirek[3] && mirek[3] >= mirek[4] && mirek[4] >= mirek[2], string.Join(",", mirek));
+                Assert.Equal(1000000 / 4000, mirek[4]);
+            }
+        }
+    }
+}

@@ -17,6 +17,14 @@ namespace DLC02
         {
             this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.newLightOccupancyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newOccupancyArrayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newHclMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newCombinationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newSequenceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newTimerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newEffectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editEffectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dt8LimitsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.instanceSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bulkSettingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -146,7 +154,15 @@ namespace DLC02
             this.editGroupMenuItem,
             this.bulkSettingMenuItem,
             this.instanceSettingMenuItem,
-            this.dt8LimitsMenuItem});
+            this.dt8LimitsMenuItem,
+            this.editEffectMenuItem,
+            this.newEffectMenuItem,
+            this.newTimerMenuItem,
+            this.newSequenceMenuItem,
+            this.newCombinationMenuItem,
+            this.newHclMenuItem,
+            this.newOccupancyArrayMenuItem,
+            this.newLightOccupancyMenuItem});
             this.nodeContextMenu.Name = "nodeContextMenu";
             this.nodeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.nodeContextMenu_Opening);
             // 
@@ -173,6 +189,54 @@ namespace DLC02
             this.dt8LimitsMenuItem.Name = "dt8LimitsMenuItem";
             this.dt8LimitsMenuItem.Text = "DT8 limits...";
             this.dt8LimitsMenuItem.Click += new System.EventHandler(this.dt8LimitsMenuItem_Click);
+            // 
+            // editEffectMenuItem
+            // 
+            this.editEffectMenuItem.Name = "editEffectMenuItem";
+            this.editEffectMenuItem.Text = "Edit effect...";
+            this.editEffectMenuItem.Click += new System.EventHandler(this.editEffectMenuItem_Click);
+            // 
+            // newEffectMenuItem
+            // 
+            this.newEffectMenuItem.Name = "newEffectMenuItem";
+            this.newEffectMenuItem.Text = "New effect...";
+            this.newEffectMenuItem.Click += new System.EventHandler(this.newEffectMenuItem_Click);
+            // 
+            // newTimerMenuItem
+            // 
+            this.newTimerMenuItem.Name = "newTimerMenuItem";
+            this.newTimerMenuItem.Text = "New timer";
+            this.newTimerMenuItem.Click += new System.EventHandler(this.newTimerMenuItem_Click);
+            // 
+            // newSequenceMenuItem
+            // 
+            this.newSequenceMenuItem.Name = "newSequenceMenuItem";
+            this.newSequenceMenuItem.Text = "New sequence";
+            this.newSequenceMenuItem.Click += new System.EventHandler(this.newSequenceMenuItem_Click);
+            // 
+            // newCombinationMenuItem
+            // 
+            this.newCombinationMenuItem.Name = "newCombinationMenuItem";
+            this.newCombinationMenuItem.Text = "New combination output";
+            this.newCombinationMenuItem.Click += new System.EventHandler(this.newCombinationMenuItem_Click);
+            // 
+            // newHclMenuItem
+            // 
+            this.newHclMenuItem.Name = "newHclMenuItem";
+            this.newHclMenuItem.Text = "New HCL";
+            this.newHclMenuItem.Click += new System.EventHandler(this.newHclMenuItem_Click);
+            // 
+            // newOccupancyArrayMenuItem
+            // 
+            this.newOccupancyArrayMenuItem.Name = "newOccupancyArrayMenuItem";
+            this.newOccupancyArrayMenuItem.Text = "New occupancy array";
+            this.newOccupancyArrayMenuItem.Click += new System.EventHandler(this.newOccupancyArrayMenuItem_Click);
+            // 
+            // newLightOccupancyMenuItem
+            // 
+            this.newLightOccupancyMenuItem.Name = "newLightOccupancyMenuItem";
+            this.newLightOccupancyMenuItem.Text = "New light and occupancy array";
+            this.newLightOccupancyMenuItem.Click += new System.EventHandler(this.newLightOccupancyMenuItem_Click);
             // 
             // mainStatusStrip
             // 
@@ -217,6 +281,14 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem adminPasswordMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.ContextMenuStrip nodeContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem newLightOccupancyMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newOccupancyArrayMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newHclMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newCombinationMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newSequenceMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newTimerMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newEffectMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editEffectMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dt8LimitsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem instanceSettingMenuItem;
         private System.Windows.Forms.ToolStripMenuItem bulkSettingMenuItem;

@@ -201,6 +201,14 @@ namespace DLC02
             editGroupMenuItem.Available = tag is Group;
             bulkSettingMenuItem.Available = tag is Group;
             instanceSettingMenuItem.Available = tag is Button_Instance || tag is Sensor_Light_Instance || tag is Absolute_Instance;
+            editEffectMenuItem.Available = tag is EFFECT;
+            newEffectMenuItem.Available = tag == Effect;
+            newTimerMenuItem.Available = tag == Time_list;
+            newSequenceMenuItem.Available = tag == sequence_Events;
+            newCombinationMenuItem.Available = tag == Combination_Output_List;
+            newHclMenuItem.Available = tag == HCL_List;
+            newOccupancyArrayMenuItem.Available = tag == LoginDevice_List;
+            newLightOccupancyMenuItem.Available = tag == LoginDevice_List;
             dt8LimitsMenuItem.Available = tag is LED_device led && (led.ColorMode == DT8_ColorMode.Temperature_Tc || led.ColorMode == DT8_ColorMode.RGB || led.ColorMode == DT8_ColorMode.RGBW);
             e.Cancel = !nodeContextMenu.Items.Cast<ToolStripItem>().Any(item => item.Available);
         }
@@ -235,6 +243,74 @@ namespace DLC02
             {
                 dialog.ShowDialog(bulkSettingMenuItem.Text, System_Operating_Mode.Group_Write_Scene_Para, GroupSceneWork, null);
             }
+        }
+
+        private void editEffectMenuItem_Click(object sender, EventArgs e)
+        {
+            EditEffect((EFFECT)projectTreeView.SelectedNode.Tag);
+            RefreshTree();
+        }
+
+        /// <summary>
+        /// A new effect is kept when the editor confirms it.
+        /// </summary>
+        private void newEffectMenuItem_Click(object sender, EventArgs e)
+        {
+            int index = Effect.Count == 0 ? 0 : Effect.Max(effect => effect.Effect_Index) + 1;
+            EFFECT newEffect = new EFFECT() { Effect_Index = index, Effect_Name = "Effect" + index, Effect_Text = "Effect " + index };
+            Effect.Add(newEffect);
+            if (!EditEffect(newEffect))
+            {
+                Effect.Remove(newEffect);
+            }
+            RefreshTree();
+        }
+
+        private void newTimerMenuItem_Click(object sender, EventArgs e)
+        {
+            int index = Time_list.Count;
+            Time_list.Add(new Time_event() { Name = "Timer" + index, Text = "Timer " + index, Time_index = index });
+            RefreshTree();
+        }
+
+        private void newSequenceMenuItem_Click(object sender, EventArgs e)
+        {
+            int index = sequence_Events.Count;
+            sequence_Events.Add(new Sequence_event() { Name = "Sequence" + index, Text = "Sequence " + index, Sequence_index = index });
+            RefreshTree();
+        }
+
+        private void newCombinationMenuItem_Click(object sender, EventArgs e)
+        {
+            int index = Combination_Output_List.Count;
+            Combination_Output_List.Add(new CombinationOutput() { Combination_Name = "Combination" + index, Combination_Text = "Combination output " + index, Combination_Index = index });
+            RefreshTree();
+        }
+
+        private void newHclMenuItem_Click(object sender, EventArgs e)
+        {
+            int index = HCL_List.Count;
+            HCL_List.Add(new HCL() { Hcl_Name = "HCL" + index, Hcl_Text = "HCL " + index, Hcl_Index = index });
+            RefreshTree();
+        }
+
+        private void NewSensorInteraction(LoginDeviceFunc func)
+        {
+            int index = LoginDevice_List.Count;
+            Login_Instance login = new Login_Instance() { Name = "Interaction" + index, Text = "Sensor interaction " + index, DeviceIndex = (byte)index, loginDeviceFunc = func };
+            login.NodeSymbol = func.ToString();
+            LoginDevice_List.Add(login);
+            RefreshTree();
+        }
+
+        private void newOccupancyArrayMenuItem_Click(object sender, EventArgs e)
+        {
+            NewSensorInteraction(LoginDeviceFunc.Occupancy_Array);
+        }
+
+        private void newLightOccupancyMenuItem_Click(object sender, EventArgs e)
+        {
+            NewSensorInteraction(LoginDeviceFunc.Light_OccupancyArray_Mode1);
         }
 
         /// <summary>

@@ -161,7 +161,7 @@ namespace DeviceStandIn
                 {
                     answer = Answer((Com_FunByte)function, payload, ref loggedIn);
                 }
-                catch (Exception ex) when (ex is IndexOutOfRangeException || ex is ArgumentException)
+                catch (Exception ex) when (ex is IndexOutOfRangeException || ex is ArgumentException || ex is NullReferenceException)
                 {
                     answer = null;
                 }

@@ -1,0 +1,104 @@
+using System.Linq;
+using System.Windows.Forms;
+using DLC02;
+using Xunit;
+
+namespace DLC02.Tests
+{
+    public class EffectTests
+    {
+        internal static void SelectItem(EditInputOutputDialog dialog, string listView, string name)
+        {
+            ListView list = Modal.Field<ListView>(dialog, listView);
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().First(item => item.Name == name).Selected = true;
+        }
+
+        /// <summary>
+        /// New effect from the Effects node; edit(dialog) runs in the editor, which is then
+        /// confirmed.
+        /// </summary>
+        internal static void NewEffect(DLC_Main_Form form, System.Action<EditInputOutputDialog> edit)
+        {
+            GroupTests.Select(form, DLC_Main_Form.Effect);
+            Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
+            {
+                edit(dialog);
+                Modal.Click(dialog, "connectButton");
+            }, dialog => Modal.Messages.Count > 0);
+        }
+
+        [Fact]
+        public void AnEffectHoldsItsInputsAndOutputsAndTheButtonActions()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
+                LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
+                NewEffect(form, dialog =>
+                {
+                    SelectItem(dialog, "inputSelectionListView", button.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    SelectItem(dialog, "outputSelectionListView", lamp.Name);
+                    Modal.Click(dialog, "btnAddSelectedOutput");
+                    SelectItem(dialog, "inputListView", button.Name);
+                    Modal.Field<ComboBox>(dialog, "shortPushComboBox").SelectedIndex = (int)Short_Push_Lamp_action.Go_to_Scene;
+                    Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 5;
+                });
+                EFFECT effect = DLC_Main_Form.Effect.Single();
+                Assert.Same(button, effect.button_Instances.Single());
+                Assert.Same(lamp, effect.LED_list.Single());
+                Assert.Equal(Short_Push_Lamp_action.Go_to_Scene, button.short_Push_Lamp);
+                Assert.Equal(5, button.short_Push_lamp_scene);
+                DLC_Main_Form.Effect.Clear();
+            }
+        }
+
+        [Fact]
+        public void ALightReadingArrivesInTheEditor()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                Sensor_Light_Instance light = DLC_Main_Form.Bus[1].Input_device_list[1].sensor_Light_Instances[0];
+                string shown = null;
+                GroupTests.Select(form, DLC_Main_Form.Effect);
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
+                {
+                    SelectItem(dialog, "inputSelectionListView", light.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    SelectItem(dialog, "inputListView", light.Name);
+                    Modal.Field<ComboBox>(dialog, "lightModeCombo").SelectedIndex = (int)Light_Sensor_mode.Regulator;
+                    Modal.Click(dialog, "btnReadlightlevel");
+                }, dialog => char.IsDigit((shown = Modal.Field<Label>(dialog, "lblLightValue").Text)[0]), seconds: 10);
+                Assert.Equal((512 / 1023.0 * 100).ToString("0.0") + " %", shown);
+            }
+        }
+
+        [Fact]
+        public void AnEffectOverTheSizeLimitIsRefused()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                NewEffect(form, dialog =>
+                {
+                    Modal.Click(dialog, "btnAddAllInput");
+                    Modal.Click(dialog, "btnAddAllOutput");
+                });
+                Assert.Equal(Properties.Resources.EffectOverSizeText, Modal.Messages.Single());
+                Assert.Empty(DLC_Main_Form.Effect);
+            }
+        }
+    }
+}

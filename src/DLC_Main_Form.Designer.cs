@@ -17,6 +17,11 @@ namespace DLC02
         {
             this.components = new System.ComponentModel.Container();
             this.mainMenuStrip = new System.Windows.Forms.MenuStrip();
+            this.writeNodeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.readNodeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.firmwareMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uploadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downloadMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newLightOccupancyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newOccupancyArrayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newHclMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,7 +68,10 @@ namespace DLC02
             // 
             this.connectionMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.connectMenuItem,
-            this.scanMenuItem});
+            this.scanMenuItem,
+            this.downloadMenuItem,
+            this.uploadMenuItem,
+            this.firmwareMenuItem});
             this.connectionMenuItem.Name = "connectionMenuItem";
             this.connectionMenuItem.Text = "Controller";
             // 
@@ -140,6 +148,24 @@ namespace DLC02
             this.adminPasswordMenuItem.Text = "Controller admin password...";
             this.adminPasswordMenuItem.Click += new System.EventHandler(this.adminPasswordMenuItem_Click);
             // 
+            // downloadMenuItem
+            // 
+            this.downloadMenuItem.Name = "downloadMenuItem";
+            this.downloadMenuItem.Text = "Download...";
+            this.downloadMenuItem.Click += new System.EventHandler(this.downloadMenuItem_Click);
+            // 
+            // uploadMenuItem
+            // 
+            this.uploadMenuItem.Name = "uploadMenuItem";
+            this.uploadMenuItem.Text = "Upload effects...";
+            this.uploadMenuItem.Click += new System.EventHandler(this.uploadMenuItem_Click);
+            // 
+            // firmwareMenuItem
+            // 
+            this.firmwareMenuItem.Name = "firmwareMenuItem";
+            this.firmwareMenuItem.Text = "Update firmware...";
+            this.firmwareMenuItem.Click += new System.EventHandler(this.firmwareMenuItem_Click);
+            // 
             // projectTreeView
             // 
             this.projectTreeView.ContextMenuStrip = this.nodeContextMenu;
@@ -162,7 +188,9 @@ namespace DLC02
             this.newCombinationMenuItem,
             this.newHclMenuItem,
             this.newOccupancyArrayMenuItem,
-            this.newLightOccupancyMenuItem});
+            this.newLightOccupancyMenuItem,
+            this.readNodeMenuItem,
+            this.writeNodeMenuItem});
             this.nodeContextMenu.Name = "nodeContextMenu";
             this.nodeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.nodeContextMenu_Opening);
             // 
@@ -238,6 +266,18 @@ namespace DLC02
             this.newLightOccupancyMenuItem.Text = "New light and occupancy array";
             this.newLightOccupancyMenuItem.Click += new System.EventHandler(this.newLightOccupancyMenuItem_Click);
             // 
+            // readNodeMenuItem
+            // 
+            this.readNodeMenuItem.Name = "readNodeMenuItem";
+            this.readNodeMenuItem.Text = "Read from controller";
+            this.readNodeMenuItem.Click += new System.EventHandler(this.readNodeMenuItem_Click);
+            // 
+            // writeNodeMenuItem
+            // 
+            this.writeNodeMenuItem.Name = "writeNodeMenuItem";
+            this.writeNodeMenuItem.Text = "Write to controller";
+            this.writeNodeMenuItem.Click += new System.EventHandler(this.writeNodeMenuItem_Click);
+            // 
             // mainStatusStrip
             // 
             this.mainStatusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -279,8 +319,13 @@ namespace DLC02
         private System.Windows.Forms.ToolStripMenuItem loginMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changePasswordMenuItem;
         private System.Windows.Forms.ToolStripMenuItem adminPasswordMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem uploadMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem firmwareMenuItem;
         private System.Windows.Forms.TreeView projectTreeView;
         private System.Windows.Forms.ContextMenuStrip nodeContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem writeNodeMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem readNodeMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newLightOccupancyMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newOccupancyArrayMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newHclMenuItem;

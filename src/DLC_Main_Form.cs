@@ -98,13 +98,65 @@ namespace DLC02
             RefreshTree();
         }
 
-        private void scanMenuItem_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Runs one of PopupDialog's modes with its worker; tree read/write work on the selected
+        /// node.
+        /// </summary>
+        private void Popup(System_Operating_Mode mode, System.ComponentModel.DoWorkEventHandler work)
         {
+            treeTarget = projectTreeView.SelectedNode?.Tag;
             using (PopupDialog dialog = new PopupDialog(null, this))
             {
-                dialog.ShowDialog(System_Operating_Mode.Bus_Searching, ScanWork, null);
+                dialog.ShowDialog(mode, work, null);
             }
+        }
+
+        private void scanMenuItem_Click(object sender, EventArgs e)
+        {
+            Popup(System_Operating_Mode.Bus_Searching, ScanWork);
             RefreshTree();
+        }
+
+        private void downloadMenuItem_Click(object sender, EventArgs e)
+        {
+            Popup(System_Operating_Mode.Down_Load, DownloadWork);
+        }
+
+        private void uploadMenuItem_Click(object sender, EventArgs e)
+        {
+            Popup(System_Operating_Mode.Effect_Upload, UploadWork);
+            RefreshTree();
+        }
+
+        /// <summary>
+        /// Picks a firmware file; one without the DLC-02 header is refused before anything is
+        /// sent.
+        /// </summary>
+        private void firmwareMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
+            {
+                if (fileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    UpdateFirmware(fileDialog.FileName);
+                }
+            }
+        }
+
+        private void UpdateFirmware(string fileName)
+        {
+            firmware = System.IO.File.ReadAllBytes(fileName);
+            if (firmware.Length < 11 || System.Text.Encoding.ASCII.GetString(firmware, 2, 6) != "DLC002")
+            {
+                MessageBox.Show(Properties.Resources.Err_FirmwareFile, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            using (PopupDialog dialog = new PopupDialog(null, this))
+            {
+                dialog.GetFirmware(fileName, firmware);
+                dialog.ShowDialog(System_Operating_Mode.Firmware_Update, FirmwareWork, null);
+            }
+            RefreshStatus();
         }
 
         private void lampTestMenuItem_Click(object sender, EventArgs e)
@@ -209,6 +261,8 @@ namespace DLC02
             newHclMenuItem.Available = tag == HCL_List;
             newOccupancyArrayMenuItem.Available = tag == LoginDevice_List;
             newLightOccupancyMenuItem.Available = tag == LoginDevice_List;
+            readNodeMenuItem.Available = tag is LED_device || tag is Input_device;
+            writeNodeMenuItem.Available = tag is LED_device || tag is Input_device;
             dt8LimitsMenuItem.Available = tag is LED_device led && (led.ColorMode == DT8_ColorMode.Temperature_Tc || led.ColorMode == DT8_ColorMode.RGB || led.ColorMode == DT8_ColorMode.RGBW);
             e.Cancel = !nodeContextMenu.Items.Cast<ToolStripItem>().Any(item => item.Available);
         }
@@ -243,6 +297,17 @@ namespace DLC02
             {
                 dialog.ShowDialog(bulkSettingMenuItem.Text, System_Operating_Mode.Group_Write_Scene_Para, GroupSceneWork, null);
             }
+        }
+
+        private void readNodeMenuItem_Click(object sender, EventArgs e)
+        {
+            Popup(System_Operating_Mode.ClickTree_Read, TreeReadWork);
+            RefreshTree();
+        }
+
+        private void writeNodeMenuItem_Click(object sender, EventArgs e)
+        {
+            Popup(System_Operating_Mode.ClickTree_Write, TreeWriteWork);
         }
 
         private void editEffectMenuItem_Click(object sender, EventArgs e)
@@ -337,19 +402,12 @@ namespace DLC02
                         button.SetDoubleTimer = setValue[1];
                         button.SetRepeatTimer = setValue[2];
                         button.SetStuckTimer = setValue[3];
-                        button.EventFilter0_7 = 0;
+                        byte filter = 0;
                         for (int i = 0; i < 8; i++)
                         {
-                            button.EventFilter0_7 |= (byte)(config[i] ? 1 << i : 0);
+                            filter |= (byte)(config[i] ? 1 << i : 0);
                         }
-                        button.buttonReleaseEventEnable = config[0];
-                        button.buttonPressEventEnable = config[1];
-                        button.shortPressEventEnable = config[2];
-                        button.doublePressEventEnable = config[3];
-                        button.longPressStartEventEnable = config[4];
-                        button.longPressRepeatEventEnable = config[5];
-                        button.longPressStopEventEnable = config[6];
-                        button.buttonStuckEventEnable = config[7];
+                        SetEventFilter(button, filter);
                     }
                 }
             }

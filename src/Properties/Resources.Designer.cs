@@ -1910,5 +1910,14 @@ namespace DLC02.Properties {
                 return ResourceManager.GetString("Err_ConnectFail", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This file is not a DLC-02 firmware file..
+        /// </summary>
+        internal static string Err_FirmwareFile {
+            get {
+                return ResourceManager.GetString("Err_FirmwareFile", resourceCulture);
+            }
+        }
     }
 }

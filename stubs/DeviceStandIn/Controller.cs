@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -214,7 +215,41 @@ namespace DeviceStandIn
                     }
                     break;
                 case Com_FunByte.pass_through:
+                    if (payload.Length == 4)
+                    {
+                        return DevicePassThrough(State.Buses[payload[0] - 1], payload[1], payload[2], payload[3]);
+                    }
                     return PassThrough(State.Buses[payload[0] - 1], payload[1], payload[2]);
+                case Com_FunByte.clearAllEff:
+                    State.Stored.Clear();
+                    Log("effects cleared");
+                    answer.Add(1);
+                    break;
+                case Com_FunByte.setEffect:
+                case Com_FunByte.Set_Sequence_Step:
+                case Com_FunByte.Set_Relay_Para:
+                case Com_FunByte.Download_Link_Relation:
+                    State.Stored[(byte)function + "/" + payload[0]] = payload.Skip(1).ToArray();
+                    Log(function + " " + payload[0] + ": " + (payload.Length - 1) + " bytes");
+                    answer.Add(1);
+                    break;
+                case Com_FunByte.Set_Effect_Size:
+                    State.Stored[(byte)function + "/0"] = payload;
+                    answer.Add(1);
+                    break;
+                case Com_FunByte.Upload_Effect_Size:
+                case Com_FunByte.readAllEff:
+                case Com_FunByte.read_Sequence_Step:
+                case Com_FunByte.Upload_Vir_Real_Relation:
+                    Com_FunByte written = function == Com_FunByte.Upload_Effect_Size ? Com_FunByte.Set_Effect_Size
+                        : function == Com_FunByte.readAllEff ? Com_FunByte.setEffect
+                        : function == Com_FunByte.read_Sequence_Step ? Com_FunByte.Set_Sequence_Step : Com_FunByte.Download_Link_Relation;
+                    byte[] stored;
+                    State.Stored.TryGetValue((byte)written + "/" + (payload.Length > 0 ? payload[0] : 0), out stored);
+                    answer.AddRange(stored ?? new byte[0]);
+                    break;
+                case Com_FunByte.firmwareUpgrade:
+                    return Firmware(payload);
                 case Com_FunByte.Daylight_saving:
                     if (payload[0] == 1)
                     {
@@ -236,6 +271,66 @@ namespace DeviceStandIn
                     return null;
             }
             return answer.ToArray();
+        }
+
+        /// <summary>
+        /// Firmware in pieces: [0] starts, [1, data...] appends, [2] ends. The image must carry
+        /// "DLC002" at bytes 2 to 7; its bytes 8, 9 (major) and 10 (minor), ASCII digits, become
+        /// the version. Answers [1] when taken, [0] when refused.
+        /// </summary>
+        private byte[] Firmware(byte[] payload)
+        {
+            if (payload[0] == 0)
+            {
+                State.Firmware.Clear();
+            }
+            else if (payload[0] == 1)
+            {
+                State.Firmware.AddRange(payload.Skip(1));
+            }
+            else
+            {
+                byte[] image = State.Firmware.ToArray();
+                if (image.Length < 11 || Encoding.ASCII.GetString(image, 2, 6) != "DLC002")
+                {
+                    Log("firmware refused");
+                    return new byte[] { 0 };
+                }
+                State.Version = new byte[] { byte.Parse(Encoding.ASCII.GetString(image, 8, 2)), byte.Parse(Encoding.ASCII.GetString(image, 10, 1)), 0 };
+                Log("firmware taken: " + image.Length + " bytes, version " + string.Join(".", State.Version));
+            }
+            return new byte[] { 1 };
+        }
+
+        /// <summary>
+        /// One 24-bit forward frame to an input device instance: a = short address byte, i =
+        /// instance, op: 0x30 + n sets setting n to DTR1:DTR0, 0x40 + n queries it (answer [1, low,
+        /// high]). a = 0xC1 sets DTR0 (i = 0x30) or DTR1 (i = 0x31) to op.
+        /// </summary>
+        private byte[] DevicePassThrough(BusState bus, byte a, byte i, byte op)
+        {
+            if (a == 0xC1)
+            {
+                dtr[i - 0x30] = op;
+                return new byte[] { 0 };
+            }
+            InputDevice device = bus.Devices.Find(d => d.Address == (a >> 1 & 0x3F));
+            if (device == null || i >= device.Instances.Count)
+            {
+                return new byte[] { 0 };
+            }
+            int[] settings = device.Instances[i].Settings;
+            if (op >= 0x30 && op < 0x40)
+            {
+                settings[op - 0x30] = dtr[1] << 8 | dtr[0];
+                Log("device " + device.Address + " instance " + i + ": settings " + string.Join(",", settings));
+                return new byte[] { 0 };
+            }
+            if (op >= 0x40 && op < 0x50)
+            {
+                return new byte[] { 1, (byte)settings[op - 0x40], (byte)(settings[op - 0x40] >> 8) };
+            }
+            return new byte[] { 0 };
         }
 
         private byte[] PassThrough(BusState bus, byte a, byte b)

@@ -13,6 +13,12 @@ namespace DeviceStandIn
         public string Password = "000000";
         public byte[] SummerTime = new byte[11];
         public List<BusState> Buses = new List<BusState>();
+        /// <summary>
+        /// What the download wrote, by request function and index (effects, effect sizes,
+        /// sequence steps, relay parameters, effect names); the upload reads it back.
+        /// </summary>
+        public Dictionary<string, byte[]> Stored = new Dictionary<string, byte[]>();
+        public List<byte> Firmware = new List<byte>();
     }
 
     public class BusState
@@ -38,5 +44,9 @@ namespace DeviceStandIn
         /// Light sensor only: the raw reading 0..1023 with every lamp of its bus off.
         /// </summary>
         public int Reading;
+        /// <summary>
+        /// The instance's settings by number (timers, hysteresis, event filter...), as written.
+        /// </summary>
+        public int[] Settings = new int[16];
     }
 }

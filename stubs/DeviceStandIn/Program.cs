@@ -27,6 +27,18 @@
 //                            enables device type b (8: the next command is a DT8 one).
 //   Daylight_saving (19)     [0] read               -> the 11 summer-time bytes
 //                            [1, 11 bytes] write    -> [1]
+//   pass_through (0)         [bus, a, i, op]        -> one 24-bit frame to instance i of an input
+//                            device (see Controller.DevicePassThrough)
+//   clearAllEff (5)          -                      -> [1]; forgets all that the items below wrote
+//   setEffect (2), Set_Sequence_Step (15), Set_Relay_Para (20), Download_Link_Relation (27)
+//                            [index, bytes...]      -> [1]; kept as written
+//   Set_Effect_Size (21)     bytes                  -> [1]; kept as written
+//   readAllEff (4), read_Sequence_Step (16), Upload_Vir_Real_Relation (28)
+//                            [index]                -> the bytes written by setEffect,
+//                            Set_Sequence_Step or Download_Link_Relation for that index
+//   Upload_Effect_Size (22)  -                      -> the bytes written by Set_Effect_Size
+//   firmwareUpgrade (9)      [0] start, [1, data...] next piece, [2] end
+//                                                   -> [1] taken, [0] refused (see Firmware)
 //   Query_Monitor (24)       [bus, short address, instance]
 //                                                   -> [raw high, raw low] light sensor reading 0..1023
 using System;

@@ -1,0 +1,121 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DLC02;
+using Xunit;
+
+namespace DLC02.Tests
+{
+    public class TransferTests
+    {
+        static void Download(DLC_Main_Form form, string choice)
+        {
+            Modal.Run<PopupDialog>(() => Modal.Click(form, "downloadMenuItem"), dialog =>
+            {
+                Modal.Field<RadioButton>(dialog, choice).Checked = true;
+                Modal.Click(dialog, "btnDownload");
+            }, dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);
+        }
+
+        [Fact]
+        public void DownloadAllThenUploadRestoresTheEffects()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
+                LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
+                EffectTests.NewEffect(form, dialog =>
+                {
+                    EffectTests.SelectItem(dialog, "inputSelectionListView", button.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    EffectTests.SelectItem(dialog, "outputSelectionListView", lamp.Name);
+                    Modal.Click(dialog, "btnAddSelectedOutput");
+                    EffectTests.SelectItem(dialog, "inputListView", button.Name);
+                    Modal.Field<ComboBox>(dialog, "shortPushComboBox").SelectedIndex = (int)Short_Push_Lamp_action.Go_to_Scene;
+                    Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 5;
+                });
+                Download(form, "rbDownAll");
+                Assert.Empty(Modal.Messages);
+                DLC_Main_Form.Effect.Clear();
+                button.short_Push_Lamp = Short_Push_Lamp_action.Disable;
+                Modal.Run<PopupDialog>(() => Modal.Click(form, "uploadMenuItem"), dialog => { }, dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);
+                EFFECT effect = DLC_Main_Form.Effect.Single();
+                Assert.Equal("Effect 0", effect.Effect_Text);
+                Assert.Same(button, effect.button_Instances.Single());
+                Assert.Same(lamp, effect.LED_list.Single());
+                Assert.Equal(Short_Push_Lamp_action.Go_to_Scene, button.short_Push_Lamp);
+                Assert.Equal(5, button.short_Push_lamp_scene);
+                DLC_Main_Form.Effect.Clear();
+            }
+        }
+
+        [Fact]
+        public void ALampMissingDuringAParameterDownloadIsReported()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                standIn.Controller.State.Buses[0].Lamps.RemoveAt(1);
+                Download(form, "rbDownPara");
+                Assert.Contains(Properties.Resources.Err_AbnormalLamp + "(" + Properties.Resources.BusAText + "):1,", Modal.Messages.Single());
+            }
+        }
+
+        [Fact]
+        public void FirmwareWithAWrongHeaderIsRefusedAndARightOneTaken()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                MethodInfo update = typeof(DLC_Main_Form).GetMethod("UpdateFirmware", BindingFlags.Instance | BindingFlags.NonPublic);
+                string file = Path.GetTempFileName();
+                File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes("\0\0DLC003025" + new string('x', 3000)));
+                Modal.Run<Form>(() => update.Invoke(form, new object[] { file }), dialog => { });
+                Assert.Equal(new[] { Properties.Resources.Err_FirmwareFile }, Modal.Messages);
+                Assert.Equal(new byte[] { 1, 2, 3 }, standIn.Controller.State.Version);
+                File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes("\0\0DLC002025" + new string('x', 3000)));
+                Modal.Run<PopupDialog>(() => update.Invoke(form, new object[] { file }), dialog => Modal.Click(dialog, "btnStartFirmUpgrade"), dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);
+                File.Delete(file);
+                Assert.Equal(3011, standIn.Controller.State.Firmware.Count);
+                Assert.Equal("R2.5.0", DLC_Main_Form.DLC_02.Version);
+            }
+        }
+
+        [Fact]
+        public void ALampWrittenFromTheTreeReadsBackTheSame()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                LED_device lamp = DLC_Main_Form.Bus[1].LED_list[1];
+                lamp.Group_8_15[2] = true;
+                lamp.Scene[4] = 200;
+                lamp.SceneRemove[4] = false;
+                GroupTests.Select(form, lamp);
+                Modal.Run<PopupDialog>(() => Modal.Click(form, "writeNodeMenuItem"), dialog => { });
+                lamp.Group_8_15[2] = false;
+                lamp.Scene[4] = 255;
+                lamp.SceneRemove[4] = true;
+                GroupTests.Select(form, lamp);
+                Modal.Run<PopupDialog>(() => Modal.Click(form, "readNodeMenuItem"), dialog => { });
+                Assert.True(lamp.Group_8_15[2]);
+                Assert.True(DLC_Main_Form.Bus[1].Group_list[10].LampMember[1]);
+                Assert.Equal(200, lamp.Scene[4]);
+                Assert.False(lamp.SceneRemove[4]);
+            }
+        }
+    }
+}

@@ -17,6 +17,8 @@ namespace DLC02
         private const byte FRAME_START = 0xA5;
         public static int AnswerTimeout = 3000;
         private static TCPDataProcesser tcpDataProcesser = new TCPDataProcesser();
+        private static UsbHidDevice usbDevice = new UsbHidDevice();
+        private static byte usbDeviceID;
         private static readonly List<byte> receiveBuffer = new List<byte>();
         private static byte[] answerFrame;
         private static readonly AutoResetEvent answerEvent = new AutoResetEvent(false);
@@ -32,6 +34,8 @@ namespace DLC02
         {
             tcpDataProcesser.pushReceiveData = PushReceiveData;
             tcpDataProcesser.isConnectedFunc = ConnectStatusChanged;
+            usbDevice.pushReceiveData = PushReceiveData;
+            usbDevice.isConnectedFunc = ConnectStatusChanged;
         }
 
         private static void ConnectStatusChanged(bool connected)
@@ -104,7 +108,7 @@ namespace DLC02
         {
             lock (linkLock)
             {
-                if (!TCPDataProcesser.isConnect && !Reconnect())
+                if (!TCPDataProcesser.isConnect && !usbDevice.IsOpen && !Reconnect())
                 {
                     Communication_Error_Flag = Communication_Error_Flag.Reconnect_Failed;
                     return null;
@@ -115,7 +119,14 @@ namespace DLC02
                     answerEvent.Reset();
                 }
                 byte[] frame = BuildFrame(function, payload);
-                tcpDataProcesser.tcpSend(frame, 0, frame.Length);
+                if (usbDevice.IsOpen)
+                {
+                    usbDevice.Write(frame);
+                }
+                else
+                {
+                    tcpDataProcesser.tcpSend(frame, 0, frame.Length);
+                }
                 WaitHandle[] handles = abort == null ? new WaitHandle[] { answerEvent } : new WaitHandle[] { answerEvent, abort };
                 if (WaitHandle.WaitAny(handles, AnswerTimeout) != 0)
                 {
@@ -146,6 +157,10 @@ namespace DLC02
             if (loginPassword == null)
             {
                 return false;
+            }
+            if (usbDeviceID != 0)
+            {
+                return OpenUsb(usbDeviceID) == HID_RETURN.SUCCESS && Login(loginPassword) == true;
             }
             tcpDataProcesser.setReconnectStatus(true);
             tcpDataProcesser.reconnectTcpSever();
@@ -183,16 +198,24 @@ namespace DLC02
                     return;
                 }
                 Disconnect();
-                if (info.ConnectType != connectType.TCP)
+                if (info.ConnectType == connectType.USB)
                 {
-                    info.ErrorTip = Properties.Resources.Err_UsbDeviceNotFound;
-                    return;
+                    HID_RETURN opened = OpenUsb(info.DeviceID);
+                    if (opened != HID_RETURN.SUCCESS)
+                    {
+                        info.ErrorTip = opened == HID_RETURN.DEVICE_FOUND_BUT_NOT_DEVICEID ? Properties.Resources.Err_UsbDeviceIdFail : Properties.Resources.Err_UsbDeviceNotFound;
+                        return;
+                    }
+                    usbDeviceID = info.DeviceID;
                 }
-                string error = tcpDataProcesser.connectTcpServer(new TCPDataProcesser.TcpDevice() { IP = info.Ip, Port = info.Port });
-                if (error != null || !TCPDataProcesser.isConnect)
+                else
                 {
-                    info.ErrorTip = Properties.Resources.Err_ConnectFail + error;
-                    return;
+                    string error = tcpDataProcesser.connectTcpServer(new TCPDataProcesser.TcpDevice() { IP = info.Ip, Port = info.Port });
+                    if (error != null || !TCPDataProcesser.isConnect)
+                    {
+                        info.ErrorTip = Properties.Resources.Err_ConnectFail + error;
+                        return;
+                    }
                 }
                 bool? login = Login(info.Password);
                 if (login != true)
@@ -238,12 +261,26 @@ namespace DLC02
         /// </summary>
         private static void Disconnect()
         {
-            if (loginPassword != null && TCPDataProcesser.isConnect)
+            if (loginPassword != null && (TCPDataProcesser.isConnect || usbDevice.IsOpen))
             {
                 SendCommand(Com_FunByte.Set_Disconnect, new byte[0]);
             }
             loginPassword = null;
+            usbDeviceID = 0;
+            usbDevice.Close(true);
             tcpDataProcesser.disconnectTcpSever(true);
+        }
+
+        /// <summary>
+        /// Opens the controller's HID device that takes the profile's device ID.
+        /// </summary>
+        private static HID_RETURN OpenUsb(byte deviceID)
+        {
+            return usbDevice.Open(DLC_02.Name, () =>
+            {
+                byte[] answer = SendCommand(Com_FunByte.Set_Connenct_ID, new byte[] { deviceID });
+                return answer != null && answer[0] == 1;
+            });
         }
 
         private static string CommunicationErrorText()

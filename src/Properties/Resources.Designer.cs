@@ -1919,5 +1919,14 @@ namespace DLC02.Properties {
                 return ResourceManager.GetString("Err_FirmwareFile", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A DLC-02 was found on USB, but none with this device ID..
+        /// </summary>
+        internal static string Err_UsbDeviceIdFail {
+            get {
+                return ResourceManager.GetString("Err_UsbDeviceIdFail", resourceCulture);
+            }
+        }
     }
 }

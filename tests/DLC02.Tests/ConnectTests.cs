@@ -49,6 +49,19 @@ namespace DLC02.Tests
         }
 
         [Fact]
+        public void WithoutAUsbDeviceAUsbConnectSaysItWasNotFound()
+        {
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                DLC_Main_Form.connectFace[0].connectType = connectType.USB;
+                Connect(form);
+                Assert.False(DLC_Main_Form.isConnect);
+                Assert.Equal(new[] { Properties.Resources.Err_UsbDeviceNotFound }, Modal.Messages);
+            }
+        }
+
+        [Fact]
         public void AnAnswerWithABadCrcIsRefused()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);

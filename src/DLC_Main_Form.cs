@@ -580,8 +580,12 @@ namespace DLC02
             AddListNode("Combination outputs", Combination_Output_List, c => c.Combination_Text);
             AddListNode("HCL", HCL_List, h => h.Hcl_Text);
             AddListNode("Sensor interactions", LoginDevice_List, l => l.Text);
-            projectTreeView.Nodes[0].Expand();
-            projectTreeView.Nodes[1].Expand();
+            for (int b = 0; b < 2; b++)
+            {
+                projectTreeView.Nodes[b].Expand();
+                projectTreeView.Nodes[b].Nodes[0].Expand();
+                projectTreeView.Nodes[b].Nodes[2].ExpandAll();
+            }
             projectTreeView.EndUpdate();
         }
 

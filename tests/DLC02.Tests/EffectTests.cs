@@ -28,6 +28,23 @@ namespace DLC02.Tests
             }, dialog => Modal.Messages.Count > 0);
         }
 
+        /// <summary>
+        /// A new effect: the button's short push goes to scene 5 on the lamp.
+        /// </summary>
+        internal static void NewButtonToSceneEffect(DLC_Main_Form form, Button_Instance button, LED_device lamp)
+        {
+            NewEffect(form, dialog =>
+            {
+                SelectItem(dialog, "inputSelectionListView", button.Name);
+                Modal.Click(dialog, "btnAddSelectedInput");
+                SelectItem(dialog, "outputSelectionListView", lamp.Name);
+                Modal.Click(dialog, "btnAddSelectedOutput");
+                SelectItem(dialog, "inputListView", button.Name);
+                Modal.Field<ComboBox>(dialog, "shortPushComboBox").SelectedIndex = (int)Short_Push_Lamp_action.Go_to_Scene;
+                Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 5;
+            });
+        }
+
         [Fact]
         public void AnEffectHoldsItsInputsAndOutputsAndTheButtonActions()
         {
@@ -39,16 +56,7 @@ namespace DLC02.Tests
                 ScanTests.Scan(form);
                 Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
                 LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
-                NewEffect(form, dialog =>
-                {
-                    SelectItem(dialog, "inputSelectionListView", button.Name);
-                    Modal.Click(dialog, "btnAddSelectedInput");
-                    SelectItem(dialog, "outputSelectionListView", lamp.Name);
-                    Modal.Click(dialog, "btnAddSelectedOutput");
-                    SelectItem(dialog, "inputListView", button.Name);
-                    Modal.Field<ComboBox>(dialog, "shortPushComboBox").SelectedIndex = (int)Short_Push_Lamp_action.Go_to_Scene;
-                    Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 5;
-                });
+                NewButtonToSceneEffect(form, button, lamp);
                 EFFECT effect = DLC_Main_Form.Effect.Single();
                 Assert.Same(button, effect.button_Instances.Single());
                 Assert.Same(lamp, effect.LED_list.Single());

@@ -29,16 +29,7 @@ namespace DLC02.Tests
                 ScanTests.Scan(form);
                 Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
                 LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
-                EffectTests.NewEffect(form, dialog =>
-                {
-                    EffectTests.SelectItem(dialog, "inputSelectionListView", button.Name);
-                    Modal.Click(dialog, "btnAddSelectedInput");
-                    EffectTests.SelectItem(dialog, "outputSelectionListView", lamp.Name);
-                    Modal.Click(dialog, "btnAddSelectedOutput");
-                    EffectTests.SelectItem(dialog, "inputListView", button.Name);
-                    Modal.Field<ComboBox>(dialog, "shortPushComboBox").SelectedIndex = (int)Short_Push_Lamp_action.Go_to_Scene;
-                    Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 5;
-                });
+                EffectTests.NewButtonToSceneEffect(form, button, lamp);
                 Download(form, "rbDownAll");
                 Assert.Empty(Modal.Messages);
                 DLC_Main_Form.Effect.Clear();

@@ -45,6 +45,19 @@ namespace DLC02.Tests
             });
         }
 
+        /// <summary>
+        /// The project's one effect is the one NewButtonToSceneEffect made.
+        /// </summary>
+        internal static EFFECT AssertButtonToSceneEffect(Button_Instance button, LED_device lamp)
+        {
+            EFFECT effect = DLC_Main_Form.Effect.Single();
+            Assert.Same(button, effect.button_Instances.Single());
+            Assert.Same(lamp, effect.LED_list.Single());
+            Assert.Equal(Short_Push_Lamp_action.Go_to_Scene, button.short_Push_Lamp);
+            Assert.Equal(5, button.short_Push_lamp_scene);
+            return effect;
+        }
+
         [Fact]
         public void AnEffectHoldsItsInputsAndOutputsAndTheButtonActions()
         {
@@ -57,11 +70,7 @@ namespace DLC02.Tests
                 Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
                 LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
                 NewButtonToSceneEffect(form, button, lamp);
-                EFFECT effect = DLC_Main_Form.Effect.Single();
-                Assert.Same(button, effect.button_Instances.Single());
-                Assert.Same(lamp, effect.LED_list.Single());
-                Assert.Equal(Short_Push_Lamp_action.Go_to_Scene, button.short_Push_Lamp);
-                Assert.Equal(5, button.short_Push_lamp_scene);
+                AssertButtonToSceneEffect(button, lamp);
                 DLC_Main_Form.Effect.Clear();
             }
         }

@@ -35,12 +35,7 @@ namespace DLC02.Tests
                 DLC_Main_Form.Effect.Clear();
                 button.short_Push_Lamp = Short_Push_Lamp_action.Disable;
                 Modal.Run<PopupDialog>(() => Modal.Click(form, "uploadMenuItem"), dialog => { }, dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);
-                EFFECT effect = DLC_Main_Form.Effect.Single();
-                Assert.Equal("Effect 0", effect.Effect_Text);
-                Assert.Same(button, effect.button_Instances.Single());
-                Assert.Same(lamp, effect.LED_list.Single());
-                Assert.Equal(Short_Push_Lamp_action.Go_to_Scene, button.short_Push_Lamp);
-                Assert.Equal(5, button.short_Push_lamp_scene);
+                Assert.Equal("Effect 0", EffectTests.AssertButtonToSceneEffect(button, lamp).Effect_Text);
                 DLC_Main_Form.Effect.Clear();
             }
         }

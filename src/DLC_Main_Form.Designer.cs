@@ -172,7 +172,7 @@ namespace DLC02
             this.projectTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.projectTreeView.HideSelection = false;
             this.projectTreeView.Name = "projectTreeView";
-            this.projectTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.projectTreeView_NodeMouseClick);
+            this.projectTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.projectTreeView_MouseDown);
             // 
             // nodeContextMenu
             // 

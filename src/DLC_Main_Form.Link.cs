@@ -25,6 +25,10 @@ namespace DLC02
         private static readonly object linkLock = new object();
         private static string loginPassword;
         /// <summary>
+        /// The last request sent, as function and payload bytes, named when a read fails.
+        /// </summary>
+        private static string lastRequest = "";
+        /// <summary>
         /// The identity read by the last connect; it becomes DLC_02 once the connect dialog has
         /// loaded the profile's project.
         /// </summary>
@@ -119,6 +123,7 @@ namespace DLC02
                     answerEvent.Reset();
                 }
                 byte[] frame = BuildFrame(function, payload);
+                lastRequest = function + " " + BitConverter.ToString(payload);
                 if (usbDevice.IsOpen)
                 {
                     usbDevice.Write(frame);

@@ -594,6 +594,7 @@ namespace DLC02
                 bool timeOut = Communication_Error_Flag == Communication_Error_Flag.Time_Out;
                 Communication_Error_Flag = isLamp ? (timeOut ? Communication_Error_Flag.Read_Lamp_BackGround_Timeout : Communication_Error_Flag.Read_Lamp_BackGround_Error)
                     : (timeOut ? Communication_Error_Flag.Read_Device_BackGround_Timeout : Communication_Error_Flag.Read_Device_BackGround_Error);
+                ((BackgroundStateInfo)e.Argument).error_command = lastRequest;
             }
         }
 
@@ -603,6 +604,13 @@ namespace DLC02
             if (!(treeTarget is LED_device led ? WriteLamp(led) : WriteDevice((Input_device)treeTarget)) && Communication_Error_Flag != Communication_Error_Flag.Reconnect_Failed)
             {
                 Communication_Error_Flag = Communication_Error_Flag.Write_Lamp_Info_Error;
+                if (treeTarget is Input_device device)
+                {
+                    // Named in the box as a failed device of its bus.
+                    BackgroundStateInfo info = (BackgroundStateInfo)e.Argument;
+                    info.download_error_device[device.BusIndex - 1, info.device_Length[device.BusIndex - 1]++] = device.ShortAddress;
+                    Communication_Error_Flag = Communication_Error_Flag.download_Device_Error;
+                }
             }
         }
         #endregion

@@ -239,9 +239,15 @@ namespace DLC02
         }
 
         #region tree node actions
-        private void projectTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        /// <summary>
+        /// A right click selects the node under the mouse before the node menu opens.
+        /// </summary>
+        private void projectTreeView_MouseDown(object sender, MouseEventArgs e)
         {
-            projectTreeView.SelectedNode = e.Node;
+            if (e.Button == MouseButtons.Right)
+            {
+                projectTreeView.SelectedNode = projectTreeView.GetNodeAt(e.Location);
+            }
         }
 
         /// <summary>

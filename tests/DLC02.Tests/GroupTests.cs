@@ -16,7 +16,7 @@ namespace DLC02.Tests
             tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag == item);
         }
 
-        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        internal static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CustomControl;
 using DLC02;
@@ -9,7 +11,10 @@ namespace DLC02.Tests
     {
         static void Edit<T>(DLC_Main_Form form, object node, string textBox, string text, string button) where T : Form
         {
-            GroupTests.Select(form, node);
+            if (node != null)
+            {
+                GroupTests.Select(form, node);
+            }
             Modal.Run<T>(() => Modal.Click(form, "instanceSettingMenuItem"), dialog =>
             {
                 Modal.Type(dialog, textBox, text);
@@ -38,6 +43,29 @@ namespace DLC02.Tests
                 Absolute_Instance slider = DLC_Main_Form.Bus[2].Input_device_list[0].absolute_Instances[0];
                 Edit<ConfigInstanceAbsoluteDialog>(form, slider, "AbsoluteTextbox0", "77", "AbsoluteInstanceSureButton");
                 Assert.Equal(77, slider.SetReportTimer);
+            }
+        }
+
+        [Fact]
+        public void RightClickOffersAndRunsTheActionsOfTheNodeUnderTheMouse()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                GroupTests.Select(form, DLC_Main_Form.Bus[1].LED_list[2]);
+                Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
+                TreeView tree = form.Controls.OfType<TreeView>().Single();
+                TreeNode node = GroupTests.Nodes(tree.Nodes).First(n => n.Tag == button);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
+                Modal.Field<ContextMenuStrip>(form, "nodeContextMenu").Show(tree, node.Bounds.Location);
+                Assert.True(Modal.Field<ToolStripMenuItem>(form, "instanceSettingMenuItem").Available);
+                Assert.False(Modal.Field<ToolStripMenuItem>(form, "dt8LimitsMenuItem").Available);
+                Edit<ConfigInstanceButtonDialog>(form, null, "buttonSetValueTextbox0", "800", "ButtonInstanceSureButton");
+                Assert.Equal(800, button.SetShortTimer);
             }
         }
 

@@ -28,8 +28,8 @@ namespace DLC02
         }
 
         /// <summary>
-        /// Groups, scenes and, for a Tc lamp, its colour temperature limits. False when the lamp
-        /// does not answer or a command fails.
+        /// Groups, scenes and, for a Tc lamp, its colour temperature limits and step, for an RGB
+        /// or RGBW lamp its control byte. False when the lamp does not answer or a command fails.
         /// </summary>
         private static bool WriteLamp(LED_device led)
         {
@@ -60,11 +60,16 @@ namespace DLC02
                 int[] limits = new int[] { led.TwMaxMinConfig[4], led.TwMaxMinConfig[3], led.TwMaxMinConfig[2], led.TwMaxMinConfig[1] };
                 for (byte i = 0; i < 4; i++)
                 {
-                    if (!DaliDT8(bus, a, 0xF2, (byte)limits[i], (byte)(limits[i] >> 8), i))
+                    if (!DaliDT8(bus, a, (byte)DT8_LED_command.store_colour_temperature_Tc_limit, (byte)limits[i], (byte)(limits[i] >> 8), i))
                     {
                         return false;
                     }
                 }
+                return DaliDT8(bus, a, (byte)DT8_LED_command.Store_Tc_Step_Increment, led.TwStep);
+            }
+            if (led.ColorMode == DT8_ColorMode.RGB || led.ColorMode == DT8_ColorMode.RGBW)
+            {
+                return DaliDT8(bus, a, (byte)DT8_LED_command.set_temporary_rgbwaf_control, (byte)led.TwMaxMinConfig[1]);
             }
             return true;
         }

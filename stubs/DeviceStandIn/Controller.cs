@@ -359,7 +359,8 @@ namespace DeviceStandIn
                 {
                     byte? r = lamp.Execute(a, b, dtr, dt8Command && lamp.ColourType != 0);
                     reply = reply ?? r;
-                    Log("bus " + (State.Buses.IndexOf(bus) == 0 ? "A" : "B") + " lamp " + lamp.Address + ": level " + lamp.Level + ", max " + lamp.MaxLevel + ", scenes " + BitConverter.ToString(lamp.Scenes) + ", groups " + Convert.ToString(lamp.Groups, 2));
+                    Log("bus " + (State.Buses.IndexOf(bus) == 0 ? "A" : "B") + " lamp " + lamp.Address + ": level " + lamp.Level + ", max " + lamp.MaxLevel + ", scenes " + BitConverter.ToString(lamp.Scenes) + ", groups " + Convert.ToString(lamp.Groups, 2)
+                        + (lamp.ColourType == 0 ? "" : ", Tc limits " + string.Join(",", lamp.TcLimits) + ", control " + lamp.RgbwafControl + ", step " + lamp.TcStep));
                 }
             }
             return reply == null ? new byte[] { 0 } : new byte[] { 1, reply.Value };

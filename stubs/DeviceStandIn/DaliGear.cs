@@ -22,11 +22,14 @@ namespace DeviceStandIn
         /// <summary>
         /// DT8 colour: the temporary colour that the next scene store takes (Tc in mirek, x and y,
         /// or R, G, B, W), the colour kept per scene (null while none), and the Tc limits (coolest,
-        /// warmest, physical coolest, physical warmest).
+        /// warmest, physical coolest, physical warmest), the RGBWAF control byte (control mode in
+        /// bits 6-7, channel links in bits 0-3) and the Tc step.
         /// </summary>
         public int[] TempColour = new int[4];
         public int[][] SceneColours = new int[16][];
         public int[] TcLimits = new int[4];
+        public byte RgbwafControl;
+        public byte TcStep;
         /// <summary>
         /// A broken lamp: it is listed by the addressing but obeys and answers nothing.
         /// </summary>
@@ -166,6 +169,12 @@ namespace DeviceStandIn
                     break;
                 case 0xEC:
                     TempColour[3] = dtr[0];
+                    break;
+                case 0xED:
+                    RgbwafControl = dtr[0];
+                    break;
+                case 0xEF:
+                    TcStep = dtr[0];
                     break;
                 case 0xF2:
                     TcLimits[dtr[2] & 3] = value;

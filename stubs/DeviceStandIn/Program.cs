@@ -24,7 +24,9 @@
 //                            forward frame (a = address byte, b = opcode or arc power) to the
 //                            lamps of the bus; see DaliGear for the commands it knows. Special
 //                            commands: a = 0xA3/0xC3/0xC5 set DTR0/DTR1/DTR2 to b, a = 0xC1
-//                            enables device type b (8: the next command is a DT8 one).
+//                            enables device type b (8: the next command is a DT8 one). DT8
+//                            commands kept per lamp: 0xED RGBWAF control byte (DTR0), 0xEF Tc
+//                            step (DTR0), 0xF2 Tc limit DTR2 (DTR1:DTR0 mirek).
 //   Daylight_saving (19)     [0] read               -> the 11 summer-time bytes
 //                            [1, 11 bytes] write    -> [1]
 //   pass_through (0)         [bus, a, i, op]        -> one 24-bit frame to instance i of an input

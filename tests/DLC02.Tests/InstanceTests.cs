@@ -70,7 +70,7 @@ namespace DLC02.Tests
         }
 
         [Fact]
-        public void Dt8LimitsKeepTheirOrderAndAreStoredAsMirek()
+        public void Dt8LimitsKeepTheirOrderAreStoredAsMirekAndReachTheLamp()
         {
             using (StandIn standIn = new StandIn())
             using (DLC_Main_Form form = new DLC_Main_Form())
@@ -84,11 +84,30 @@ namespace DLC02.Tests
                 {
                     Modal.Field<LTrackBar>(dialog, "TwMaxLTrackBar").L_Value = 4000;
                     Modal.Field<LTrackBar>(dialog, "TwMinLTrackBar").L_Value = 5000;
+                    Modal.Type(dialog, "TwStepTextbox", "7");
                     Modal.Click(dialog, "DT8TwMaxMinDiaButton");
                 });
                 int[] mirek = led.TwMaxMinConfig;
                 Assert.True(mirek[1] >= mirek[3] && mirek[3] >= mirek[4] && mirek[4] >= mirek[2], string.Join(",", mirek));
                 Assert.Equal(1000000 / 4000, mirek[4]);
+                LED_device rgb = DLC_Main_Form.Bus[1].LED_list[3];
+                GroupTests.Select(form, rgb);
+                Modal.Run<DT8TwMaxMinDialog>(() => Modal.Click(form, "dt8LimitsMenuItem"), dialog =>
+                {
+                    Modal.Field<ComboBox>(dialog, "RgbControlCombox").SelectedItem = "Colour control";
+                    Modal.Field<RadioButton>(dialog, "rgbControlLink0").Checked = true;
+                    Modal.Field<RadioButton>(dialog, "rgbControlLink1").Checked = true;
+                    Modal.Click(dialog, "DT8TwMaxMinDiaButton");
+                });
+                foreach (LED_device lamp in new[] { led, rgb })
+                {
+                    GroupTests.Select(form, lamp);
+                    Modal.Run<PopupDialog>(() => Modal.Click(form, "writeNodeMenuItem"), dialog => { });
+                }
+                var lamps = standIn.Controller.State.Buses[0].Lamps;
+                Assert.Equal(new[] { mirek[4], mirek[3], mirek[2], mirek[1] }, lamps[2].TcLimits);
+                Assert.Equal(7, lamps[2].TcStep);
+                Assert.Equal(0x43, lamps[3].RgbwafControl);
             }
         }
     }

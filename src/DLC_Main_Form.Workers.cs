@@ -17,7 +17,8 @@ namespace DLC02
         /// <summary>
         /// PopupDialog Bus_Searching: asks the controller what sits on bus A and bus B, checks that
         /// each lamp answers, and fills Bus[1] and Bus[2]. Extension keeps what the project has
-        /// and adds what is new; re-install starts both buses afresh.
+        /// and adds what is new; re-install (sent as the request's second byte) has the controller
+        /// reset the lamps to factory values and starts both buses afresh.
         /// </summary>
         private void ScanWork(object sender, DoWorkEventArgs e)
         {
@@ -30,7 +31,7 @@ namespace DLC02
             for (byte bus = 1; bus <= 2; bus++)
             {
                 info.Bus_ID = BUS_Char[bus].ToString();
-                byte[] answer = SendCommand(Com_FunByte.addressing, new byte[] { bus }, recEvent);
+                byte[] answer = SendCommand(Com_FunByte.addressing, new byte[] { bus, (byte)info.selected_state }, recEvent);
                 if (worker.CancellationPending)
                 {
                     e.Cancel = true;

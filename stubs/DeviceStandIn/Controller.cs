@@ -196,6 +196,12 @@ namespace DeviceStandIn
                     break;
                 case Com_FunByte.addressing:
                     BusState bus = State.Buses[payload[0] - 1];
+                    if (payload.Length > 1 && payload[1] == 1)
+                    {
+                        // Re-install: the bus's lamps are back to factory values, as new lamps.
+                        bus.Lamps = bus.Lamps.ConvertAll(l => new DaliGear { Address = l.Address, ColourType = l.ColourType, Faulty = l.Faulty });
+                        Log("bus " + (payload[0] == 1 ? "A" : "B") + " re-installed");
+                    }
                     answer.Add((byte)bus.Lamps.Count);
                     foreach (DaliGear lamp in bus.Lamps)
                     {

@@ -17,9 +17,11 @@
 //   readDLCInfo (7)          -                      -> version[3] GTIN[6] ID[8] MAC[6] AC status[1]
 //   Set_Password (31)        new password (ASCII)   -> [1]; the next login needs it
 //   Set_Disconnect (32)      -                      -> [1]; logs out
-//   addressing (1)           [bus]                  -> [lamp count, (short address, colour type)...,
+//   addressing (1)           [bus, mode]            -> [lamp count, (short address, colour type)...,
 //                                                       device count, (short address, GTIN[6],
 //                                                       instance count, instance types...)...]
+//                            mode 0 extension scan; 1 re-install: first every lamp of the bus
+//                            goes back to factory values (no groups, no scenes)
 //   pass_through (0)         [bus, a, b]            -> [0] no answer, or [1, answer]: one DALI
 //                            forward frame (a = address byte, b = opcode or arc power) to the
 //                            lamps of the bus; see DaliGear for the commands it knows. Special

@@ -62,6 +62,27 @@ namespace DLC02.Tests
         }
 
         [Fact]
+        public void ReInstallPutsTheLampsBackToFactoryValuesAndExtensionLeavesThem()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                var bus = standIn.Controller.State.Buses[1];
+                bus.Lamps[0].Groups = 4;
+                bus.Lamps[0].Scenes[2] = 100;
+                Scan(form, false);
+                Assert.Equal(4, bus.Lamps[0].Groups);
+                Assert.Equal(100, bus.Lamps[0].Scenes[2]);
+                Scan(form);
+                Assert.Equal(0, bus.Lamps[0].Groups);
+                Assert.All(bus.Lamps[0].Scenes, scene => Assert.Equal(255, scene));
+                Assert.Equal(new byte[] { 3, 10 }, DLC_Main_Form.Bus[2].LED_list.Select(l => l.LedIndex));
+            }
+        }
+
+        [Fact]
         public void ALampThatDoesNotAnswerIsReported()
         {
             using (StandIn standIn = new StandIn())

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -266,14 +267,67 @@ namespace DLC02
         }
 
         /// <summary>
-        /// Opens the editor on an effect; true when the user confirmed it.
+        /// Opens the editor on an effect; true when the user confirmed it. The editor changes the
+        /// effect and what it stamps (instances, lamps, groups, relays, timers, sequences,
+        /// combination outputs, HCL, sensor interactions, effect names) in place, so any other
+        /// ending puts their fields back as they were.
         /// </summary>
         private bool EditEffect(EFFECT effect)
         {
+            IEnumerable<object> touched = new object[] { effect, rename_Save }
+                .Concat(Bus.SelectMany(bus => bus.LED_list.Cast<object>().Concat(bus.Group_list).Concat(bus.Input_device_list)
+                    .Concat(bus.Input_device_list.SelectMany(device => device.Instance_List ?? new Instance[0]))))
+                .Concat(Time_list).Concat(Relay).Concat(sequence_Events).Concat(Combination_Output_List).Concat(HCL_List).Concat(LoginDevice_List);
+            List<Action> restore = touched.SelectMany(KeepFields).ToList();
             using (EditInputOutputDialog dialog = new EditInputOutputDialog(effect))
             {
                 dialog.init_component();
-                return dialog.ShowDialog(effect.Effect_Text, EffectWork, null) == System.Windows.Forms.DialogResult.Yes;
+                if (dialog.ShowDialog(effect.Effect_Text, EffectWork, null) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    return true;
+                }
+            }
+            restore.ForEach(action => action());
+            return false;
+        }
+
+        /// <summary>
+        /// Actions that put an object's fields back to their present values, and the arrays, lists
+        /// and tables they hold back to their present contents.
+        /// </summary>
+        private static IEnumerable<Action> KeepFields(object item)
+        {
+            for (Type type = item.GetType(); type != typeof(object); type = type.BaseType)
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    object value = field.GetValue(item);
+                    object copy = value is IDictionary table ? new Hashtable(table) : value is Array array ? array.Clone() : value is IList list ? new ArrayList(list) : value;
+                    yield return () =>
+                    {
+                        field.SetValue(item, value);
+                        if (value is Array kept)
+                        {
+                            Array.Copy((Array)copy, kept, kept.Length);
+                        }
+                        else if (value is IDictionary keptTable)
+                        {
+                            keptTable.Clear();
+                            foreach (DictionaryEntry entry in (IDictionary)copy)
+                            {
+                                keptTable.Add(entry.Key, entry.Value);
+                            }
+                        }
+                        else if (value is IList keptList)
+                        {
+                            keptList.Clear();
+                            foreach (object entry in (IList)copy)
+                            {
+                                keptList.Add(entry);
+                            }
+                        }
+                    };
+                }
             }
         }
         #endregion

@@ -76,6 +76,50 @@ namespace DLC02.Tests
         }
 
         [Fact]
+        public void CancelLeavesTheEffectAndWhatTheEditorStampedAsTheyWere()
+        {
+            using (StandIn standIn = new StandIn())
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                ConnectTests.Connect(form);
+                ScanTests.Scan(form);
+                Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
+                LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
+                Sensor_Occupancy_Instance occupancy = DLC_Main_Form.Bus[1].Input_device_list[1].sensor_Occupancy_Instances[0];
+                NewButtonToSceneEffect(form, button, lamp);
+                GroupTests.Select(form, DLC_Main_Form.Effect[0]);
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "editEffectMenuItem"), dialog =>
+                {
+                    SelectItem(dialog, "inputSelectionListView", occupancy.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    SelectItem(dialog, "inputListView", button.Name);
+                    Modal.Field<ComboBox>(dialog, "shortSceneEditCombo").SelectedIndex = 7;
+                    Modal.Click(dialog, "cancelButton");
+                });
+                AssertButtonToSceneEffect(button, lamp);
+                Assert.Empty(DLC_Main_Form.Effect[0].sensor_Occupancy_Instances);
+                Assert.False(occupancy.IsEffectIncluded);
+                GroupTests.Select(form, DLC_Main_Form.Effect);
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
+                {
+                    SelectItem(dialog, "inputSelectionListView", occupancy.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    Modal.Click(dialog, "cancelButton");
+                });
+                bool free = false;
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
+                {
+                    free = Modal.Field<ListView>(dialog, "inputSelectionListView").Items.ContainsKey(occupancy.Name)
+                        && !Modal.Field<ListView>(dialog, "inputListView").Items.ContainsKey(occupancy.Name);
+                    Modal.Click(dialog, "cancelButton");
+                });
+                Assert.True(free);
+                DLC_Main_Form.Effect.Clear();
+            }
+        }
+
+        [Fact]
         public void ALightReadingArrivesInTheEditor()
         {
             using (StandIn standIn = new StandIn())

@@ -15,7 +15,7 @@ namespace DLC02
     public class UsbHidDevice
     {
         private const uint GENERIC_READ = 0x80000000, GENERIC_WRITE = 0x40000000;
-        private const uint FILE_SHARE_READ_WRITE = 3, OPEN_EXISTING = 3;
+        private const uint FILE_SHARE_READ_WRITE = 3, OPEN_EXISTING = 3, FILE_FLAG_OVERLAPPED = 0x40000000;
         public const int ReportLength = 65;
 
         [DllImport("hid.dll")]
@@ -28,7 +28,7 @@ namespace DLC02
         private static extern IntPtr SetupDiGetClassDevs(ref Guid classGuid, IntPtr enumerator, IntPtr parent, DIGCF flags);
         [DllImport("setupapi.dll", SetLastError = true)]
         private static extern bool SetupDiEnumDeviceInterfaces(IntPtr deviceInfoSet, IntPtr deviceInfo, ref Guid classGuid, int index, ref SP_DEVICE_INTERFACE_DATA interfaceData);
-        [DllImport("setupapi.dll", SetLastError = true)]
+        [DllImport("setupapi.dll", SetLastError = true, CharSet = CharSet.Auto)]
         private static extern bool SetupDiGetDeviceInterfaceDetail(IntPtr deviceInfoSet, ref SP_DEVICE_INTERFACE_DATA interfaceData, IntPtr detail, int detailSize, out int requiredSize, IntPtr deviceInfo);
         [DllImport("setupapi.dll")]
         private static extern bool SetupDiDestroyDeviceInfoList(IntPtr deviceInfoSet);
@@ -61,7 +61,7 @@ namespace DLC02
                 for (int i = 0; SetupDiEnumDeviceInterfaces(deviceInfoSet, IntPtr.Zero, ref hidGuid, i, ref interfaceData); i++)
                 {
                     string path = DevicePath(deviceInfoSet, interfaceData);
-                    SafeFileHandle handle = CreateFile(path, GENERIC_READ | GENERIC_WRITE, FILE_SHARE_READ_WRITE, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero);
+                    SafeFileHandle handle = CreateFile(path, GENERIC_READ | GENERIC_WRITE, FILE_SHARE_READ_WRITE, IntPtr.Zero, OPEN_EXISTING, FILE_FLAG_OVERLAPPED, IntPtr.Zero);
                     HIDD_ATTRIBUTES attributes = new HIDD_ATTRIBUTES();
                     attributes.Size = Marshal.SizeOf(attributes);
                     byte[] name = new byte[256];
@@ -72,7 +72,8 @@ namespace DLC02
                         continue;
                     }
                     found = true;
-                    stream = new FileStream(handle, FileAccess.ReadWrite, ReportLength);
+                    // Overlapped, so that a write is not held up behind the reader's pending read.
+                    stream = new FileStream(handle, FileAccess.ReadWrite, ReportLength, true);
                     new Thread(ReadReports) { IsBackground = true }.Start();
                     if (accept())
                     {
@@ -96,7 +97,8 @@ namespace DLC02
             IntPtr detail = Marshal.AllocHGlobal(size);
             try
             {
-                // cbSize of SP_DEVICE_INTERFACE_DETAIL_DATA: 8 for 64-bit processes, 6 for 32-bit.
+                // cbSize of the wide (CharSet.Auto) SP_DEVICE_INTERFACE_DETAIL_DATA: 8 for 64-bit
+                // processes, 6 for 32-bit.
                 Marshal.WriteInt32(detail, IntPtr.Size == 8 ? 8 : Marshal.SizeOf(typeof(SP_DEVICE_INTERFACE_DETAIL_DATA)));
                 SetupDiGetDeviceInterfaceDetail(deviceInfoSet, ref interfaceData, detail, size, out size, IntPtr.Zero);
                 return Marshal.PtrToStringAuto(detail + 4);

@@ -177,7 +177,8 @@ namespace DLC02
 
         private void summerTimeMenuItem_Click(object sender, EventArgs e)
         {
-            byte[] summerTime = new byte[11];
+            // Not connected, the dialog opens on the rule its own check falls back to.
+            byte[] summerTime = new byte[] { 0, 1, 0, 1, 0, 2, 1, 1, 0, 2, 1 };
             if (isConnect)
             {
                 byte[] answer = SendCommand(Com_FunByte.Daylight_saving, new byte[] { (byte)summerOperationMode.Read });

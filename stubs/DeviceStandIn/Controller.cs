@@ -252,7 +252,8 @@ namespace DeviceStandIn
                         : function == Com_FunByte.read_Sequence_Step ? Com_FunByte.Set_Sequence_Step : Com_FunByte.Download_Link_Relation;
                     byte[] stored;
                     State.Stored.TryGetValue((byte)written + "/" + (payload.Length > 0 ? payload[0] : 0), out stored);
-                    answer.AddRange(stored ?? new byte[0]);
+                    // Before any download the effect size is a count of 0 effects.
+                    answer.AddRange(stored ?? (function == Com_FunByte.Upload_Effect_Size ? new byte[] { 0 } : new byte[0]));
                     break;
                 case Com_FunByte.firmwareUpgrade:
                     return Firmware(payload);
@@ -297,12 +298,14 @@ namespace DeviceStandIn
             else
             {
                 byte[] image = State.Firmware.ToArray();
-                if (image.Length < 11 || Encoding.ASCII.GetString(image, 2, 6) != "DLC002")
+                byte major = 0, minor = 0;
+                if (image.Length < 11 || Encoding.ASCII.GetString(image, 2, 6) != "DLC002"
+                    || !byte.TryParse(Encoding.ASCII.GetString(image, 8, 2), out major) || !byte.TryParse(Encoding.ASCII.GetString(image, 10, 1), out minor))
                 {
                     Log("firmware refused");
                     return new byte[] { 0 };
                 }
-                State.Version = new byte[] { byte.Parse(Encoding.ASCII.GetString(image, 8, 2)), byte.Parse(Encoding.ASCII.GetString(image, 10, 1)), 0 };
+                State.Version = new byte[] { major, minor, 0 };
                 Log("firmware taken: " + image.Length + " bytes, version " + string.Join(".", State.Version));
             }
             return new byte[] { 1 };

@@ -40,7 +40,8 @@
 //   readAllEff (4), read_Sequence_Step (16), Upload_Vir_Real_Relation (28)
 //                            [index]                -> the bytes written by setEffect,
 //                            Set_Sequence_Step or Download_Link_Relation for that index
-//   Upload_Effect_Size (22)  -                      -> the bytes written by Set_Effect_Size
+//   Upload_Effect_Size (22)  -                      -> the bytes written by Set_Effect_Size, [0]
+//                                                      (no effects) before any
 //   firmwareUpgrade (9)      [0] start, [1, data...] next piece, [2] end
 //                                                   -> [1] taken, [0] refused (see Firmware)
 //   Query_Monitor (24)       [bus, short address, instance]

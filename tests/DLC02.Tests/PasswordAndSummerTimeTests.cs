@@ -37,6 +37,23 @@ namespace DLC02.Tests
         }
 
         [Fact]
+        public void NotConnectedTheSummerTimeDialogOpensWithoutAMessage()
+        {
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                bool opened = false;
+                Modal.Run<SummerTimeSettingDialog>(() => Modal.Click(form, "summerTimeMenuItem"), dialog =>
+                {
+                    opened = true;
+                    dialog.Close();
+                });
+                Assert.True(opened);
+                Assert.Empty(Modal.Messages);
+            }
+        }
+
+        [Fact]
         public void AChangedAdminPasswordIsTheOneTheNextConnectNeeds()
         {
             using (StandIn standIn = new StandIn())

@@ -577,7 +577,13 @@ namespace DLC02
                 }
             }
             byte[] taken = SendCommand(Com_FunByte.firmwareUpgrade, new byte[] { 2 });
-            byte[] identity = taken != null && taken[0] == 1 ? SendCommand(Com_FunByte.readDLCInfo, new byte[0]) : null;
+            if (taken != null && taken[0] != 1)
+            {
+                // The controller answered but refused the image: the dialog shows the upgrade failed.
+                e.Cancel = true;
+                return;
+            }
+            byte[] identity = taken != null ? SendCommand(Com_FunByte.readDLCInfo, new byte[0]) : null;
             if (identity == null)
             {
                 NoReply();

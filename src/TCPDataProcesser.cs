@@ -265,6 +265,10 @@ namespace DLC02
         }
         private void tcpEndRecevice(IAsyncResult asyncReceive)
         {
+            // A read of a socket closed by a reconnect can end late; it is not ended on the new
+            // stream, which would break the new link.
+            if (asyncReceive.AsyncState != socket)
+                return;
             try
             {
                 int readLength = tcpStream.EndRead(asyncReceive);

@@ -56,7 +56,7 @@ namespace DLC02.Tests
         }
 
         [Fact]
-        public void FirmwareWithAWrongHeaderIsRefusedAndARightOneTaken()
+        public void FirmwareWithAWrongHeaderOrVersionIsRefusedAndARightOneTaken()
         {
             using (StandIn standIn = new StandIn())
             using (DLC_Main_Form form = new DLC_Main_Form())
@@ -68,6 +68,11 @@ namespace DLC02.Tests
                 File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes("\0\0DLC003025" + new string('x', 3000)));
                 Modal.Run<Form>(() => update.Invoke(form, new object[] { file }), dialog => { });
                 Assert.Equal(new[] { Properties.Resources.Err_FirmwareFile }, Modal.Messages);
+                Assert.Equal(new byte[] { 1, 2, 3 }, standIn.Controller.State.Version);
+                File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes("\0\0DLC002abc" + new string('x', 3000)));
+                PopupDialog refused = null;
+                Modal.Run<PopupDialog>(() => update.Invoke(form, new object[] { file }), dialog => { refused = dialog; Modal.Click(dialog, "btnStartFirmUpgrade"); }, dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);
+                Assert.Equal(Properties.Resources.UpgradeFailText, Modal.Field<Control>(refused, "lblProcessFinish").Text);
                 Assert.Equal(new byte[] { 1, 2, 3 }, standIn.Controller.State.Version);
                 File.WriteAllBytes(file, System.Text.Encoding.ASCII.GetBytes("\0\0DLC002025" + new string('x', 3000)));
                 Modal.Run<PopupDialog>(() => update.Invoke(form, new object[] { file }), dialog => Modal.Click(dialog, "btnStartFirmUpgrade"), dialog => Modal.Field<Control>(dialog, "finishPanel").Visible);

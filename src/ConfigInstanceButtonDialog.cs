@@ -97,9 +97,9 @@ namespace DLC02
         private void ButtonInstanceSureButton_Click(object sender, EventArgs e)
         {
             int a = 0;
-            // Confirm writes indices 0 to 3 from the four boxes in box order. A number outside the
-            // slider's range is replaced by the slider's current value. Disabled sliders are still
-            // read.
+            // Confirm writes the four boxes back where they were loaded from: sliders 0 to 2 to
+            // indices 0 to 2 and slider 3 to index 5. A number outside the slider's range is
+            // replaced by the slider's current value. Disabled sliders are still read.
             for (byte i = 0; i < 4; i++)
             {
                 a = Convert.ToInt32(((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{i}").Single()).Text);
@@ -108,7 +108,7 @@ namespace DLC02
                 {
                     a = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Value;
                 }
-                buttonSetTimeValue[i] = a;
+                buttonSetTimeValue[i == 3 ? 5 : i] = a;
             }
             // All eight switch states are written back in name order, ButtonCheckBox0 to
             // ButtonCheckBox7.

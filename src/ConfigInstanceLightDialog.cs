@@ -208,10 +208,11 @@ namespace DLC02
         {
             TextBox textBox = (TextBox)sender;
             string str = textBox.Name.Substring("lightSensorTextbox".Length);
-            // Only a value above Maximum is reverted while typing. Empty text and values below
-            // Minimum are left alone until Enter or Leave. Reverting re-raises TextChanged, but
-            // the restored value is within Maximum, so that call returns at once.
-            if (this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text == "" || Convert.ToInt32(this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text) <= this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Maximum)
+            // Text that is not a number, such as pasted text, and a value above Maximum are
+            // reverted while typing. Empty text and values below Minimum are left alone until
+            // Enter or Leave. Reverting re-raises TextChanged, but the restored value is within
+            // Maximum, so that call returns at once.
+            if (this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text == "" || int.TryParse(this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text, out int value) && value <= this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Maximum)
                 return;
             this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
         }

@@ -17,6 +17,7 @@ namespace DLC02
             {
                 components.Dispose();
             }
+            DLC_Main_Form.ConnectChangeEvevt -= Connect_Status;
             base.Dispose(disposing);
         }
 

@@ -545,9 +545,10 @@ namespace DLC02
                 int port = 0;
                 try
                 {
-                    // Convert.ToInt16 throws on non-digits and on values outside -32768..32767,
-                    // and the catch restores the stored port: "65000" is reverted, "8080" is kept.
-                    port = Convert.ToInt16(_portValue);
+                    // Convert.ToUInt16 throws on non-digits and on values outside 0..65535, and
+                    // the catch restores the stored port: "70000" and "-1" are reverted, "65000"
+                    // is kept.
+                    port = Convert.ToUInt16(_portValue);
                 }
                 catch
                 {
@@ -575,7 +576,7 @@ namespace DLC02
             try
             {
                 // Same parsing rule as the Enter key handler above.
-                port = Convert.ToInt16(_portValue);
+                port = Convert.ToUInt16(_portValue);
             }
             catch
             {
@@ -819,10 +820,10 @@ namespace DLC02
 
         protected override void WndProc(ref System.Windows.Forms.Message msg)
         {
-            // 0x112 is WM_SYSCOMMAND and 0xF020 is SC_CLOSE, sent when the title-bar close is
+            // 0x112 is WM_SYSCOMMAND and 0xF060 is SC_CLOSE, sent when the title-bar close is
             // used. Before the window closes, the entry that was loaded when the dialog opened
             // (currentIndex) is made the main form's current data again.
-            if (msg.Msg == 0x112 && (int)msg.WParam == 0xf020)
+            if (msg.Msg == 0x112 && (int)msg.WParam == 0xf060)
             {
                 for (int i = 0; i < DLC_Main_Form.connectFace.Count; i++)
                 {
@@ -870,6 +871,7 @@ namespace DLC02
                         }));
                     }
                 }
+                ping.Dispose();
             }
             connectGetIpBtn.Enabled = true;
         }

@@ -47,7 +47,7 @@ namespace DLC02
             isConnect = connected;
             foreach (ConnectDelegate handler in ConnectChangeEvevt?.GetInvocationList() ?? new Delegate[0])
             {
-                // Dialogs subscribe and never leave; a disposed one is dropped here.
+                // Dialogs leave when they are disposed; one disposed before that is dropped here.
                 if (handler.Target is System.Windows.Forms.Control control && control.IsDisposed)
                 {
                     ConnectChangeEvevt -= handler;

@@ -408,7 +408,7 @@ namespace DLC02
                         button.SetShortTimer = setValue[0];
                         button.SetDoubleTimer = setValue[1];
                         button.SetRepeatTimer = setValue[2];
-                        button.SetStuckTimer = setValue[3];
+                        button.SetStuckTimer = setValue[5];
                         byte filter = 0;
                         for (int i = 0; i < 8; i++)
                         {

@@ -380,7 +380,7 @@ namespace DLC02
 			{
 				// Only the upper bound is enforced while typing, and the lower bound waits for
 				// Leave.
-				byte b = (byte)Convert.ToInt16(text);
+				int b = Convert.ToInt16(text);
 				if (b > TwStepTrackbar.Maximum)
 				{
 					b = (byte)TwStepTrackbar.Maximum;

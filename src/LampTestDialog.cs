@@ -707,6 +707,9 @@ namespace DLC02
 				num = this.FlashLedShortAddr + 1;
 				base.Invoke(new MethodInvoker(() =>
 					{
+						// A tick queued before a stop is dropped.
+						if (!this.flash_timer.Enabled)
+							return;
 						this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().BackgroundImage = ImageResource.lamp_Off;
 						this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().ForeColor = Color.DimGray;
 
@@ -718,6 +721,8 @@ namespace DLC02
 			num = this.FlashLedShortAddr + 1;
 			base.Invoke(new MethodInvoker(() =>
 				{
+					if (!this.flash_timer.Enabled)
+						return;
 					this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().BackgroundImage = ImageResource.lamp_On;
 					this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().ForeColor = Color.DimGray;
 
@@ -758,6 +763,7 @@ namespace DLC02
 			{
 				this.components.Dispose();
 			}
+			DLC_Main_Form.ConnectChangeEvevt -= new DLC_Main_Form.ConnectDelegate(this.Connect_Status);
 			base.Dispose(disposing);
 		}
 

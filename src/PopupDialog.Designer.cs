@@ -10,6 +10,7 @@ namespace DLC02
             {
                 components.Dispose();
             }
+            DLC_Main_Form.ConnectChangeEvevt -= Connect_Status;
             base.Dispose(disposing);
         }
 

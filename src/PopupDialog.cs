@@ -97,6 +97,8 @@ namespace DLC02
                (System.Windows.Forms.MessageBox.Show(Properties.Resources.Err_TipFactoryValue, Properties.Resources.Warning,
                                MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)) return;
 			backgroundInfo.selected_state = (BackgroundStateInfo.Scan_selected)this.selected_state;
+            // Re-enabled because an earlier cancel leaves the button disabled.
+            this.btnCancel.Enabled = true;
             // RunWorkerAsync throws InvalidOperationException while the worker is busy. Switching
             // to the progress panel right after hides this button, so it cannot be clicked a
             // second time.
@@ -273,12 +275,12 @@ namespace DLC02
             this.lblOpenFileStatus.Text = Properties.Resources.OpenFirmSuccessText;
             this.lblOpenFileStatus.ForeColor = System.Drawing.Color.Green;
             this.lblFilename.Text = filename;
-            // If the bytes do not match, lblDevice keeps its previous text. The version and the
-            // start button are set either way.
-            if ((System.Text.Encoding.ASCII.GetString(name, 2, 6) == "DLC002"))
-                this.lblDevice.Text = "DLC-02";
+            // If the bytes do not match, lblDevice is cleared and the start button disabled. The
+            // version is shown either way.
+            bool isDevice = System.Text.Encoding.ASCII.GetString(name, 2, 6) == "DLC002";
+            this.lblDevice.Text = isDevice ? "DLC-02" : "";
             this.lblVersion.Text = "R" + System.Text.Encoding.ASCII.GetString(name, 8, 2) + "." + System.Text.Encoding.ASCII.GetString(name, 10, 1);
-            this.btnStartFirmUpgrade.Enabled = true;
+            this.btnStartFirmUpgrade.Enabled = isDevice;
         }
         /// <summary>
         /// Hides every panel and then shows the requested one, so at most one panel is visible at a

@@ -55,7 +55,11 @@ namespace DLC02
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SecretTctr.Enabled = true;
-            if ( DLC_Main_Form.Communication_Error_Flag == Communication_Error_Flag.MCU_NO_Report_SPECIAL)
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if ( DLC_Main_Form.Communication_Error_Flag == Communication_Error_Flag.MCU_NO_Report_SPECIAL)
             {
                 System.Windows.Forms.MessageBox.Show(DLC02.Properties.Resources.Err_McuNotReplyCom, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -80,11 +80,11 @@ namespace DLC02
             DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek1);
             DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek2);
             DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek3);
-            DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek5);
-            // The byte for this list is SelectedIndex + 1 on write and byte - 1 on load. The
-            // position of each item therefore decides the value sent, not its resource name: the
-            // fourth item means 4 and the fifth means 5. The same holds for StandOffserCbox.
             DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek4);
+            // The byte for this list is SelectedIndex + 1 on write and byte - 1 on load. The
+            // position of each item therefore decides the value sent: the fourth item means 4
+            // and the fifth means 5. The same holds for StandOffserCbox.
+            DaylightOffsetCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek5);
 
             StandMonthCbox.Items.Clear();
             StandMonthCbox.Items.Add(DLC02.Properties.Resources.Box_Month1);
@@ -113,8 +113,8 @@ namespace DLC02
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek1);
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek2);
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek3);
-            StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek5);
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek4);
+            StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek5);
 
             // Here true means all bytes were in range. In backgroundWorker_RunWorkerCompleted, the
             // flag of the same name means the opposite.
@@ -304,7 +304,7 @@ namespace DLC02
                     if (backgroundStateInfo_Summer.operationMode == summerOperationMode.Read)
                     {
                         // Accepted ranges are: enable 0-1, offset hour 1-12, minute 0-59, months
-                        // 1-12, weekday 0-6, hour up to 24, and week of month 1-5. The else-if
+                        // 1-12, weekday 0-6, hour up to 23, and week of month 1-5. The else-if
                         // chain stops at the first failure, and nothing is loaded into the form if
                         // any check fails.
                         if (backgroundStateInfo_Summer.SummerDataTime[0] > 1)
@@ -328,7 +328,7 @@ namespace DLC02
                         {
                             ErrValueFlag = true;
                         }
-                        else if (backgroundStateInfo_Summer.SummerDataTime[5] > 24 || backgroundStateInfo_Summer.SummerDataTime[9] > 24)
+                        else if (backgroundStateInfo_Summer.SummerDataTime[5] > 23 || backgroundStateInfo_Summer.SummerDataTime[9] > 23)
                         {
                             ErrValueFlag = true;
                         }

@@ -78,7 +78,10 @@ namespace DLC02
                 tcpDevice.Port = _tcpDevice.Port;
                 IPEndPoint iep = new IPEndPoint(IPAddress.Parse(_tcpDevice.IP), _tcpDevice.Port);
                 IAsyncResult connRes = socket.BeginConnect(iep, null, socket);
-                connRes.AsyncWaitHandle.WaitOne(10000, false);
+                // A connect still pending after 10 s is abandoned; closing the socket makes
+                // EndConnect return at once with an error.
+                if (!connRes.AsyncWaitHandle.WaitOne(10000, false))
+                    socket.Close();
                 try
                 {
                     socket.EndConnect(connRes);
@@ -289,7 +292,15 @@ namespace DLC02
                 }
             }
             catch (Exception)
-            { }
+            {
+                // A read that fails on a live link, such as on a reset, ends it the same way. A
+                // read ended by our own disconnect finds isConnect already false.
+                if (isConnect)
+                {
+                    isConnect = false;
+                    connectStatus(false);
+                }
+            }
         }
         private void ReadData(byte[] bytes, int offset, int length)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using DLC02;
 using Xunit;
@@ -30,6 +31,8 @@ namespace DLC02.Tests
                 Assert.Equal("R1.2.3", DLC_Main_Form.DLC_02.Version);
                 Modal.Run<ConnectFaceDialog>(() => Modal.Click(form, "connectMenuItem"), dialog => Modal.Click(dialog, "connectDisConnectBtn"), dialog => !DLC_Main_Form.isConnect);
                 Assert.False(DLC_Main_Form.isConnect);
+                Delegate handlers = (Delegate)typeof(DLC_Main_Form).GetField("ConnectChangeEvevt", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Assert.DoesNotContain(handlers.GetInvocationList(), handler => handler.Target is Form dialog && dialog.IsDisposed);
             }
         }
 
@@ -80,8 +83,11 @@ namespace DLC02.Tests
                 form.Show();
                 DLC_Main_Form.connectFace[0].connectType = connectType.TCP;
                 DLC_Main_Form.connectFace[0].IpAddr = "127.0.0.1";
-                DLC_Main_Form.connectFace[0].IpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-                Connect(form);
+                Modal.Run<ConnectFaceDialog>(() => Modal.Click(form, "connectMenuItem"), dialog =>
+                {
+                    Modal.Type(dialog, "connectPortTb", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+                    Modal.Click(dialog, "connectAcceptBtn");
+                }, dialog => Modal.Field<Control>(dialog, "connectSplit").Enabled);
                 Assert.False(DLC_Main_Form.isConnect);
                 Assert.Equal(Communication_Error_Flag.Read_Error, DLC_Main_Form.Communication_Error_Flag);
                 Assert.Equal(new[] { Properties.Resources.DlcCommucationError }, Modal.Messages);

@@ -40,6 +40,13 @@ namespace DLC02.Tests
                 Sensor_Light_Instance light = DLC_Main_Form.Bus[1].Input_device_list[1].sensor_Light_Instances[0];
                 Edit<ConfigInstanceLightDialog>(form, light, "lightSensorTextbox0", "60", "lightSensorSureButton");
                 Assert.Equal(60, light.SetReportTime);
+                string text = null;
+                Modal.Run<ConfigInstanceLightDialog>(() => Modal.Click(form, "instanceSettingMenuItem"), dialog =>
+                {
+                    Modal.Type(dialog, "lightSensorTextbox0", "6o");
+                    text = Modal.Field<TextBox>(dialog, "lightSensorTextbox0").Text;
+                }, dialog => text != null);
+                Assert.Equal("60", text);
                 Absolute_Instance slider = DLC_Main_Form.Bus[2].Input_device_list[0].absolute_Instances[0];
                 Edit<ConfigInstanceAbsoluteDialog>(form, slider, "AbsoluteTextbox0", "77", "AbsoluteInstanceSureButton");
                 Assert.Equal(77, slider.SetReportTimer);
@@ -80,13 +87,17 @@ namespace DLC02.Tests
                 ScanTests.Scan(form);
                 LED_device led = DLC_Main_Form.Bus[1].LED_list[2];
                 GroupTests.Select(form, led);
+                string step = null;
                 Modal.Run<DT8TwMaxMinDialog>(() => Modal.Click(form, "dt8LimitsMenuItem"), dialog =>
                 {
                     Modal.Field<LTrackBar>(dialog, "TwMaxLTrackBar").L_Value = 4000;
                     Modal.Field<LTrackBar>(dialog, "TwMinLTrackBar").L_Value = 5000;
+                    Modal.Type(dialog, "TwStepTextbox", "300");
+                    step = Modal.Field<TextBox>(dialog, "TwStepTextbox").Text;
                     Modal.Type(dialog, "TwStepTextbox", "7");
                     Modal.Click(dialog, "DT8TwMaxMinDiaButton");
                 });
+                Assert.Equal("100", step);
                 int[] mirek = led.TwMaxMinConfig;
                 Assert.True(mirek[1] >= mirek[3] && mirek[3] >= mirek[4] && mirek[4] >= mirek[2], string.Join(",", mirek));
                 Assert.Equal(1000000 / 4000, mirek[4]);

@@ -22,10 +22,12 @@ namespace DLC02.Tests
                     Modal.Field<ComboBox>(dialog, "DaylightHourCbox").SelectedIndex = 2;
                     Modal.Field<ComboBox>(dialog, "StandMonthCbox").SelectedIndex = 9;
                     Modal.Field<ComboBox>(dialog, "StandHourCbox").SelectedIndex = 3;
+                    Modal.Field<ComboBox>(dialog, "DaylightOffsetCbox").SelectedItem = Properties.Resources.Box_OffsetWeek5;
+                    Modal.Field<ComboBox>(dialog, "StandOffserCbox").SelectedItem = Properties.Resources.Box_OffsetWeek4;
                     Modal.Click(dialog, "SummerWriteButton");
                 }, dialog => Modal.Field<Button>(dialog, "SummerWriteButton").Enabled);
                 byte[] written = (byte[])standIn.Controller.State.SummerTime.Clone();
-                Assert.Equal(new byte[] { 1, 3, 2, 10, 3 }, new[] { written[0], written[3], written[5], written[7], written[9] });
+                Assert.Equal(new byte[] { 1, 3, 2, 5, 10, 3, 4 }, new[] { written[0], written[3], written[5], written[6], written[7], written[9], written[10] });
                 byte[] read = null;
                 Modal.Run<SummerTimeSettingDialog>(() => Modal.Click(form, "summerTimeMenuItem"), dialog => Modal.Click(dialog, "SummerReadButton"), dialog =>
                 {
@@ -33,6 +35,9 @@ namespace DLC02.Tests
                     return Modal.Field<Button>(dialog, "SummerReadButton").Enabled;
                 });
                 Assert.Equal(written, read);
+                standIn.Controller.State.SummerTime[9] = 24;
+                Modal.Run<SummerTimeSettingDialog>(() => Modal.Click(form, "summerTimeMenuItem"), dialog => Modal.Click(dialog, "SummerReadButton"), dialog => Modal.Messages.Count > 1);
+                Assert.Equal(new[] { Properties.Resources.Err_DataValidationErr, Properties.Resources.Err_DataValidationErr }, Modal.Messages);
             }
         }
 

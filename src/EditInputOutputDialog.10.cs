@@ -600,9 +600,8 @@ namespace DLC02
                 }
                 catch
                 {
-                    // When parsing fails, the threshold is set to sensorLuxMaxValue rather than to
-                    // the previous threshold.
-                    fv = uo.sensorLuxMaxValue;
+                    // When parsing fails, the previous threshold is kept.
+                    fv = uo.lx_OFFValueThreshod;
                 }
                 uo.lx_OFFValueThreshod = fv;
                 ReguOFFTheresholdTbox.Text = fv.ToString("0");
@@ -733,8 +732,8 @@ namespace DLC02
                 }
                 catch
                 {
-                    // When parsing fails, the threshold is set to sensorLuxMaxValue.
-                    fv = uo.sensorLuxMaxValue;
+                    // When parsing fails, the previous threshold is kept.
+                    fv = uo.lx_OnValueThreshod;
                 }
                 uo.lx_OnValueThreshod = fv;
                 ReguONTheresholdTbox.Text = fv.ToString("0");

@@ -180,13 +180,13 @@ namespace DLC02
 
             float value = (float)Convert.ToDouble(ctrText);
 
-            // Zero is raised to 1, so a stored switch-on level is never 0. KeyPress blocks '-', so
-            // typed text gives no negative values.
+            // A value below 1 is raised to 1, so a stored switch-on level is never below 1.
+            // KeyPress blocks '-', so typed text gives no negative values.
             if (value > 100)
             {
                 value = 100;
             }
-            else if (value == 0)
+            else if (value < 1)
             {
                 value = 1;
             }
@@ -269,6 +269,12 @@ namespace DLC02
 
             }
 
+            // With no selected input there is no sensor to calibrate, and a busy worker, such as
+            // on a light reading, cannot take another run.
+            if (inputListView.SelectedItems.Count == 0 || backgroundWorker.IsBusy)
+            {
+                return;
+            }
             // Only the first selected input is used. The sensor is then found by matching its name
             // against the effect's light sensor list.
             string instance_name = inputListView.SelectedItems[0].Name;

@@ -699,12 +699,11 @@ namespace DLC02
                     {
                         for (int k = 0; k < eFFECT.LED_list.Count; k++)
                         {
-                            // Matches by substring, so removing "Lamp1" also drops any bound lamp
-                            // whose name contains it, such as "Lamp10". Removing inside a forward
-                            // loop shifts the next item into index k, and the loop then skips it.
-                            if (eFFECT.LED_list[k].Name.Contains(DLC_Main_Form.Bus[i].LED_list[j].Name))
+                            // Every bound entry with the lamp's name is removed; the index steps back
+                            // so that the entry shifted into index k is checked too.
+                            if (eFFECT.LED_list[k].Name == DLC_Main_Form.Bus[i].LED_list[j].Name)
                             {
-                                eFFECT.LED_list.Remove(eFFECT.LED_list[k]);
+                                eFFECT.LED_list.RemoveAt(k--);
                             }
                         }
                         if (DLC_Main_Form.Bus[i].LED_list[j].Effect_HT.Contains(eFFECT.Effect_Index.ToString()))
@@ -722,11 +721,10 @@ namespace DLC02
                 {
                     for (int j = 0; j < eFFECT.sequence_list.Count; j++)
                     {
-                        // Substring match as with lamps: every bound sequence whose name contains
-                        // the chosen name is removed, and a removal skips the entry that slides
-                        // into index j.
-                        if (eFFECT.sequence_list[j].Name.Contains(DLC_Main_Form.sequence_Events[i].Name))
-                            eFFECT.sequence_list.Remove(eFFECT.sequence_list[j]);
+                        // As with lamps: every bound sequence with the chosen name is removed, and
+                        // the entry that slides into index j is checked too.
+                        if (eFFECT.sequence_list[j].Name == DLC_Main_Form.sequence_Events[i].Name)
+                            eFFECT.sequence_list.RemoveAt(j--);
                     }
                     if (DLC_Main_Form.sequence_Events[i].Effect_HT.Contains(eFFECT.Effect_Index.ToString()))
                         DLC_Main_Form.sequence_Events[i].Effect_HT.Remove(eFFECT.Effect_Index.ToString());
@@ -741,10 +739,10 @@ namespace DLC02
                 {
                     for (int j = 0; j < eFFECT.combinationOutputs_List.Count; j++)
                     {
-                        // Substring match on Combination_Name; a removal shifts the list, so the
-                        // entry moved into index j is not checked on this pass.
-                        if (eFFECT.combinationOutputs_List[j].Combination_Name.Contains(DLC_Main_Form.Combination_Output_List[i].Combination_Name))
-                            eFFECT.combinationOutputs_List.Remove(eFFECT.combinationOutputs_List[j]);
+                        // Match on Combination_Name; a removal shifts the list, so the index steps
+                        // back to check the entry moved into index j.
+                        if (eFFECT.combinationOutputs_List[j].Combination_Name == DLC_Main_Form.Combination_Output_List[i].Combination_Name)
+                            eFFECT.combinationOutputs_List.RemoveAt(j--);
                     }
 
                     if (DLC_Main_Form.Combination_Output_List[i].Effect_HT.Contains(eFFECT.Effect_Index.ToString()))
@@ -760,10 +758,10 @@ namespace DLC02
                 {
                     for (int j = 0; j < eFFECT.Hcl_List.Count; j++)
                     {
-                        // Substring match on Hcl_Name, with the same skipped-entry effect after a
-                        // removal as the other output lists.
-                        if (eFFECT.Hcl_List[j].Hcl_Name.Contains(DLC_Main_Form.HCL_List[i].Hcl_Name))
-                            eFFECT.Hcl_List.Remove(eFFECT.Hcl_List[j]);
+                        // Match on Hcl_Name, stepping back after a removal as in the other output
+                        // lists.
+                        if (eFFECT.Hcl_List[j].Hcl_Name == DLC_Main_Form.HCL_List[i].Hcl_Name)
+                            eFFECT.Hcl_List.RemoveAt(j--);
                     }
                     if (DLC_Main_Form.HCL_List[i].Effect_HT.Contains(eFFECT.Effect_Index.ToString()))
                         DLC_Main_Form.HCL_List[i].Effect_HT.Remove(eFFECT.Effect_Index.ToString());

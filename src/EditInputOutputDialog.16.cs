@@ -34,8 +34,12 @@ namespace DLC02
                 btnReadlightlevel.Enabled = true;
                 return;
             }
-            // Requires a selected item in inputListView. With no selection, SelectedItems[0]
-            // throws.
+            // With no selected input in inputListView there is no sensor to read.
+            if (inputListView.SelectedItems.Count == 0)
+            {
+                btnReadlightlevel.Enabled = true;
+                return;
+            }
             string sensor_name = inputListView.SelectedItems[0].Name;
             //显示重读
             this.Invoke(new MethodInvoker(() => { lblLightValue.Text = "reading..."; }));
@@ -190,8 +194,11 @@ namespace DLC02
 
         private void connectButton_Click(object sender, EventArgs e)
         {
-            // RunWorkerAsync throws if the worker is busy. The button stays disabled until
-            // RunWorkerCompleted re-enables it.
+            // A click while the worker is busy, such as on a light reading, is ignored, as
+            // RunWorkerAsync would throw. The button stays disabled until RunWorkerCompleted
+            // re-enables it.
+            if (this.backgroundWorker.IsBusy)
+                return;
             connectButton.Enabled = false;
             backgroundStateInfo_Effect.effect_Mode = BackgroundStateInfo_Effect.effect_mode.Effect_Size;
             backgroundStateInfo_Effect.effect_index = eFFECT.Effect_Index;
@@ -325,7 +332,7 @@ namespace DLC02
                 // Enforces a minimum of one second. DateTime.Parse with a time-only string uses
                 // today's date. Assigning Value raises this handler again, and that second pass
                 // passes the check and stores the value.
-                if (dtpTimeRelayDelay.Value < DateTime.Parse("00:00:01"))
+                if (dtpTimeRelayDelay.Value.TimeOfDay < DateTime.Parse("00:00:01").TimeOfDay)
                 {
                     dtpTimeRelayDelay.Value = DateTime.Parse("00:00:01");
                 }

@@ -515,9 +515,9 @@ namespace DLC02
         /// </summary>
         void init_input_list_view()
         {
-            // Only the items are cleared before refilling. The group collection of this view is
-            // not cleared here.
+            // The items and the groups are cleared before refilling.
             inputSelectionListView.Items.Clear();
+            inputSelectionListView.Groups.Clear();
             try
             {
                 for (int i = 1; i <= 2; i++)
@@ -644,6 +644,7 @@ namespace DLC02
         void init_input_list_view(Input_device _Device)
         {
             inputSelectionListView.Items.Clear();
+            inputSelectionListView.Groups.Clear();
             try
             {
                 var Group = new ListViewGroup();
@@ -711,6 +712,7 @@ namespace DLC02
         void init_input_list_view_Login()
         {
             inputSelectionListView.Items.Clear();
+            inputSelectionListView.Groups.Clear();
             try
             {
                 var group = new ListViewGroup();
@@ -740,6 +742,7 @@ namespace DLC02
         void init_input_list_view_timer()
         {
             inputSelectionListView.Items.Clear();
+            inputSelectionListView.Groups.Clear();
             try
             {
                 var group1 = new ListViewGroup();

@@ -541,7 +541,7 @@ namespace DLC02
         /// Fills the list of outputs the effect already drives. It is the counterpart of
         /// init_output_list_view: broadcast, group and relay items use the same flags with the
         /// opposite test. Lamps, sequences, combination outputs and HCL outputs are matched by name
-        /// containment instead of by index or equality.
+        /// instead of by index.
         /// </summary>
         private void init_effect_output()
         {
@@ -587,9 +587,8 @@ namespace DLC02
                     {
                         for (int kk = 0; kk < eFFECT.LED_list.Count; kk++)
                         {
-                            // A lamp is listed once for every effect entry whose name contains the
-                            // bus lamp's name, so the match is not exact equality.
-                            if (eFFECT.LED_list[kk].Name.Contains(DLC_Main_Form.Bus[k].LED_list[i].Name))
+                            // A lamp is listed once for every effect entry with the bus lamp's name.
+                            if (eFFECT.LED_list[kk].Name == DLC_Main_Form.Bus[k].LED_list[i].Name)
                             {
                                 ListViewItem itemTemp = new ListViewItem();
                                 itemTemp.Name = DLC_Main_Form.Bus[k].LED_list[i].Name;
@@ -659,7 +658,7 @@ namespace DLC02
                 {
                     for (int kk = 0; kk < eFFECT.sequence_list.Count; kk++)
                     {
-                        if (eFFECT.sequence_list[kk].Name.Contains(DLC_Main_Form.sequence_Events[i].Name))
+                        if (eFFECT.sequence_list[kk].Name == DLC_Main_Form.sequence_Events[i].Name)
                         {
                             ListViewItem itemTemp = new ListViewItem();
                             itemTemp.Name = DLC_Main_Form.sequence_Events[i].Name;
@@ -679,7 +678,7 @@ namespace DLC02
                 {
                     for (int kk = 0; kk < eFFECT.combinationOutputs_List.Count; kk++)
                     {
-                        if (eFFECT.combinationOutputs_List[kk].Combination_Name.Contains(DLC_Main_Form.Combination_Output_List[i].Combination_Name))
+                        if (eFFECT.combinationOutputs_List[kk].Combination_Name == DLC_Main_Form.Combination_Output_List[i].Combination_Name)
                         {
                             ListViewItem itemTemp = new ListViewItem();
                             itemTemp.Name = DLC_Main_Form.Combination_Output_List[i].Combination_Name;
@@ -700,7 +699,7 @@ namespace DLC02
                 {
                     for (int kk = 0; kk < eFFECT.Hcl_List.Count; kk++)
                     {
-                        if (eFFECT.Hcl_List[kk].Hcl_Name.Contains(DLC_Main_Form.HCL_List[i].Hcl_Name))
+                        if (eFFECT.Hcl_List[kk].Hcl_Name == DLC_Main_Form.HCL_List[i].Hcl_Name)
                         {
                             ListViewItem itemTemp = new ListViewItem();
                             itemTemp.Name = DLC_Main_Form.HCL_List[i].Hcl_Name;
@@ -883,8 +882,8 @@ namespace DLC02
         }
 
         /// <summary>
-        /// Shows the combination outputs the effect holds, matched by name containment. Groups are
-        /// not cleared first.
+        /// Shows the combination outputs the effect holds, matched by name. Groups are not cleared
+        /// first.
         /// </summary>
         private void init_effect_combination_output()
         {
@@ -900,7 +899,7 @@ namespace DLC02
                 {
                     for (int kk = 0; kk < eFFECT.combinationOutputs_List.Count; kk++)
                     {
-                        if (eFFECT.combinationOutputs_List[kk].Combination_Name.Contains(DLC_Main_Form.Combination_Output_List[i].Combination_Name))
+                        if (eFFECT.combinationOutputs_List[kk].Combination_Name == DLC_Main_Form.Combination_Output_List[i].Combination_Name)
                         {
                             ListViewItem itemTemp = new ListViewItem();
                             itemTemp.Name = DLC_Main_Form.Combination_Output_List[i].Combination_Name;
@@ -916,8 +915,7 @@ namespace DLC02
         }
 
         /// <summary>
-        /// Shows the HCL outputs the effect holds, matched by name containment. Groups are not
-        /// cleared first.
+        /// Shows the HCL outputs the effect holds, matched by name. Groups are not cleared first.
         /// </summary>
         private void init_effect_hcl_output()
         {
@@ -933,7 +931,7 @@ namespace DLC02
                 {
                     for (int kk = 0; kk < eFFECT.Hcl_List.Count; kk++)
                     {
-                        if (eFFECT.Hcl_List[kk].Hcl_Name.Contains(DLC_Main_Form.HCL_List[i].Hcl_Name))
+                        if (eFFECT.Hcl_List[kk].Hcl_Name == DLC_Main_Form.HCL_List[i].Hcl_Name)
                         {
                             ListViewItem itemTemp = new ListViewItem();
                             itemTemp.Name = DLC_Main_Form.HCL_List[i].Hcl_Name;

@@ -80,9 +80,10 @@ namespace DLC02
                 this.timeActionNumeric.Value = (decimal)time_Instance.Time_to_Light_Level_percent;
                 this.timeActionSceneCombo.SelectedIndex = time_Instance.Time_to_Scene;
                 this.timeActionRelayCombo.SelectedIndex = (int)time_Instance.time_Event_Relay_Action;
-                // Only the "no" radio button is set. The "yes" button is expected to be its
-                // partner in the same group.
+                // Both radio buttons are set, as unchecking one in code does not check its
+                // partner.
                 this.rbTimeTogRelayNo.Checked = !time_Instance.IsTimeToggleRelay;
+                this.rbTimeTogRelayYes.Checked = time_Instance.IsTimeToggleRelay;
                 this.dtpTimeRelayDelay.Value = time_Instance.Time_delay_Relay_toggle;
                 this.timeActionColourTextbox.Text = "MASK";
                 Color RGBColor = Color.FromArgb(255, 255, 255);
@@ -104,6 +105,7 @@ namespace DLC02
                 this.timeActionSceneCombo.SelectedIndex = time_Instance.Time_to_Scene;
                 this.timeActionRelayCombo.SelectedIndex = (int)time_Instance.time_Event_Relay_Action;
                 this.rbTimeTogRelayNo.Checked = !time_Instance.IsTimeToggleRelay;
+                this.rbTimeTogRelayYes.Checked = time_Instance.IsTimeToggleRelay;
                 this.dtpTimeRelayDelay.Value = time_Instance.Time_delay_Relay_toggle;
                 Color RGBColor = Color.FromArgb(255, 255, 255);
                 this.timeActionColourTextbox.BackColor = RGBColor;
@@ -141,6 +143,7 @@ namespace DLC02
                 this.timeActionSceneCombo.SelectedIndex = time_Instance.Time_to_Scene;
                 this.timeActionRelayCombo.SelectedIndex = (int)time_Instance.time_Event_Relay_Action;
                 this.rbTimeTogRelayNo.Checked = !time_Instance.IsTimeToggleRelay;
+                this.rbTimeTogRelayYes.Checked = time_Instance.IsTimeToggleRelay;
                 this.dtpTimeRelayDelay.Value = time_Instance.Time_delay_Relay_toggle;
                 // All three channels at 255 are shown as MASK, not as white.
                 if (time_Instance.Time_to_Light_RGB[0] == 255 && time_Instance.Time_to_Light_RGB[1] == 255 && time_Instance.Time_to_Light_RGB[2] == 255)
@@ -174,6 +177,7 @@ namespace DLC02
                 this.timeActionSceneCombo.SelectedIndex = time_Instance.Time_to_Scene;
                 this.timeActionRelayCombo.SelectedIndex = (int)time_Instance.time_Event_Relay_Action;
                 this.rbTimeTogRelayNo.Checked = !time_Instance.IsTimeToggleRelay;
+                this.rbTimeTogRelayYes.Checked = time_Instance.IsTimeToggleRelay;
                 this.dtpTimeRelayDelay.Value = time_Instance.Time_delay_Relay_toggle;
                 // All four channels at 255 are shown as MASK.
                 if (time_Instance.Time_to_Light_RGB[0] == 255 && time_Instance.Time_to_Light_RGB[1] == 255 && 
@@ -211,6 +215,7 @@ namespace DLC02
                 this.timeActionSceneCombo.SelectedIndex = time_Instance.Time_to_Scene;
                 this.timeActionRelayCombo.SelectedIndex = (int)time_Instance.time_Event_Relay_Action;
                 this.rbTimeTogRelayNo.Checked = !time_Instance.IsTimeToggleRelay;
+                this.rbTimeTogRelayYes.Checked = time_Instance.IsTimeToggleRelay;
                 this.dtpTimeRelayDelay.Value = time_Instance.Time_delay_Relay_toggle;
 
                 string x="", y="";

@@ -104,10 +104,9 @@ namespace DLC02
                             this.shortLevelNumeric.Enabled = true;
                             this.shortLevelTrackBar.Enabled = true;
                             this.shortLevelValueLabel.Enabled = true;
-                            // For this lamp type the checkbox is enabled only when last-level mode
-                            // is off, while the other lamp types enable it in either mode.
-                            this.pushButtonTogMoCheckbox.Enabled = true;
                         }
+                        // As for the other lamp types, the checkbox is enabled in either mode.
+                        this.pushButtonTogMoCheckbox.Enabled = true;
                         break;
                     case (int)Short_Push_Lamp_action.Toggle_Scene:
                         this.pushButtonTogMoCheckbox.Enabled = true;

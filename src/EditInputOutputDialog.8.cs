@@ -714,10 +714,11 @@ namespace DLC02
             try
             {
                     // A zero delay is raised to one second before it is stored, so the automatic
-                    // unlock delay is never below 00:00:01. Writing Value here re-enters this
-                    // handler once with the corrected time. Parse or assignment errors are
-                    // swallowed and leave the stored delay unchanged.
-                    if (BtnUnlockAutoDTP.Value < DateTime.Parse("00:00:01"))
+                    // unlock delay is never below 00:00:01. Only the time of day is compared, as
+                    // the date part can be any day. Writing Value here re-enters this handler
+                    // once with the corrected time. Parse or assignment errors are swallowed and
+                    // leave the stored delay unchanged.
+                    if (BtnUnlockAutoDTP.Value.TimeOfDay < DateTime.Parse("00:00:01").TimeOfDay)
                         BtnUnlockAutoDTP.Value = DateTime.Parse("00:00:01");
                     instance.unlockAutoTimeDelay = BtnUnlockAutoDTP.Value;
             }

@@ -174,6 +174,9 @@ namespace DLC02
             // Case numbers are combo positions and must follow the item order in RefreshInstance.
             switch (occupancyActionComboBox.SelectedIndex)
             {         
+                case 0:
+                    inst.detection_Action = Detection_action.Disable;
+                    break;
                 case 1:
                     inst.detection_Action = Detection_action.OFF;                  
                     break;            
@@ -243,7 +246,7 @@ namespace DLC02
             // Time_delay_Vacant unchanged.
             try
             {
-                if (dtpOccupancyActionDelay.Value < DateTime.Parse("00:00:00"))
+                if (dtpOccupancyActionDelay.Value.TimeOfDay < DateTime.Parse("00:00:00").TimeOfDay)
                 {
                     dtpOccupancyActionDelay.Value = DateTime.Parse("00:00:00");
                 }
@@ -370,7 +373,7 @@ namespace DLC02
             Sensor_Occupancy_Instance inst = (Sensor_Occupancy_Instance)current_instance;
             try
             {
-                if (OcyRelayHoldTimeDtp.Value < DateTime.Parse("00:00:01"))
+                if (OcyRelayHoldTimeDtp.Value.TimeOfDay < DateTime.Parse("00:00:01").TimeOfDay)
                 {
                     OcyRelayHoldTimeDtp.Value = DateTime.Parse("00:00:01");
                 }
@@ -426,7 +429,7 @@ namespace DLC02
             Sensor_Occupancy_Instance inst =(Sensor_Occupancy_Instance) current_instance;
             try 
             {
-                if (dtpOccupancyRelayActionDelay.Value < DateTime.Parse("00:00:01"))
+                if (dtpOccupancyRelayActionDelay.Value.TimeOfDay < DateTime.Parse("00:00:01").TimeOfDay)
                 {
                     dtpOccupancyRelayActionDelay.Value = DateTime.Parse("00:00:01");
                 }              

@@ -69,9 +69,54 @@ namespace DLC02.Tests
                 ScanTests.Scan(form);
                 Button_Instance button = DLC_Main_Form.Bus[1].Input_device_list[0].button_Instances[0];
                 LED_device lamp = DLC_Main_Form.Bus[1].LED_list[0];
+                button.unlockAutoTimeDelay = System.DateTime.Today.AddDays(-1).AddMinutes(5);
                 NewButtonToSceneEffect(form, button, lamp);
                 AssertButtonToSceneEffect(button, lamp);
+                Assert.Equal(System.TimeSpan.FromMinutes(5), button.unlockAutoTimeDelay.TimeOfDay);
+                Sensor_Occupancy_Instance occupancy = DLC_Main_Form.Bus[1].Input_device_list[1].sensor_Occupancy_Instances[0];
+                GroupTests.Select(form, DLC_Main_Form.Effect[0]);
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "editEffectMenuItem"), dialog =>
+                {
+                    SelectItem(dialog, "inputSelectionListView", occupancy.Name);
+                    Modal.Click(dialog, "btnAddSelectedInput");
+                    SelectItem(dialog, "inputListView", occupancy.Name);
+                    Modal.Field<ComboBox>(dialog, "occupancyActionComboBox").SelectedIndex = (int)Detection_action.Go_to_level;
+                    Modal.Field<ComboBox>(dialog, "occupancyActionComboBox").SelectedIndex = (int)Detection_action.Disable;
+                    Modal.Click(dialog, "connectButton");
+                });
+                Assert.Equal(Detection_action.Disable, occupancy.detection_Action);
                 DLC_Main_Form.Effect.Clear();
+            }
+        }
+
+        [Fact]
+        public void AnOutputIsMatchedByItsWholeName()
+        {
+            using (DLC_Main_Form form = new DLC_Main_Form())
+            {
+                form.Show();
+                for (int i = 0; i <= 10; i++)
+                {
+                    Modal.Click(form, "newSequenceMenuItem");
+                }
+                string[] shown = null;
+                System.Collections.Generic.List<Sequence_event> held = null;
+                GroupTests.Select(form, DLC_Main_Form.Effect);
+                Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
+                {
+                    SelectItem(dialog, "outputSelectionListView", "Sequence10");
+                    Modal.Click(dialog, "btnAddSelectedOutput");
+                    shown = Modal.Field<ListView>(dialog, "outputListView").Items.Cast<ListViewItem>().Select(item => item.Name).ToArray();
+                    SelectItem(dialog, "outputSelectionListView", "Sequence1");
+                    Modal.Click(dialog, "btnAddSelectedOutput");
+                    SelectItem(dialog, "outputListView", "Sequence1");
+                    Modal.Click(dialog, "btnDelSelectedOutput");
+                    held = new System.Collections.Generic.List<Sequence_event>(Modal.Field<EFFECT>(dialog, "eFFECT").sequence_list);
+                    Modal.Click(dialog, "cancelButton");
+                });
+                Assert.Equal(new[] { "Sequence10" }, shown);
+                Assert.Equal(new[] { "Sequence10" }, held.Select(sequence => sequence.Name));
+                DLC_Main_Form.sequence_Events.Clear();
             }
         }
 
@@ -138,6 +183,7 @@ namespace DLC02.Tests
                     SelectItem(dialog, "inputListView", light.Name);
                     Modal.Field<ComboBox>(dialog, "lightModeCombo").SelectedIndex = (int)Light_Sensor_mode.Regulator;
                     Modal.Click(dialog, "btnReadlightlevel");
+                    Modal.Click(dialog, "connectButton");
                 }, dialog => char.IsDigit((shown = Modal.Field<Label>(dialog, "lblLightValue").Text)[0]), seconds: 10);
                 Assert.Equal((512 / 1023.0 * 100).ToString("0.0") + " %", shown);
             }

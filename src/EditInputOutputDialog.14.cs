@@ -198,10 +198,13 @@ namespace DLC02
                 int num2 = (int)MessageBox.Show(Properties.Resources.DeviceDisconnectText);
                 this.Loa1EnvirLightLevelReadBtn.Enabled = true;
             }
+            else if (this.inputListView.SelectedItems.Count == 0)
+            {
+                // With no selected input there is nothing to read.
+                this.Loa1EnvirLightLevelReadBtn.Enabled = true;
+            }
             else
             {
-                // Assumes an item is selected in the input list; with none selected this indexing
-                // throws.
                 string instance_Name = this.inputListView.SelectedItems[0].Name;
                 this.Invoke((Delegate)new MethodInvoker((() => this.Loa1EnvirLightLevelDisplayLab.Text = "reading...")));
                 for (int index = 0; index < this.eFFECT.LoginDevice_List.Count; ++index)

@@ -83,11 +83,8 @@ namespace DLC02.Tests
                 form.Show();
                 DLC_Main_Form.connectFace[0].connectType = connectType.TCP;
                 DLC_Main_Form.connectFace[0].IpAddr = "127.0.0.1";
-                Modal.Run<ConnectFaceDialog>(() => Modal.Click(form, "connectMenuItem"), dialog =>
-                {
-                    Modal.Type(dialog, "connectPortTb", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-                    Modal.Click(dialog, "connectAcceptBtn");
-                }, dialog => Modal.Field<Control>(dialog, "connectSplit").Enabled);
+                DLC_Main_Form.connectFace[0].IpPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Connect(form);
                 Assert.False(DLC_Main_Form.isConnect);
                 Assert.Equal(Communication_Error_Flag.Read_Error, DLC_Main_Form.Communication_Error_Flag);
                 Assert.Equal(new[] { Properties.Resources.DlcCommucationError }, Modal.Messages);

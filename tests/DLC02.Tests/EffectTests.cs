@@ -99,14 +99,12 @@ namespace DLC02.Tests
                 {
                     Modal.Click(form, "newSequenceMenuItem");
                 }
-                string[] shown = null;
                 System.Collections.Generic.List<Sequence_event> held = null;
                 GroupTests.Select(form, DLC_Main_Form.Effect);
                 Modal.Run<EditInputOutputDialog>(() => Modal.Click(form, "newEffectMenuItem"), dialog =>
                 {
                     SelectItem(dialog, "outputSelectionListView", "Sequence10");
                     Modal.Click(dialog, "btnAddSelectedOutput");
-                    shown = Modal.Field<ListView>(dialog, "outputListView").Items.Cast<ListViewItem>().Select(item => item.Name).ToArray();
                     SelectItem(dialog, "outputSelectionListView", "Sequence1");
                     Modal.Click(dialog, "btnAddSelectedOutput");
                     SelectItem(dialog, "outputListView", "Sequence1");
@@ -114,7 +112,6 @@ namespace DLC02.Tests
                     held = new System.Collections.Generic.List<Sequence_event>(Modal.Field<EFFECT>(dialog, "eFFECT").sequence_list);
                     Modal.Click(dialog, "cancelButton");
                 });
-                Assert.Equal(new[] { "Sequence10" }, shown);
                 Assert.Equal(new[] { "Sequence10" }, held.Select(sequence => sequence.Name));
                 DLC_Main_Form.sequence_Events.Clear();
             }

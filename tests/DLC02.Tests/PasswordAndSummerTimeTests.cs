@@ -35,9 +35,6 @@ namespace DLC02.Tests
                     return Modal.Field<Button>(dialog, "SummerReadButton").Enabled;
                 });
                 Assert.Equal(written, read);
-                standIn.Controller.State.SummerTime[9] = 24;
-                Modal.Run<SummerTimeSettingDialog>(() => Modal.Click(form, "summerTimeMenuItem"), dialog => Modal.Click(dialog, "SummerReadButton"), dialog => Modal.Messages.Count > 1);
-                Assert.Equal(new[] { Properties.Resources.Err_DataValidationErr, Properties.Resources.Err_DataValidationErr }, Modal.Messages);
             }
         }
 

@@ -541,14 +541,13 @@ namespace DLC02
 
             if (e.KeyChar == '\r')
             {
-                string _portValue = connectPortTb.Text;
                 int port = 0;
                 try
                 {
                     // Convert.ToUInt16 throws on non-digits and on values outside 0..65535, and
                     // the catch restores the stored port: "70000" and "-1" are reverted, "65000"
                     // is kept.
-                    port = Convert.ToUInt16(_portValue);
+                    port = Convert.ToUInt16(connectPortTb.Text);
                 }
                 catch
                 {
@@ -571,12 +570,11 @@ namespace DLC02
                 return;
 
 
-            string _portValue = connectPortTb.Text;
             int port = 0;
             try
             {
                 // Same parsing rule as the Enter key handler above.
-                port = Convert.ToUInt16(_portValue);
+                port = Convert.ToUInt16(connectPortTb.Text);
             }
             catch
             {
@@ -724,11 +722,10 @@ namespace DLC02
             if (c_selectFace == null)
                 return;
 
-            string _indexValue = ConnectDeviceIDCbox.Text;
             int index = 0;
             try
             {
-                index = Convert.ToInt16(_indexValue);
+                index = Convert.ToInt16(ConnectDeviceIDCbox.Text);
             }
             catch
             {
@@ -758,7 +755,7 @@ namespace DLC02
             for (int i = 0; i < DLC_Main_Form.connectFace.Count; i++)
             {
                 // Bus[1] is the BusA slot.
-                if (DLC_Main_Form.Bus[1].FaceIndex == DLC_Main_Form.connectFace[i].Index)
+                if (DLC_Main_Form.Bus[BusA].FaceIndex == DLC_Main_Form.connectFace[i].Index)
                 {
                     // Assigns the main form's objects to the entry; FaceValueToBusValue assigns
                     // them back the other way.
@@ -782,27 +779,27 @@ namespace DLC02
         /// <summary>
         /// 界面转换为Bus数据
         /// </summary>
-        /// <param name="connectFaces"></param>
-        private void FaceValueToBusValue(connectFace connectFaces)
+        /// <param name="_connectFace"></param>
+        private void FaceValueToBusValue(connectFace _connectFace)
         {
             // The entry's name and ID are written into bus slots 1 and 2 before its data becomes
             // the main form's current data.
-            connectFaces.bus[1].FaceText = connectFaces.Text;
-            connectFaces.bus[2].FaceText = connectFaces.Text;
+            _connectFace.bus[BusA].FaceText = _connectFace.Text;
+            _connectFace.bus[BusB].FaceText = _connectFace.Text;
 
-            connectFaces.bus[1].FaceIndex = connectFaces.Index;
-            connectFaces.bus[2].FaceIndex = connectFaces.Index;
+            _connectFace.bus[BusA].FaceIndex = _connectFace.Index;
+            _connectFace.bus[BusB].FaceIndex = _connectFace.Index;
 
-            DLC_Main_Form.Bus = connectFaces.bus;
-            DLC_Main_Form.Relay = connectFaces.Relay;
-            DLC_Main_Form.sequence_Events = connectFaces.sequence_Events;
-            DLC_Main_Form.Time_list = connectFaces.Time_list;
-            DLC_Main_Form.DLC_02 = connectFaces.DLC_02;
-            DLC_Main_Form.Effect = connectFaces.Effect;
-            DLC_Main_Form.rename_Save = connectFaces.rename_Save;
-            DLC_Main_Form.LoginDevice_List = connectFaces.Login_Instance;
-            DLC_Main_Form.Combination_Output_List = connectFaces.CombinationOutp;
-            DLC_Main_Form.HCL_List = connectFaces.Hcl_List;
+            DLC_Main_Form.Bus = _connectFace.bus;
+            DLC_Main_Form.Relay = _connectFace.Relay;
+            DLC_Main_Form.sequence_Events = _connectFace.sequence_Events;
+            DLC_Main_Form.Time_list = _connectFace.Time_list;
+            DLC_Main_Form.DLC_02 = _connectFace.DLC_02;
+            DLC_Main_Form.Effect = _connectFace.Effect;
+            DLC_Main_Form.rename_Save = _connectFace.rename_Save;
+            DLC_Main_Form.LoginDevice_List = _connectFace.Login_Instance;
+            DLC_Main_Form.Combination_Output_List = _connectFace.CombinationOutp;
+            DLC_Main_Form.HCL_List = _connectFace.Hcl_List;
         }
 
         #endregion
@@ -844,23 +841,22 @@ namespace DLC02
             connectGetIpTb.Text = "";
 
             string hostName = Dns.GetHostName();
-            string myIP = Dns.GetHostEntry(Dns.GetHostName()).AddressList.FirstOrDefault(a => a.AddressFamily.ToString().Equals("InterNetwork")).ToString();
-            var valueIndex = myIP.LastIndexOf('.');
-            string localAddress;
-            if (valueIndex != -1)
+            string myIP = Dns.GetHostEntry(hostName).AddressList.FirstOrDefault(a => a.AddressFamily.ToString().Equals("InterNetwork")).ToString();
+            var lastDotIndex = myIP.LastIndexOf('.');
+            string addressPrefix;
+            if (lastDotIndex != -1)
             {
-                localAddress = myIP.Remove(valueIndex);
+                addressPrefix = myIP.Remove(lastDotIndex);
 
                 Ping ping = new Ping();
-                string data = "";
-                byte[] buf = Encoding.ASCII.GetBytes(data);
+                byte[] buf = Encoding.ASCII.GetBytes("");
 
                 // Pings .1 through .255 on the host's first IPv4 address with its last group
                 // replaced. Each ping waits up to 120 ms on the UI thread, so a scan with no
                 // replies takes about 255 × 120 ms ≈ 31 s.
                 for (int i = 1; i <= 255; i++)
                 {
-                    string pingIP = localAddress + "." + i.ToString();
+                    string pingIP = addressPrefix + "." + i.ToString();
                     if (ping.Send(pingIP, 120, buf).Status == IPStatus.Success)
                     {
                         Invoke(new MethodInvoker(() =>

@@ -346,7 +346,7 @@ namespace DLC02
 			this.btnBUSB.Enabled = false;
 			this.btnAllOn.Enabled = false;
 			this.btnAllOff.Enabled = false;
-			if (this.Curr_Bus == 0)
+			if (this.Curr_Bus == LampTestDialog.BUS_A)
 			{
 				this.btnBUSB.BackgroundImage = ImageResource.Buttom_unselected;
 				this.btnBUSB.ForeColor = Color.Red;
@@ -381,21 +381,21 @@ namespace DLC02
 			}
 		}
 
-		public void ChangeState(bool IsButtonTrue)
+		public void ChangeState(bool showLamps)
 		{
 			// The progress bar and the lamp grid are never shown together.
-			progressBar1.Visible = !IsButtonTrue;
+			progressBar1.Visible = !showLamps;
 			foreach (Control control in this.Controls)
 			{
 				Button button = control as Button;
 				if (button != null && button.Name.Contains("lampButton"))
 				{
-					button.Visible = IsButtonTrue;
+					button.Visible = showLamps;
 				}
 				Label label = control as Label;
 				if (label != null && label.Name.Contains("Lamp"))
 				{
-					label.Visible = IsButtonTrue;
+					label.Visible = showLamps;
 				}
 			}
 			this.ChangeButtonImage();
@@ -410,8 +410,8 @@ namespace DLC02
 				{
 					// The code expects lampButtonN's Text to hold the zero-based address N-1.
 					// ushort.Parse throws if the text is not numeric.
-					int num = (int)ushort.Parse(button.Text);
-					switch (this.lampStatusList[this.Curr_Bus, num])
+					int address = ushort.Parse(button.Text);
+					switch (this.lampStatusList[this.Curr_Bus, address])
 					{
 					case Lamp_status.OFFLine:
 						button.BackgroundImage = ImageResource.lamp_Disconnect;
@@ -437,8 +437,8 @@ namespace DLC02
 					if (label != null && label.Name.Contains("Lamp"))
 					{
 						// For example, "Lamplabel1" maps to index 0.
-						int num = (int)(ushort.Parse(label.Name.Replace("Lamplabel", "")) - 1);
-						switch (this.lampStatusList[this.Curr_Bus, num])
+						int address = ushort.Parse(label.Name.Replace("Lamplabel", "")) - 1;
+						switch (this.lampStatusList[this.Curr_Bus, address])
 						{
 						case Lamp_status.OFFLine:
 							label.Visible = false;
@@ -483,34 +483,34 @@ namespace DLC02
 			// The one-based name suffix, for example "1" for lampButton1, which selects
 			// Lamplabel1.
 			string objIndex = button.Name.Substring("lampButton".Length);
-			int num = (int)ushort.Parse(button.Text);
+			int address = ushort.Parse(button.Text);
 			// Clicks cycle OFF → On → Flash → OFF. Clicks on OFFLine lamps are ignored.
-			switch (this.lampStatusList[this.Curr_Bus, num])
+			switch (this.lampStatusList[this.Curr_Bus, address])
 			{
 			case Lamp_status.OFF:
 				button.BackgroundImage = ImageResource.lamp_On;
 				button.ForeColor = Color.DimGray;
-				this.lampStatusList[this.Curr_Bus, (int)ushort.Parse(button.Text)] = Lamp_status.On;
-				this.Controls.OfType<Label>().Where((Label tb) => tb.Name == "Lamplabel" + objIndex).Single<Label>().Text = Resources.LampTest_ON;
+				this.lampStatusList[this.Curr_Bus, address] = Lamp_status.On;
+				this.Controls.OfType<Label>().Where(label => label.Name == "Lamplabel" + objIndex).Single().Text = Resources.LampTest_ON;
 				// The bus is sent one-based, so bus A (0) goes out as 1.
-				DLC_Main_Form.On_test_data_send((byte)5, this.Curr_Bus + 1, num);
+				DLC_Main_Form.On_test_data_send((byte)LED_command.rcmax_level, this.Curr_Bus + 1, address);
 				return;
 			case Lamp_status.On:
-				this.lampStatusList[this.Curr_Bus, (int)ushort.Parse(button.Text)] = Lamp_status.Flash;
-				this.Controls.OfType<Label>().Where((Label tb) => tb.Name == "Lamplabel" + objIndex).Single<Label>().Text = Resources.LampTest_Flash;
+				this.lampStatusList[this.Curr_Bus, address] = Lamp_status.Flash;
+				this.Controls.OfType<Label>().Where(label => label.Name == "Lamplabel" + objIndex).Single().Text = Resources.LampTest_Flash;
 				// No command is sent here; the first timer tick sends it. Only one lamp can flash
 				// at a time, because CreateTimer stops a running flash and that turns the earlier
 				// lamp OFF.
-				this.CreateTimer(500, num);
+				this.CreateTimer(500, address);
 				return;
 			case Lamp_status.Flash:
 				// StopTimer already resets this lamp to OFF and sends the off command.
 				this.StopTimer();
 				button.BackgroundImage = ImageResource.lamp_Off;
 				button.ForeColor = Color.DimGray;
-				this.lampStatusList[this.Curr_Bus, (int)ushort.Parse(button.Text)] = Lamp_status.OFF;
-				this.Controls.OfType<Label>().Where((Label tb) => tb.Name == "Lamplabel" + objIndex).Single<Label>().Text = Resources.LampTest_OFF;
-				DLC_Main_Form.On_test_data_send((byte)0, this.Curr_Bus + 1, num);
+				this.lampStatusList[this.Curr_Bus, address] = Lamp_status.OFF;
+				this.Controls.OfType<Label>().Where(label => label.Name == "Lamplabel" + objIndex).Single().Text = Resources.LampTest_OFF;
+				DLC_Main_Form.On_test_data_send((byte)LED_command.off, this.Curr_Bus + 1, address);
 				return;
 			default:
 				return;
@@ -523,11 +523,11 @@ namespace DLC02
 			{
 				// StopTimer must run before Curr_Bus changes. It writes to, and sends for,
 				// Curr_Bus, which must still be the bus the flashing lamp is on.
-				if (this.Curr_Bus != 0)
+				if (this.Curr_Bus != LampTestDialog.BUS_A)
 				{
 					this.StopTimer();
 				}
-				this.Curr_Bus = 0;
+				this.Curr_Bus = LampTestDialog.BUS_A;
 				// A red fore colour marks the unselected bus button. Clicking the bus that is
 				// already selected only redraws the lamps.
 				if (this.btnBUSA.ForeColor == Color.Red)
@@ -545,11 +545,11 @@ namespace DLC02
 		{
 			base.Invoke(new MethodInvoker(delegate()
 			{
-				if (this.Curr_Bus != 1)
+				if (this.Curr_Bus != LampTestDialog.BUS_B)
 				{
 					this.StopTimer();
 				}
-				this.Curr_Bus = 1;
+				this.Curr_Bus = LampTestDialog.BUS_B;
 				if (this.btnBUSB.ForeColor == Color.Red)
 				{
 					this.btnBUSA.BackgroundImage = ImageResource.Buttom_unselected;
@@ -588,7 +588,7 @@ namespace DLC02
 				// bus-wide command. The lamp that was flashing is then set along with the rest.
 				this.StopTimer();
 				this.changeAllLampButton(Lamp_status.On);
-				DLC_Main_Form.test_data_send(5, this.Curr_Bus + 1);
+				DLC_Main_Form.test_data_send((byte)LED_command.rcmax_level, this.Curr_Bus + 1);
 			}));
 		}
 
@@ -603,7 +603,7 @@ namespace DLC02
 			{
 				this.StopTimer();
 				this.changeAllLampButton(Lamp_status.OFF);
-				DLC_Main_Form.test_data_send(0, this.Curr_Bus + 1);
+				DLC_Main_Form.test_data_send((byte)LED_command.off, this.Curr_Bus + 1);
 			}));
 		}
 
@@ -687,46 +687,46 @@ namespace DLC02
 			{
 				this.flash_timer.Enabled = false;
 				// Control names are one-based: address 0 maps to lampButton1 and Lamplabel1.
-				int num = this.FlashLedShortAddr + 1;
+				int controlNumber = this.FlashLedShortAddr + 1;
 				this.lampStatusList[this.Curr_Bus, this.FlashLedShortAddr] = Lamp_status.OFF;
-				this.Controls.OfType<Label>().Where((Label tb) => tb.Name == "Lamplabel" + num).Single<Label>().Text = Resources.LampTest_OFF;
-				this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().BackgroundImage = ImageResource.lamp_Off;
-				this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().ForeColor = Color.DimGray;
-				DLC_Main_Form.On_test_data_send((byte)0, this.Curr_Bus + 1, this.FlashLedShortAddr);
+				this.Controls.OfType<Label>().Where(label => label.Name == "Lamplabel" + controlNumber).Single().Text = Resources.LampTest_OFF;
+				this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().BackgroundImage = ImageResource.lamp_Off;
+				this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().ForeColor = Color.DimGray;
+				DLC_Main_Form.On_test_data_send((byte)LED_command.off, this.Curr_Bus + 1, this.FlashLedShortAddr);
 			}
 		}
 
 		private void timer_Elapsed(object source, ElapsedEventArgs e)
 		{
-			int num = 0;
+			int controlNumber = 0;
 			// Ticks alternate off and on, so one full flash cycle is 2 × 500 ms = 1 s. The status
 			// array stays at Flash throughout.
 			if (!this.FlashFlag)
 			{
 				this.FlashFlag = true;
-				num = this.FlashLedShortAddr + 1;
+				controlNumber = this.FlashLedShortAddr + 1;
 				base.Invoke(new MethodInvoker(() =>
 					{
 						// A tick queued before a stop is dropped.
 						if (!this.flash_timer.Enabled)
 							return;
-						this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().BackgroundImage = ImageResource.lamp_Off;
-						this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().ForeColor = Color.DimGray;
+						this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().BackgroundImage = ImageResource.lamp_Off;
+						this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().ForeColor = Color.DimGray;
 
-						DLC_Main_Form.On_test_data_send((byte)0, this.Curr_Bus + 1, this.FlashLedShortAddr);
+						DLC_Main_Form.On_test_data_send((byte)LED_command.off, this.Curr_Bus + 1, this.FlashLedShortAddr);
 					}));
 				return;
 			}
 			this.FlashFlag = false;
-			num = this.FlashLedShortAddr + 1;
+			controlNumber = this.FlashLedShortAddr + 1;
 			base.Invoke(new MethodInvoker(() =>
 				{
 					if (!this.flash_timer.Enabled)
 						return;
-					this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().BackgroundImage = ImageResource.lamp_On;
-					this.Controls.OfType<Button>().Where((Button tb) => tb.Name == "lampButton" + num).Single<Button>().ForeColor = Color.DimGray;
+					this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().BackgroundImage = ImageResource.lamp_On;
+					this.Controls.OfType<Button>().Where(button => button.Name == "lampButton" + controlNumber).Single().ForeColor = Color.DimGray;
 
-					DLC_Main_Form.On_test_data_send((byte)5, this.Curr_Bus + 1, this.FlashLedShortAddr);
+					DLC_Main_Form.On_test_data_send((byte)LED_command.rcmax_level, this.Curr_Bus + 1, this.FlashLedShortAddr);
 				}));
 		}
 

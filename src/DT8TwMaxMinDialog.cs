@@ -97,14 +97,14 @@ namespace DLC02
 		public DT8TwMaxMinDialog(int[] TwMaxMinConfig, byte TwStep)
 		{
 			InitializeComponent();
-			int num = 0;
-			int num2 = 0;
+			int kelvin = 0;
+			int remainder = 0;
 			// Keeps the caller's array rather than a copy, so OK edits it in place. Cancel has no
 			// click handler, so it leaves the array unchanged.
 			g_TwMaxMinConfig = TwMaxMinConfig;
 			// 32 selects colour-temperature mode and 129 or 130 selects RGB mode. Any other value
 			// leaves both groups unfilled.
-			if (TwMaxMinConfig[0] == 32)
+			if (TwMaxMinConfig[0] == (int)DT8_ColorMode.Temperature_Tc)
 			{
 				RGBMaxMinConfigGroupbox.Visible = false;
 				RGBMaxMinConfigGroupbox.Enabled = false;
@@ -113,43 +113,43 @@ namespace DLC02
 				// Converts mirek to Kelvin and rounds to the nearest 100 K, e.g. 182 gives 5494,
 				// which becomes 5500, and 153 gives 6535, which becomes 6500. A zero entry throws
 				// DivideByZeroException.
-				num = 1000000 / TwMaxMinConfig[1];
-				num2 = num % 100;
-				if (num2 >= 50)
+				kelvin = 1000000 / TwMaxMinConfig[1];
+				remainder = kelvin % 100;
+				if (remainder >= 50)
 				{
-					num += 100;
+					kelvin += 100;
 				}
-				num -= num2;
-				TwPhyLowerLTrackBar.L_Value = num;
-				num = 1000000 / TwMaxMinConfig[2];
-				num2 = num % 100;
-				if (num2 >= 50)
+				kelvin -= remainder;
+				TwPhyLowerLTrackBar.L_Value = kelvin;
+				kelvin = 1000000 / TwMaxMinConfig[2];
+				remainder = kelvin % 100;
+				if (remainder >= 50)
 				{
-					num += 100;
+					kelvin += 100;
 				}
-				num -= num2;
-				TwPhyUpperLTrackBar.L_Value = num;
+				kelvin -= remainder;
+				TwPhyUpperLTrackBar.L_Value = kelvin;
 				TwPhyLowerTextBox.Text = TwPhyLowerLTrackBar.L_Value + "K";
 				TwPhyUpperTextBox.Text = TwPhyUpperLTrackBar.L_Value + "K";
 				// Index 4 feeds the Kelvin maximum and index 3 the Kelvin minimum, because a
 				// higher mirek value means a lower Kelvin value.
-				num = 1000000 / TwMaxMinConfig[4];
-				num2 = num % 100;
-				if (num2 >= 50)
+				kelvin = 1000000 / TwMaxMinConfig[4];
+				remainder = kelvin % 100;
+				if (remainder >= 50)
 				{
-					num += 100;
+					kelvin += 100;
 				}
-				num -= num2;
-				TwMaxLTrackBar.L_Value = num;
+				kelvin -= remainder;
+				TwMaxLTrackBar.L_Value = kelvin;
 				TwMaxTextBox.Text = TwMaxLTrackBar.L_Value + "K";
-				num = 1000000 / TwMaxMinConfig[3];
-				num2 = num % 100;
-				if (num2 >= 50)
+				kelvin = 1000000 / TwMaxMinConfig[3];
+				remainder = kelvin % 100;
+				if (remainder >= 50)
 				{
-					num += 100;
+					kelvin += 100;
 				}
-				num -= num2;
-				TwMinLTrackBar.L_Value = num;
+				kelvin -= remainder;
+				TwMinLTrackBar.L_Value = kelvin;
 				TwMinTextBox.Text = TwMinLTrackBar.L_Value + "K";
 				// Clamps the step to the trackbar range of 1 to 100 before assigning it, because
 				// setting Value outside that range throws.
@@ -165,7 +165,7 @@ namespace DLC02
 				TwStepTextbox.Text = TwStep.ToString();
 				TwStepTrackbar.Value = TwStep;
 			}
-			else if (TwMaxMinConfig[0] == 129 || TwMaxMinConfig[0] == 130)
+			else if (TwMaxMinConfig[0] == (int)DT8_ColorMode.RGB || TwMaxMinConfig[0] == (int)DT8_ColorMode.RGBW)
 			{
 				RGBMaxMinConfigGroupbox.Enabled = true;
 				TwMaxMinConfigPanel.Visible = true;
@@ -214,7 +214,7 @@ namespace DLC02
 		/// </summary>
 		private void TwPhyLowerLTrackBar_LValueChanged(object sender, EventArgs e)
 		{
-			switch (((Control)(LTrackBar)sender).Name)
+			switch (((LTrackBar)sender).Name)
 			{
 			case "TwPhyLowerLTrackBar":
 				if (TwPhyLowerLTrackBar.L_Value > TwMaxLTrackBar.L_Value)
@@ -265,7 +265,7 @@ namespace DLC02
 
 		private void DT8TwMaxMinDiaButton_Click(object sender, EventArgs e)
 		{
-			if (g_TwMaxMinConfig[0] == 32)
+			if (g_TwMaxMinConfig[0] == (int)DT8_ColorMode.Temperature_Tc)
 			{
 				// Converts back to mirek with integer division, so a round trip can drift by one,
 				// e.g. 5500 K gives 181, not 182.
@@ -277,7 +277,7 @@ namespace DLC02
 			}
 			else
 			{
-				if (g_TwMaxMinConfig[0] != 129 && g_TwMaxMinConfig[0] != 130)
+				if (g_TwMaxMinConfig[0] != (int)DT8_ColorMode.RGB && g_TwMaxMinConfig[0] != (int)DT8_ColorMode.RGBW)
 				{
 					return;
 				}
@@ -348,24 +348,24 @@ namespace DLC02
 
 		private void TwStepTextbox_Leave(object sender, EventArgs e)
 		{
-			byte tweak_values;
+			byte step;
 			try
 			{
 				// Text is parsed as a float and truncated. Empty or unparsable text restores the
 				// last accepted step.
-				tweak_values = (byte)Convert.ToSingle(TwStepTextbox.Text.Trim());
-				if (tweak_values < TwStepTrackbar.Minimum)
+				step = (byte)Convert.ToSingle(TwStepTextbox.Text.Trim());
+				if (step < TwStepTrackbar.Minimum)
 				{
-					tweak_values = (byte)TwStepTrackbar.Minimum;
+					step = (byte)TwStepTrackbar.Minimum;
 				}
 			}
 			catch
 			{
-				tweak_values = g_TwStepConfig;
+				step = g_TwStepConfig;
 			}
-			g_TwStepConfig = tweak_values;
-			TwStepTextbox.Text = tweak_values.ToString();
-			TwStepTrackbar.Value = tweak_values;
+			g_TwStepConfig = step;
+			TwStepTextbox.Text = step.ToString();
+			TwStepTrackbar.Value = step;
 		}
 
 		private void TwStepTextbox_TextChanged(object sender, EventArgs e)
@@ -380,11 +380,11 @@ namespace DLC02
 			{
 				// Only the upper bound is enforced while typing, and the lower bound waits for
 				// Leave.
-				int b = Convert.ToInt16(text);
-				if (b > TwStepTrackbar.Maximum)
+				int step = Convert.ToInt16(text);
+				if (step > TwStepTrackbar.Maximum)
 				{
-					b = (byte)TwStepTrackbar.Maximum;
-					TwStepTextbox.Text = b.ToString();
+					step = (byte)TwStepTrackbar.Maximum;
+					TwStepTextbox.Text = step.ToString();
 				}
 			}
 			catch

@@ -13,49 +13,49 @@ namespace DLC02 {
       InitializeComponent();
       g_DT8SetValue = SetValueConfig;
       
-      if (SetValueConfig[0] == 32) {
+      if (SetValueConfig[0] == (int)DT8_ColorMode.Temperature_Tc) {
         DT8TwSetValuePanel.Visible = true;
         DT8RGBSetValuePanel.Visible = false;
         xy_Panel.Visible = false;
         RGBW_Panel1.Visible = false;
 
-        int oldValue, newvalue;
+        int kelvin, remainder;
         // The kelvin limits are 1000000 divided by the config value, rounded to the nearest 100.
         // Index 3 gives the maximum and index 2 the minimum. A zero there throws
         // DivideByZeroException.
-        oldValue = 1000000 / SetValueConfig[3];
-        newvalue = oldValue % 100;
+        kelvin = 1000000 / SetValueConfig[3];
+        remainder = kelvin % 100;
         // This rounds half up. 6535 has remainder 35 and becomes 6500. 2750 has remainder 50, so
         // it gets +100 and then -50, giving 2800.
-        if (newvalue >= 50) {
-          oldValue = oldValue + 100;
+        if (remainder >= 50) {
+          kelvin = kelvin + 100;
         }
 
-        oldValue = oldValue - newvalue;
-        DT8TwSetValueLTrackBar.L_Maximum = oldValue;
+        kelvin = kelvin - remainder;
+        DT8TwSetValueLTrackBar.L_Maximum = kelvin;
 
-        oldValue = 1000000 / SetValueConfig[2];
+        kelvin = 1000000 / SetValueConfig[2];
 
-        newvalue = oldValue % 100;
-        if (newvalue >= 50) {
-          oldValue = oldValue + 100;
+        remainder = kelvin % 100;
+        if (remainder >= 50) {
+          kelvin = kelvin + 100;
         }
-        oldValue = oldValue - newvalue;
+        kelvin = kelvin - remainder;
 
-        DT8TwSetValueLTrackBar.L_Minimum = oldValue;
+        DT8TwSetValueLTrackBar.L_Minimum = kelvin;
 
-        oldValue = 1000000 / SetValueConfig[1];
+        kelvin = 1000000 / SetValueConfig[1];
 
-        newvalue = oldValue % 100;
-        if (newvalue >= 50) {
-          oldValue = oldValue + 100;
+        remainder = kelvin % 100;
+        if (remainder >= 50) {
+          kelvin = kelvin + 100;
         }
-        oldValue = oldValue - newvalue;
+        kelvin = kelvin - remainder;
 
         // A mask value of 0xFFFF gives 15, which rounds to 0. That is below L_Minimum, so the
         // slider keeps its designer value.
-        if (oldValue >= DT8TwSetValueLTrackBar.L_Minimum) {
-          DT8TwSetValueLTrackBar.L_Value = oldValue;
+        if (kelvin >= DT8TwSetValueLTrackBar.L_Minimum) {
+          DT8TwSetValueLTrackBar.L_Value = kelvin;
         }
         if (SetValueConfig[1] != 0xFFFF) {
           DT8TwSetValueTextBox.Text = DT8TwSetValueLTrackBar.L_Value.ToString() + 'K';
@@ -66,9 +66,9 @@ namespace DLC02 {
 
         // Only buttons 0 to 5 are enabled or disabled here. A preset outside the lamp's kelvin
         // range is disabled.
-        int[] yj = new int[] { 2700, 3000, 4000, 4500, 5700, 6000 };
-        for (int i = 0; i < yj.Length; i++) {
-          if ((yj[i] < DT8TwSetValueLTrackBar.L_Minimum) || (yj[i] > DT8TwSetValueLTrackBar.L_Maximum)) {
+        int[] presetKelvin = new int[] { 2700, 3000, 4000, 4500, 5700, 6000 };
+        for (int i = 0; i < presetKelvin.Length; i++) {
+          if ((presetKelvin[i] < DT8TwSetValueLTrackBar.L_Minimum) || (presetKelvin[i] > DT8TwSetValueLTrackBar.L_Maximum)) {
             DT8TwSetValuePanel.Controls.OfType<Button>().Where(tb => tb.Name == "DT8TwSetValueButton" + i).Single().Enabled = false;
           }
           else {
@@ -77,7 +77,7 @@ namespace DLC02 {
         }
 
       }
-      else if (SetValueConfig[0] == 0x81) {
+      else if (SetValueConfig[0] == (int)DT8_ColorMode.RGB) {
         DT8TwSetValuePanel.Visible = false;
         xy_Panel.Visible = false;
         RGBW_Panel1.Visible = false;
@@ -88,7 +88,7 @@ namespace DLC02 {
         colorPickerStandard1.SelectedColor = mediaColor;
 
       }
-      else if (SetValueConfig[0] == 0x82) {
+      else if (SetValueConfig[0] == (int)DT8_ColorMode.RGBW) {
         DT8TwSetValuePanel.Visible = false;
         DT8RGBSetValuePanel.Visible = false;
         xy_Panel.Visible = false;
@@ -98,7 +98,7 @@ namespace DLC02 {
         colorPickerStandardWithAlpha1.InitialColor = mediaColor;
         colorPickerStandardWithAlpha1.SelectedColor = mediaColor;
       }
-      else if (SetValueConfig[0] == 0x10) {
+      else if (SetValueConfig[0] == (int)DT8_ColorMode.xy_Coordinate) {
         DT8TwSetValuePanel.Visible = false;
         DT8RGBSetValuePanel.Visible = false;
         RGBW_Panel1.Visible = false;
@@ -150,13 +150,13 @@ namespace DLC02 {
     public void DT8TwSetValueButton_Click(object sender, EventArgs e) {
       var button = (Button)sender;
       var objIndex = button.Name.Substring("DT8TwSetValueButton".Length);
-      byte num = Convert.ToByte(objIndex);
-      if (num > (byte)6) {
+      byte presetIndex = Convert.ToByte(objIndex);
+      if (presetIndex > 6) {
         return;
       }
 
-      // Only a button whose Text is "MASK" takes this branch. The others pick yj by their name
-      // suffix.
+      // Only a button whose Text is "MASK" takes this branch. The others pick presetKelvin by their
+      // name suffix.
       if (DT8TwSetValuePanel.Controls.OfType<Button>().Where(tb => tb.Name == "DT8TwSetValueButton" + objIndex).Single().Text == "MASK") {
         // Setting L_Value raises LValueChanged, which writes the kelvin text. "MASK" must be
         // written after it.
@@ -167,8 +167,8 @@ namespace DLC02 {
         if (DT8TwSetValueLTrackBar.Enabled == false) {
           DT8TwSetValueLTrackBar.Enabled = true;
         }
-        int[] yj = new int[] { 2700, 3000, 4000, 4500, 5700, 6000 };
-        DT8TwSetValueLTrackBar.L_Value = yj[num];
+        int[] presetKelvin = new int[] { 2700, 3000, 4000, 4500, 5700, 6000 };
+        DT8TwSetValueLTrackBar.L_Value = presetKelvin[presetIndex];
       }
     }
     public void DT8TwSetValueLTrackBar_LValueChanged(object sender, EventArgs e) {
@@ -179,7 +179,7 @@ namespace DLC02 {
     /// the caller sees them.
     /// </summary>
     private void DT8TwSetValueSureButton_Click(object sender, EventArgs e) {
-      if(g_DT8SetValue[0] == 0x20) {
+      if(g_DT8SetValue[0] == (int)DT8_ColorMode.Temperature_Tc) {
         if (DT8TwSetValueTextBox.Text == "MASK") {
           g_DT8SetValue[1] = 0xFFFF;
         }
@@ -187,7 +187,7 @@ namespace DLC02 {
           // This turns kelvin back into the reciprocal with integer division, e.g. 2700 gives 370.
           g_DT8SetValue[1] = 1000000 / DT8TwSetValueLTrackBar.L_Value;
         }
-      }else if (g_DT8SetValue[0] == 0x81) {
+      }else if (g_DT8SetValue[0] == (int)DT8_ColorMode.RGB) {
         g_DT8SetValue[1] = colorPickerStandard1.SelectedColor.R;
         g_DT8SetValue[2] = colorPickerStandard1.SelectedColor.G;
         g_DT8SetValue[3] = colorPickerStandard1.SelectedColor.B;
@@ -206,7 +206,7 @@ namespace DLC02 {
           }
         }
       }
-      else if(g_DT8SetValue[0] == 0x82) {
+      else if(g_DT8SetValue[0] == (int)DT8_ColorMode.RGBW) {
         g_DT8SetValue[1] = colorPickerStandardWithAlpha1.SelectedColor.R;
         g_DT8SetValue[2] = colorPickerStandardWithAlpha1.SelectedColor.G;
         g_DT8SetValue[3] = colorPickerStandardWithAlpha1.SelectedColor.B;
@@ -229,7 +229,7 @@ namespace DLC02 {
         }
 
       }
-      else if (g_DT8SetValue[0] == 0x10) {
+      else if (g_DT8SetValue[0] == (int)DT8_ColorMode.xy_Coordinate) {
         g_DT8SetValue[1] = 0xFFFF;
         // The text box alone decides the mask. Any slider change replaces "mask" with a number.
         if (xy_Textbox0.Text != "mask") {
@@ -264,9 +264,9 @@ namespace DLC02 {
       var track = (TrackBar)sender;
       var objIndex = track.Name.Substring("xy_Trackbar".Length);
       // The name suffix "0" or "1" pairs each slider with its text box.
-      float num = xy_Panel.Controls.OfType<TrackBar>().Where(t => t.Name == "xy_Trackbar" + objIndex).Single().Value;
-      num /= 65534;
-      xy_Panel.Controls.OfType<TextBox>().Where(t => t.Name == "xy_Textbox" + objIndex).Single().Text = Math.Round(num, 2).ToString();
+      float coordinate = xy_Panel.Controls.OfType<TrackBar>().Where(t => t.Name == "xy_Trackbar" + objIndex).Single().Value;
+      coordinate /= 65534;
+      xy_Panel.Controls.OfType<TextBox>().Where(t => t.Name == "xy_Textbox" + objIndex).Single().Text = Math.Round(coordinate, 2).ToString();
     }
     public void xySetMaskButton_Click(object sender, EventArgs e) {
       // The sliders are not moved, so the mask lasts until a slider changes.

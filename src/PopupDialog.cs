@@ -266,20 +266,20 @@ namespace DLC02
             return this.DialogResult;
         }
         /// <summary>
-        /// name must hold at least 11 bytes, or Encoding.GetString throws
+        /// firmware must hold at least 11 bytes, or Encoding.GetString throws
         /// ArgumentOutOfRangeException. Bytes 2–7 are compared with "DLC002", bytes 8–9 give the
         /// major part and byte 10 the minor part. For example, "01" and "3" show as "R01.3".
         /// </summary>
-        public void GetFirmware(string filename, byte[] name)
+        public void GetFirmware(string filename, byte[] firmware)
         {
             this.lblOpenFileStatus.Text = Properties.Resources.OpenFirmSuccessText;
             this.lblOpenFileStatus.ForeColor = System.Drawing.Color.Green;
             this.lblFilename.Text = filename;
             // If the bytes do not match, lblDevice is cleared and the start button disabled. The
             // version is shown either way.
-            bool isDevice = System.Text.Encoding.ASCII.GetString(name, 2, 6) == "DLC002";
+            bool isDevice = System.Text.Encoding.ASCII.GetString(firmware, 2, 6) == "DLC002";
             this.lblDevice.Text = isDevice ? "DLC-02" : "";
-            this.lblVersion.Text = "R" + System.Text.Encoding.ASCII.GetString(name, 8, 2) + "." + System.Text.Encoding.ASCII.GetString(name, 10, 1);
+            this.lblVersion.Text = "R" + System.Text.Encoding.ASCII.GetString(firmware, 8, 2) + "." + System.Text.Encoding.ASCII.GetString(firmware, 10, 1);
             this.btnStartFirmUpgrade.Enabled = isDevice;
         }
         /// <summary>
@@ -332,7 +332,7 @@ namespace DLC02
         /// </summary>
         void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            string _str = "Process finish";
+            string finishText = "Process finish";
             if (e.Error != null)
             {
                 MessageBox.Show(e.Error.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -347,25 +347,25 @@ namespace DLC02
                 switch (current_mode)
                 {
                     case System_Operating_Mode.Bus_Searching:
-                        _str = Properties.Resources.ScanFailText;
+                        finishText = Properties.Resources.ScanFailText;
                         break;
                     case System_Operating_Mode.Down_Load:
-                        _str = Properties.Resources.DownloadFailText;
+                        finishText = Properties.Resources.DownloadFailText;
                         break;
                     case System_Operating_Mode.Effect_Upload:
-                        _str = Properties.Resources.UploadFailText;
+                        finishText = Properties.Resources.UploadFailText;
                         break;
                     case System_Operating_Mode.Firmware_Update:
-                        _str = Properties.Resources.UpgradeFailText;
+                        finishText = Properties.Resources.UpgradeFailText;
                         break;
                     case System_Operating_Mode.ClickTree_Read:
-                        _str = Properties.Resources.DeviceReadFailText;
+                        finishText = Properties.Resources.DeviceReadFailText;
                         break;
                     case System_Operating_Mode.ClickTree_Write:
-                        _str = Properties.Resources.DeviceWriteFailText;
+                        finishText = Properties.Resources.DeviceWriteFailText;
                         break;
                 }
-                this.lblProcessFinish.Text = _str;
+                this.lblProcessFinish.Text = finishText;
                 PanelSwitch(Panel.finishPanal);
             }
             else
@@ -537,33 +537,29 @@ namespace DLC02
                         }
                     case Communication_Error_Flag.Read_Lamp_BackGround_Error:
                         {
-                            string _str1 = "";
-                            _str1 = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
-                            MessageBox.Show(Properties.Resources.Err_LampInfoError + "\n" + _str1, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            string commandText = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
+                            MessageBox.Show(Properties.Resources.Err_LampInfoError + "\n" + commandText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.Close();
                             break;
                         }
                     case Communication_Error_Flag.Read_Lamp_BackGround_Timeout:
                         {
-                            string _str2 = "";
-                            _str2 = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
-                            MessageBox.Show(Properties.Resources.Err_LampInfoTimeout + "\n" + _str2, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            string commandText = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
+                            MessageBox.Show(Properties.Resources.Err_LampInfoTimeout + "\n" + commandText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.Close();
                             break;
                         }
                     case Communication_Error_Flag.Read_Device_BackGround_Error:
                         {
-                            string _str3 = "";
-                            _str3 = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
-                            MessageBox.Show(Properties.Resources.Err_DeviceReadError + "\n" + _str3, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            string commandText = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
+                            MessageBox.Show(Properties.Resources.Err_DeviceReadError + "\n" + commandText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.Close();
                             break;
                         }
                     case Communication_Error_Flag.Read_Device_BackGround_Timeout:
                         {
-                            string _str4 = "";
-                            _str4 = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
-                            MessageBox.Show(Properties.Resources.Err_DeviceReadTimeout + "\n" + _str4, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            string commandText = Properties.Resources.Err_ExceptionCommand + ":" + this.backgroundInfo.error_command;
+                            MessageBox.Show(Properties.Resources.Err_DeviceReadTimeout + "\n" + commandText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.Close();
                             break;
                         }
@@ -581,55 +577,55 @@ namespace DLC02
                     case Communication_Error_Flag.download_Lamp_Error:
                     case Communication_Error_Flag.download_Device_Error:
                         {
-                            string _str1 = "";
-                            string _str2 = "";
+                            string lampLineBusA = "";
+                            string lampLineBusB = "";
                             if (this.backgroundInfo.lamp_Length[0] != 0)
                             {
-                                _str1 = Properties.Resources.Err_AbnormalLamp + "(" + Properties.Resources.BusAText + "):";
+                                lampLineBusA = Properties.Resources.Err_AbnormalLamp + "(" + Properties.Resources.BusAText + "):";
                                 for (int i = 0; i < this.backgroundInfo.lamp_Length[0]; i++)
                                 {
                                     if (this.backgroundInfo.download_error_lamp[0, i] != 255)
                                     {
-                                        _str1 = _str1 + this.backgroundInfo.download_error_lamp[0, i].ToString() + ",";
+                                        lampLineBusA = lampLineBusA + this.backgroundInfo.download_error_lamp[0, i].ToString() + ",";
                                     }
                                 }
                             }
                             if (this.backgroundInfo.lamp_Length[1] != 0)
                             {
-                                _str2 = Properties.Resources.Err_AbnormalLamp + "(" + Properties.Resources.BusBText + "):";
+                                lampLineBusB = Properties.Resources.Err_AbnormalLamp + "(" + Properties.Resources.BusBText + "):";
                                 for (int i = 0; i < this.backgroundInfo.lamp_Length[1]; i++)
                                 {
                                     if (this.backgroundInfo.download_error_lamp[1, i] != 255)
                                     {
-                                        _str2 = _str2 + this.backgroundInfo.download_error_lamp[1, i].ToString() + ",";
+                                        lampLineBusB = lampLineBusB + this.backgroundInfo.download_error_lamp[1, i].ToString() + ",";
                                     }
                                 }
                             }
-                            string _str3 = "";
-                            string _str4 = "";
+                            string deviceLineBusA = "";
+                            string deviceLineBusB = "";
                             if (this.backgroundInfo.device_Length[0] != 0)
                             {
-                                _str3 = Properties.Resources.Err_AbnormalDevice + "(" + Properties.Resources.BusAText + "):";
+                                deviceLineBusA = Properties.Resources.Err_AbnormalDevice + "(" + Properties.Resources.BusAText + "):";
                                 for (int i = 0; i < this.backgroundInfo.device_Length[0]; i++)
                                 {
                                     if (this.backgroundInfo.download_error_device[0, i] != 255)
                                     {
-                                        _str3 = _str3 + this.backgroundInfo.download_error_device[0, i].ToString() + ",";
+                                        deviceLineBusA = deviceLineBusA + this.backgroundInfo.download_error_device[0, i].ToString() + ",";
                                     }
                                 }
                             }
                             if (this.backgroundInfo.device_Length[1] != 0)
                             {
-                                _str4 = Properties.Resources.Err_AbnormalDevice + "(" + Properties.Resources.BusBText + "):";
+                                deviceLineBusB = Properties.Resources.Err_AbnormalDevice + "(" + Properties.Resources.BusBText + "):";
                                 for (int i = 0; i < this.backgroundInfo.device_Length[1]; i++)
                                 {
                                     if (this.backgroundInfo.download_error_device[1, i] != 255)
                                     {
-                                        _str4 = _str4 + this.backgroundInfo.download_error_device[1, i].ToString() + ",";
+                                        deviceLineBusB = deviceLineBusB + this.backgroundInfo.download_error_device[1, i].ToString() + ",";
                                     }
                                 }
                             }
-                            MessageBox.Show(Properties.Resources.Err_dowmloadParaErr + "\n" + _str1 + "\n" + _str2 + "\n" + _str3 + "\n" + _str4, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(Properties.Resources.Err_dowmloadParaErr + "\n" + lampLineBusA + "\n" + lampLineBusB + "\n" + deviceLineBusA + "\n" + deviceLineBusB, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             this.Close();
                             break;
                         }
@@ -738,16 +734,16 @@ namespace DLC02
                             switch (current_mode)
                             {
                                 case System_Operating_Mode.Bus_Searching:
-                                    _str = Properties.Resources.ScanSuccessText;
+                                    finishText = Properties.Resources.ScanSuccessText;
                                     break;
                                 case System_Operating_Mode.Down_Load:
-                                    _str = Properties.Resources.DownloadSuccessText;
+                                    finishText = Properties.Resources.DownloadSuccessText;
                                     break;
                                 case System_Operating_Mode.Effect_Upload:
-                                    _str = Properties.Resources.UploadSuccessText;
+                                    finishText = Properties.Resources.UploadSuccessText;
                                     break;
                                 case System_Operating_Mode.Firmware_Update:
-                                    _str = Properties.Resources.UpgradeSuccessText;
+                                    finishText = Properties.Resources.UpgradeSuccessText;
                                     break;
                                 case System_Operating_Mode.ClickTree_Read:
                                     // Read and write success only sets this flag and closes the
@@ -758,13 +754,13 @@ namespace DLC02
                                     ReadingDataIsSuccess = true;
                                     break;
                                 case System_Operating_Mode.Wait_Template:
-                                    _str = Properties.Resources.UpgradeSuccessText;
+                                    finishText = Properties.Resources.UpgradeSuccessText;
                                     break;
                             }
 
                             if ((current_mode != System_Operating_Mode.ClickTree_Read) && (current_mode != System_Operating_Mode.ClickTree_Write))
                             {
-                                this.lblProcessFinish.Text = _str;
+                                this.lblProcessFinish.Text = finishText;
                                 PanelSwitch(Panel.finishPanal);
                             }
                             else

@@ -27,11 +27,8 @@ namespace DLC02
 
             double fx, fy, fz;
             // Scale 0..0xfffe to 0..1; for example 0x7fff gives about 0.5.
-            float x_max = (float)in_x / (float)0xfffe;
-            float y_max = (float)in_y / (float)0xfffe;
-
-            x = x_max;
-            y = y_max;
+            x = (float)in_x / (float)0xfffe;
+            y = (float)in_y / (float)0xfffe;
             // z is derived so that x + y + z equals 1.
             z = 1.0f - (x + y);
 

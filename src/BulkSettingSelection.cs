@@ -426,7 +426,7 @@ namespace DLC02
             {
                 for (int i = 0; i < DLC_Main_Form.Bus[bus_index].LED_list.Count; i++)
                 {
-                    bool group_power_checked = false;
+                    bool is_in_group = false;
                     // Group membership is split over two arrays. Groups 0–7 index Group_0_7
                     // directly, and groups 8–15 index Group_8_15 after subtracting 8, e.g. group
                     // 10 reads Group_8_15[2].
@@ -434,19 +434,19 @@ namespace DLC02
                     {
                         if (DLC_Main_Form.Bus[bus_index].LED_list[i].Group_8_15[this._group_index - 8] == true)
                         {
-                            group_power_checked = true;
+                            is_in_group = true;
                         }
                     }
                     else
                     {
                         if (DLC_Main_Form.Bus[bus_index].LED_list[i].Group_0_7[this._group_index] == true)
                         {
-                            group_power_checked = true;
+                            is_in_group = true;
                         }
                     }
-                    if (group_power_checked)
+                    if (is_in_group)
                     {
-                        group_power_checked = false;
+                        is_in_group = false;
                         DLC_Main_Form.Bus[bus_index].LED_list[i].GroupDownloadFlag = true;
                         // Colour data is copied only for the selected mode. Values the lamp holds
                         // for the other colour modes are left as they were.

@@ -66,13 +66,13 @@ namespace DLC02
             // Setting Value outside the slider's Minimum..Maximum throws
             // ArgumentOutOfRangeException, so _value[0] must fit slider 0 (maximum 255) and
             // _value[1] must fit slider 1 (maximum 12750).
-            groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + (byte)(0)).Single().Value = _value[0];
+            groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + 0).Single().Value = _value[0];
 
             // ValueChanged does not fire when the value is already the same, so the text box is
             // filled here as well.
             this.AbsoluteTextbox0.Text = this.AbsoluteTrackbar0.Value.ToString();
 
-            groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + (byte)(1)).Single().Value = _value[1];
+            groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + 1).Single().Value = _value[1];
 
             this.AbsoluteTextbox1.Text = this.AbsoluteTrackbar1.Value.ToString();
             AbsoluteCheckBox0.CheckedChanged += AbsoluteCheckBox0_CheckedChanged;
@@ -80,10 +80,10 @@ namespace DLC02
         //拖动滑块
         private void AbsoluteTrackbar_ValueChanged(object sender, EventArgs e)
         {
-            TrackBar temp = (TrackBar)sender;
+            TrackBar trackBar = (TrackBar)sender;
             // Shared by both sliders. The index is the name suffix, so every control pair must be
             // named with a matching suffix.
-            string index = temp.Name.Substring("AbsoluteTrackbar".Length);
+            string index = trackBar.Name.Substring("AbsoluteTrackbar".Length);
             byte trackIndex = Convert.ToByte(index);
             string Val = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
             groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = Val;
@@ -94,28 +94,28 @@ namespace DLC02
         /// </summary>
         private void AbsoluteInstanceSureButton_Click(object sender, EventArgs e)
         {
-            int i = 0;
+            int value = 0;
             // The text has to fit Int16. A value outside the slider's range falls back to the
             // slider's current position.
-            i = Convert.ToInt16(AbsoluteTextbox0.Text);
-            if(i > AbsoluteTrackbar0.Maximum || i < AbsoluteTrackbar0.Minimum)
+            value = Convert.ToInt16(AbsoluteTextbox0.Text);
+            if(value > AbsoluteTrackbar0.Maximum || value < AbsoluteTrackbar0.Minimum)
             {
-                i = AbsoluteTrackbar0.Value;
+                value = AbsoluteTrackbar0.Value;
             }
-            AbsoluteSensorConfigValue[0] = i;
-            i = Convert.ToInt16(AbsoluteTextbox1.Text);
-            if (i > AbsoluteTrackbar1.Maximum || i < AbsoluteTrackbar1.Minimum)
+            AbsoluteSensorConfigValue[0] = value;
+            value = Convert.ToInt16(AbsoluteTextbox1.Text);
+            if (value > AbsoluteTrackbar1.Maximum || value < AbsoluteTrackbar1.Minimum)
             {
-                i = AbsoluteTrackbar1.Value;
+                value = AbsoluteTrackbar1.Value;
             }
-            AbsoluteSensorConfigValue[1] = i;
+            AbsoluteSensorConfigValue[1] = value;
             if (AbsoluteCheckBox0.Checked == true)
             {
-                AbsoluteSensorConfigValue[2] = (int)1;
+                AbsoluteSensorConfigValue[2] = 1;
             }
             else
             {
-                AbsoluteSensorConfigValue[2] = (int)0;
+                AbsoluteSensorConfigValue[2] = 0;
             }
         }
 
@@ -145,8 +145,8 @@ namespace DLC02
 
         private void AbsoluteTextbox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox temp = (TextBox)sender;
-            string index = temp.Name.Substring("AbsoluteTextbox".Length);
+            TextBox textBox = (TextBox)sender;
+            string index = textBox.Name.Substring("AbsoluteTextbox".Length);
 
             // Enter commits the typed value to the slider when it is in range. Otherwise the text
             // box shows the slider value again.
@@ -160,13 +160,13 @@ namespace DLC02
 
                     if (Val > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Maximum)
                     {
-                        string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                        string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
                     }
                     else if (Val < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Minimum)
                     {
-                        string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                        string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
                     }
                     else
                     {
@@ -176,8 +176,8 @@ namespace DLC02
                 }
                 else
                 {
-                    string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                    string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
                 }
             }
             //不是数字和退格
@@ -191,8 +191,8 @@ namespace DLC02
 
         private void AbsoluteTextbox_Leave(object sender, EventArgs e)
         {
-            TextBox temp = (TextBox)sender;
-            string index = temp.Name.Substring("AbsoluteTextbox".Length);
+            TextBox textBox = (TextBox)sender;
+            string index = textBox.Name.Substring("AbsoluteTextbox".Length);
             //检查Textbox输入转换成值
             string text = groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text;
             // Leaving the box empty restores the slider value.
@@ -205,13 +205,13 @@ namespace DLC02
 
             if (Val > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Maximum)
             {
-                string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
             }
             else if (Val < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Minimum)
             {
-                string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
             }
             else
             {
@@ -221,8 +221,8 @@ namespace DLC02
 
         private void AbsoluteTextbox_TextChanged(object sender, EventArgs e)
         {
-            TextBox temp = (TextBox)sender;
-            string index = temp.Name.Substring("AbsoluteTextbox".Length);
+            TextBox textBox = (TextBox)sender;
+            string index = textBox.Name.Substring("AbsoluteTextbox".Length);
 
             //检查Textbox输入转换成值
             string text = groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text;
@@ -242,17 +242,17 @@ namespace DLC02
                     // Leave.
                     if (Val > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Maximum)
                     {
-                        string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                        string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
                         // Assigning Text raises TextChanged again. That call sees the in-range
                         // slider value and stops.
-                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
                         return;
                     }
                 }
                 else
                 {
-                    string VultoScr = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
-                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = VultoScr;
+                    string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == "AbsoluteTrackbar" + index).Single().Value.ToString();
+                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == "AbsoluteTextbox" + index).Single().Text = valueText;
                 }
             }
         }
@@ -282,9 +282,9 @@ namespace DLC02
                 // When off, the sliders are reset to 0 and 100, and these are the values stored on
                 // OK. The text box lines cover the case where Value was already at that number and
                 // ValueChanged did not fire.
-                AbsoluteTrackbar0.Value = (int)0;
+                AbsoluteTrackbar0.Value = 0;
                 AbsoluteTextbox0.Text = AbsoluteTrackbar0.Value.ToString();
-                AbsoluteTrackbar1.Value = (int)100;
+                AbsoluteTrackbar1.Value = 100;
                 AbsoluteTextbox1.Text = AbsoluteTrackbar1.Value.ToString();
 
             }

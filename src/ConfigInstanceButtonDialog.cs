@@ -10,14 +10,14 @@ namespace DLC02
         public static bool[] buttonConfigValue = new bool[8];
         public static int[] buttonSetTimeValue = new int[5];
 
-        public ConfigInstanceButtonDialog(int[] buttonSetValue, bool[] buttonCongfig)
+        public ConfigInstanceButtonDialog(int[] buttonSetValue, bool[] buttonConfig)
         {
             InitializeComponent();
 
             // These are reference assignments, so the confirm handler writes straight into the
             // caller's arrays. Nothing is copied back. buttonSetValue must hold at least 6 entries
-            // and buttonCongfig at least 8.
-            buttonConfigValue = buttonCongfig;
+            // and buttonConfig at least 8.
+            buttonConfigValue = buttonConfig;
             buttonSetTimeValue = buttonSetValue;
 
             // Detach the four handlers while loading, because setting Checked would fire them, and
@@ -36,18 +36,18 @@ namespace DLC02
             // throw.
             for (byte i = 0; i < 8; i++)
             {
-                ((CheckBox)groupBox0.Controls.OfType<CheckBox>().Where(t => t.Name == $"ButtonCheckBox{i}").Single()).Checked = buttonCongfig[i];
+                groupBox0.Controls.OfType<CheckBox>().Where(t => t.Name == $"ButtonCheckBox{i}").Single().Checked = buttonConfig[i];
                 if (i < 3)
                 {
                     // Only the lower bound is corrected here. A value above the slider's Maximum
                     // makes the TrackBar.Value setter throw ArgumentOutOfRangeException.
-                    if (buttonSetValue[i] < ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Minimum)
+                    if (buttonSetValue[i] < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Minimum)
                     {
                         // The raised value is also written back into the caller's array.
-                        buttonSetValue[i] = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Minimum;
+                        buttonSetValue[i] = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Minimum;
                     }
-                    ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Value = buttonSetValue[i];
-                    ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{i}").Single()).Text = buttonSetValue[i].ToString();
+                    groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Value = buttonSetValue[i];
+                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{i}").Single().Text = buttonSetValue[i].ToString();
                 }
             }
 
@@ -96,25 +96,25 @@ namespace DLC02
 
         private void ButtonInstanceSureButton_Click(object sender, EventArgs e)
         {
-            int a = 0;
+            int value = 0;
             // Confirm writes the four boxes back where they were loaded from: sliders 0 to 2 to
             // indices 0 to 2 and slider 3 to index 5. A number outside the slider's range is
             // replaced by the slider's current value. Disabled sliders are still read.
             for (byte i = 0; i < 4; i++)
             {
-                a = Convert.ToInt32(((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{i}").Single()).Text);
-                if (a > ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Maximum
-                    || a < ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Minimum)
+                value = Convert.ToInt32(groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{i}").Single().Text);
+                if (value > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Maximum
+                    || value < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Minimum)
                 {
-                    a = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single()).Value;
+                    value = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{i}").Single().Value;
                 }
-                buttonSetTimeValue[i == 3 ? 5 : i] = a;
+                buttonSetTimeValue[i == 3 ? 5 : i] = value;
             }
             // All eight switch states are written back in name order, ButtonCheckBox0 to
             // ButtonCheckBox7.
             for (byte i = 0; i < 8; i++)
             {
-                buttonConfigValue[i] = ((CheckBox)groupBox0.Controls.OfType<CheckBox>().Where(t => t.Name == $"ButtonCheckBox{i}").Single()).Checked;
+                buttonConfigValue[i] = groupBox0.Controls.OfType<CheckBox>().Where(t => t.Name == $"ButtonCheckBox{i}").Single().Checked;
             }
         }
 
@@ -126,8 +126,8 @@ namespace DLC02
             byte j = Convert.ToByte(index);
             // Setting the box text raises TextChanged. That handler sees an in-range number and
             // leaves the text unchanged.
-            string aa = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-            ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == ($"buttonSetValueTextbox{index}")).Single()).Text = aa;
+            string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+            groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == ($"buttonSetValueTextbox{index}")).Single().Text = valueText;
         }
 
         /// <summary>
@@ -163,30 +163,30 @@ namespace DLC02
             string index = tb.Name.Substring("buttonSetValueTextbox".Length);
             if (e.KeyChar == '\r')//回车键
             {
-                string aa = ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text;
-                if (IsNum(aa) && aa != "")
+                string text = groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text;
+                if (IsNum(text) && text != "")
                 {
-                    int a = Convert.ToInt32(aa);
-                    if (a > ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Maximum)
+                    int value = Convert.ToInt32(text);
+                    if (value > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Maximum)
                     {
-                        string bb = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                        ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = bb;
+                        string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                         return;
                     }
-                    else if (a < ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Minimum)
+                    else if (value < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Minimum)
                     {
-                        string bb = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                        ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = bb;
+                        string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                        groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                         return;
                     }
-                    ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value = a;
+                    groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value = value;
 
                     return;
                 }
                 else
                 {
-                    string bb = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                    ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = bb;
+                    string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                     return;
                 }
             }
@@ -205,58 +205,58 @@ namespace DLC02
         {
             TextBox tb = (TextBox)sender;
             string index = tb.Name.Substring("buttonSetValueTextbox".Length);
-            string aa = ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text;
+            string text = groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text;
             // Clearing the box and leaving it restores the slider's value instead of committing an
             // empty entry.
-            if (aa == "")//当用户把输入框的值删除时，输入框的值变成跟滑块的值一样
+            if (text == "")//当用户把输入框的值删除时，输入框的值变成跟滑块的值一样
             {
-                ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
                 return;
             }
             // TextChanged has already replaced any non-digit text, so only digits reach here. An
             // out-of-range number, such as 6000 on slider 0 with maximum 5100, reverts to the
             // slider value.
-            int a = Convert.ToInt32(aa);
-            if (a > ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Maximum)
+            int value = Convert.ToInt32(text);
+            if (value > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Maximum)
             {
-                string bb = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = bb;
+                string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                 return;
             }
-            else if (a < ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Minimum)
+            else if (value < groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Minimum)
             {
-                string bb = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = bb;
+                string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                 return;
             }
-            ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value = a;
+            groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value = value;
         }
 
         private void buttonSetValueTextbox_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
             string index = tb.Name.Substring("buttonSetValueTextbox".Length);
-            string aa = ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text;
-            if (aa == "")
+            string text = groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text;
+            if (text == "")
             {
                 return;
             }
-            if (IsNum(aa))
+            if (IsNum(text))
             {
                 // Only the upper bound is enforced while typing, because partial input is
                 // legitimately low. For example, typing 150 into a box with minimum 10 passes
                 // through "1" on the way. The lower bound is checked on Enter and on Leave.
-                if (Convert.ToInt32(aa) > ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Maximum)//判断输入框里的值大于滑动条的最大值的时候
+                if (Convert.ToInt32(text) > groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Maximum)//判断输入框里的值大于滑动条的最大值的时候
                 {
-                    string b = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                    ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = b;
+                    string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                    groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
                     return;
                 }
             }
             else
             {
-                string a = ((TrackBar)groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single()).Value.ToString();
-                ((TextBox)groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single()).Text = a;
+                string valueText = groupBox1.Controls.OfType<TrackBar>().Where(t => t.Name == $"buttonSetValueTrackbar{index}").Single().Value.ToString();
+                groupBox1.Controls.OfType<TextBox>().Where(t => t.Name == $"buttonSetValueTextbox{index}").Single().Text = valueText;
             }
 
         }

@@ -20,7 +20,7 @@ namespace DLC02
         /// </summary>
         public static int[] lightSensorConfigValue = new int[5];
         //添加是否配置照度等级Flag
-        public static bool illmimaLevelFlag = false;
+        public static bool illuminanceLevelFlag = false;
         private IContainer components;
         private Label label1;
         private Label label2;
@@ -54,8 +54,8 @@ namespace DLC02
                 // "lightSensorTextbox" plus the index. Single throws if a name is missing or
                 // repeated in groupBox0. The value must lie within the trackbar's Minimum and
                 // Maximum, or setting Value throws.
-                this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + (object)index)).Single<TrackBar>().Value = LightSensorValue[(int)index];
-                this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + (object)index)).Single<TextBox>().Text = LightSensorValue[(int)index].ToString();
+                this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value = LightSensorValue[index];
+                this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = LightSensorValue[index].ToString();
             }
             // Element 4 is the on/off flag for the thresholds. 0 means off and disables the
             // controls, and any other value means on. The array must hold at least five elements.
@@ -87,9 +87,9 @@ namespace DLC02
             TrackBar trackBar = (TrackBar)sender;
             // The index suffix is taken from the control's name, so renaming a control breaks its
             // pairing with its partner.
-            string str = trackBar.Name.Substring("lightSensorTrackbar".Length);
-            string text = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-            this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = text;
+            string index = trackBar.Name.Substring("lightSensorTrackbar".Length);
+            string text = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+            this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = text;
         }
 
         public DialogResult ShowDialog(string title)
@@ -97,7 +97,7 @@ namespace DLC02
             this.Text = title;
             // The returned value is the DialogResult set by the clicked button, which is OK or
             // Cancel.
-            int num = (int)this.ShowDialog();
+            this.ShowDialog();
             return this.DialogResult;
         }
 
@@ -106,7 +106,7 @@ namespace DLC02
             for (int index = 0; index < str.Length; ++index)
             {
                 // 48 to 57 are the codes for the characters '0' to '9'.
-                if ((int)str[index] < 48 || (int)str[index] > 57)
+                if (str[index] < 48 || str[index] > 57)
                     return false;
             }
             return true;
@@ -119,18 +119,18 @@ namespace DLC02
                 // Clicking the button moves focus first, so Leave has already replaced any empty
                 // text by this point. A value outside the trackbar's range falls back to the
                 // trackbar's current value.
-                int num = Convert.ToInt32(this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + (object)index)).Single<TextBox>().Text);
-                if (num > this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + (object)index)).Single<TrackBar>().Maximum || num < this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + (object)index)).Single<TrackBar>().Minimum)
+                int value = Convert.ToInt32(this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text);
+                if (value > this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Maximum || value < this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Minimum)
                 {
-                    num = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + (object)index)).Single<TrackBar>().Value;
+                    value = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value;
                 }
                 // Only indexes 0 to 3 of the shared array are written here. The on/off state goes
-                // to illmimaLevelFlag instead of element 4.
-                ConfigInstanceLightDialog.lightSensorConfigValue[(int)index] = num;
+                // to illuminanceLevelFlag instead of element 4.
+                ConfigInstanceLightDialog.lightSensorConfigValue[index] = value;
             }
             // The button's DialogResult is OK, so the form closes after this handler and the
             // caller reads these statics.
-            ConfigInstanceLightDialog.illmimaLevelFlag = this.illuminaLevelcheckBox.Checked;
+            ConfigInstanceLightDialog.illuminanceLevelFlag = this.illuminaLevelcheckBox.Checked;
         }
 
         private void lightSensorCancelButton_Click(object sender, EventArgs e)
@@ -140,40 +140,40 @@ namespace DLC02
         private void lightSensorTextbox_KeyPress(object sender, KeyPressEventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string str = textBox.Name.Substring("lightSensorTextbox".Length);
+            string index = textBox.Name.Substring("lightSensorTextbox".Length);
             // Enter commits the text. An in-range number moves the trackbar. Empty text, or a
             // number outside the range, is restored from the trackbar.
             if (e.KeyChar == '\r')
             {
-                string text = this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text;
+                string text = this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text;
                 // IsNum returns true for an empty string, so empty text is rejected separately.
                 if (this.IsNum(text) && !(text == ""))
                 {
-                    int num = Convert.ToInt32(text);
-                    if (num > this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Maximum)
+                    int value = Convert.ToInt32(text);
+                    if (value > this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Maximum)
                     {
-                        string str1 = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-                        this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = str1;
+                        string valueText = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+                        this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = valueText;
                     }
-                    else if (num < this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Minimum)
+                    else if (value < this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Minimum)
                     {
-                        string str1 = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-                        this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = str1;
+                        string valueText = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+                        this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = valueText;
                     }
                     else
-                        this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value = num;
+                        this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value = value;
                 }
                 else
                 {
-                    string str1 = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-                    this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = str1;
+                    string valueText = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+                    this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = valueText;
                 }
             }
             else
             {
                 // Apart from Enter, only digits and Backspace (8) reach the box. Every other typed
                 // key is swallowed.
-                if (!char.IsNumber(e.KeyChar) && (int)e.KeyChar != 8)
+                if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
                     e.Handled = true;
             }
         }
@@ -181,40 +181,40 @@ namespace DLC02
         private void lightSensorTextbox_Leave(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string str = textBox.Name.Substring("lightSensorTextbox".Length);
-            string text = this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text;
+            string index = textBox.Name.Substring("lightSensorTextbox".Length);
+            string text = this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text;
             // Empty text on leaving is restored from the trackbar rather than parsed.
             if (text == "")
-                this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
+                this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
             else
             {
-                int num = Convert.ToInt32(text);
-                if (num > this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Maximum)
+                int value = Convert.ToInt32(text);
+                if (value > this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Maximum)
                 {
-                    string str1 = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-                    this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = str1;
+                    string valueText = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+                    this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = valueText;
                 }
-                else if (num < this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Minimum)
+                else if (value < this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Minimum)
                 {
-                    string str1 = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
-                    this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = str1;
+                    string valueText = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
+                    this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = valueText;
                 }
                 else
-                    this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value = num;
+                    this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value = value;
             }
         }
 
         private void lightSensorTextbox_TextChanged(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            string str = textBox.Name.Substring("lightSensorTextbox".Length);
+            string index = textBox.Name.Substring("lightSensorTextbox".Length);
             // Text that is not a number, such as pasted text, and a value above Maximum are
             // reverted while typing. Empty text and values below Minimum are left alone until
             // Enter or Leave. Reverting re-raises TextChanged, but the restored value is within
             // Maximum, so that call returns at once.
-            if (this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text == "" || int.TryParse(this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text, out int value) && value <= this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Maximum)
+            if (this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text == "" || int.TryParse(this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text, out int value) && value <= this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Maximum)
                 return;
-            this.groupBox0.Controls.OfType<TextBox>().Where<TextBox>((Func<TextBox, bool>)(t => t.Name == "lightSensorTextbox" + str)).Single<TextBox>().Text = this.groupBox0.Controls.OfType<TrackBar>().Where<TrackBar>((Func<TrackBar, bool>)(t => t.Name == "lightSensorTrackbar" + str)).Single<TrackBar>().Value.ToString();
+            this.groupBox0.Controls.OfType<TextBox>().Where(t => t.Name == "lightSensorTextbox" + index).Single().Text = this.groupBox0.Controls.OfType<TrackBar>().Where(t => t.Name == "lightSensorTrackbar" + index).Single().Value.ToString();
         }
 
         private void illuminaLevelcheckBox_CheckedChanged(object sender, EventArgs e)

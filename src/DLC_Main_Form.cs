@@ -429,7 +429,7 @@ namespace DLC02
                         light.SetDeadTime = ConfigInstanceLightDialog.lightSensorConfigValue[1];
                         light.SetHysteresis = ConfigInstanceLightDialog.lightSensorConfigValue[2];
                         light.SetHysteresusMin = ConfigInstanceLightDialog.lightSensorConfigValue[3];
-                        light.illuminanceLevelFlag = ConfigInstanceLightDialog.illmimaLevelFlag;
+                        light.illuminanceLevelFlag = ConfigInstanceLightDialog.illuminanceLevelFlag;
                     }
                 }
             }

@@ -116,9 +116,9 @@ namespace DLC02
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek4);
             StandOffserCbox.Items.Add(DLC02.Properties.Resources.Box_OffsetWeek5);
 
-            // Here true means all bytes were in range. In backgroundWorker_RunWorkerCompleted, the
-            // flag of the same name means the opposite.
-            bool ErrValueFlag = true;
+            // Stays true while all bytes are in range. ErrValueFlag in
+            // backgroundWorker_RunWorkerCompleted has the opposite sense.
+            bool ValuesInRange = true;
             // Byte layout: [0] enable, [1] offset hour, [2] offset minute. Then month, weekday,
             // hour and week of month for summer time in [3..6] and for standard time in [7..10].
             // Each out-of-range byte is replaced with a default so InitParameter can set
@@ -126,55 +126,55 @@ namespace DLC02
             if (SummerTimeInfo[1] > 12)
             {
                 SummerTimeInfo[1] = 0x01;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[2] > 59)
             {
                 SummerTimeInfo[2] = 0x00;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[3] > 12 || SummerTimeInfo[3] == 0)
             {
                 SummerTimeInfo[3] = 0x01;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[4] > 6)
             {
                 SummerTimeInfo[4] = 0x00;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[5] > 23)
             {
                 SummerTimeInfo[5] = 0x02;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[6] > 5 || SummerTimeInfo[6] == 0)
             {
                 SummerTimeInfo[6] = 0x01;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[7] > 12 || SummerTimeInfo[7] == 0)
             {
                 SummerTimeInfo[7] = 0x01;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[8] > 6)
             {
                 SummerTimeInfo[8] = 0x00;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[9] > 23)
             {
                 SummerTimeInfo[9] = 0x02;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
             if (SummerTimeInfo[10] > 5 || SummerTimeInfo[10] == 0)
             {
                 SummerTimeInfo[10] = 0x01;
-                ErrValueFlag = false;
+                ValuesInRange = false;
             }
 
-            if (!ErrValueFlag)
+            if (!ValuesInRange)
             {
                 MessageBox.Show(DLC02.Properties.Resources.Err_DataValidationErr, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -219,12 +219,12 @@ namespace DLC02
             // hour bytes map to indexes directly.
             this.DaylightMonthCbox.SelectedIndex = (int)SummerTimeMonth - 1;
             this.DaylightWeekCbox.SelectedIndex = (int)SummerTimeWeek;
-            this.DaylightHourCbox.SelectedIndex = (int)SummerTimeHour;
+            this.DaylightHourCbox.SelectedIndex = SummerTimeHour;
             this.DaylightOffsetCbox.SelectedIndex = (int)SummerTimeOffsetWeek - 1;
 
             this.StandMonthCbox.SelectedIndex = (int)StandardTimeMonth - 1;
             this.StandWeekCbox.SelectedIndex = (int)StandardTimeWeek;
-            this.StandHourCbox.SelectedIndex = (int)StandardTimeHour;
+            this.StandHourCbox.SelectedIndex = StandardTimeHour;
             this.StandOffserCbox.SelectedIndex = (int)StandardTimeOffsetWeek - 1;
 
         }

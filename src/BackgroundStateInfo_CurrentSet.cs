@@ -5,7 +5,7 @@ namespace DLC02
     /// </summary>
     public class BackgroundStateInfo_CurrentSet
     {
-        public float currentPercent;
+        public float currentLevel;
         /// <summary>
         /// Starts at 0xff until a real address is assigned.
         /// </summary>

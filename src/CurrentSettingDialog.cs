@@ -233,7 +233,7 @@ namespace DLC02
             // Level on a 0–254 scale, where 254 means 110% of rated. Defaults 1000/1000 give 1000
             // / 1100 * 254 ≈ 230.9. Rated is never zero here because the input handlers turn 0
             // into 1.
-            backgroundInfo.currentPercent = (float)(actualCurrent / (maxRatedCurrent * 1.1) * 254);
+            backgroundInfo.currentLevel = (float)(actualCurrent / (maxRatedCurrent * 1.1) * 254);
             // Bus items are 0-based in the list but bus IDs start at 1.
             backgroundInfo.BusId= (byte)(CurrentSetBusIDCbox.SelectedIndex+1);
             // The same info object is reused on every run, with its fields overwritten first.

@@ -205,7 +205,7 @@ namespace DLC02
         private void CurrentSettingWork(object sender, DoWorkEventArgs e)
         {
             BackgroundStateInfo_CurrentSet info = (BackgroundStateInfo_CurrentSet)e.Argument;
-            byte level = (byte)Math.Max(0, Math.Min(254, Math.Round(info.currentPercent)));
+            byte level = (byte)Math.Max(0, Math.Min(254, Math.Round(info.currentLevel)));
             byte address = info.address == 0xFF ? (byte)0xFF : (byte)(info.address << 1 | 1);
             if (SendCommand(Com_FunByte.pass_through, new byte[] { info.BusId, 0xA3, level }) != null)
             {

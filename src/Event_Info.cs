@@ -55,7 +55,7 @@ namespace DLC02
         /// <summary>
         /// Built from effect_index, e.g. index 2 gives "Effect 2".
         /// </summary>
-        public string effddect_name
+        public string effect_name
         {
             get
             {

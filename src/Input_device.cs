@@ -21,7 +21,7 @@ namespace DLC02
         /// </summary>
         char[] BUS_Char = new char[] { 'X', 'A', 'B' };
         private byte _deviceindex;
-        private bool _isable = true;
+        private bool _isEnable = true;
         public string NodeSymbol;
         private String _name;
         private String _text;
@@ -181,16 +181,16 @@ namespace DLC02
             }
         }
 
-        public bool Isabel
+        public bool IsEnable
         {
             get
             {
-                return _isable;
+                return _isEnable;
             }
 
             set
             {
-                _isable = value;
+                _isEnable = value;
             }
         }
 

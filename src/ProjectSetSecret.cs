@@ -11,8 +11,8 @@ namespace DLC02
 
         public bool OpenSecretTrue = false;
 
-        private string secretTbox0 = "";
-        private string secretTbox1 = "";
+        private string passwordText = "";
+        private string passwordAgainText = "";
 
         string OldProjectPsw = "";
 
@@ -85,29 +85,29 @@ namespace DLC02
         {
             // The Set tab compares these copies, which are taken on Leave, not the live Text of
             // the boxes.
-            secretTbox0 = SecretPasswordTbox.Text;
+            passwordText = SecretPasswordTbox.Text;
         }
 
         private void SecretPasswordAgainTbox_Leave(object sender, EventArgs e)
         {
-            secretTbox1 = SecretPasswordAgainTbox.Text;
+            passwordAgainText = SecretPasswordAgainTbox.Text;
         }
 
         private void SecretOkBtn_Click(object sender, EventArgs e)
         {
             // An empty password is refused here. The Change tab, by contrast, accepts an empty
             // value.
-            if (secretTbox0 == "" || secretTbox1 == "")
+            if (passwordText == "" || passwordAgainText == "")
             {//为空
                 System.Windows.Forms.MessageBox.Show(DLC02.Properties.Resources.Err_SecretNull);
             }
-            else if (secretTbox0 != secretTbox1)
+            else if (passwordText != passwordAgainText)
             {//不匹配
                 System.Windows.Forms.MessageBox.Show(DLC02.Properties.Resources.Err_SecretNotMatch);
             }
             else
             {
-                DLC_Main_Form.project.secretStr = secretTbox0;
+                DLC_Main_Form.project.secretStr = passwordText;
                 this.Close();
             }
         }

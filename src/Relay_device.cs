@@ -8,7 +8,7 @@ namespace DLC02
     public class Relay_device
     {
         private String _name;
-        private bool _isable = true;
+        private bool _isEnable = true;
         public Relay_PowerOn_Behavior relay_PowerOn_Behavior;
         public Hashtable Effect_HT = new Hashtable();
         public Hashtable CombinaOutp_HT = new Hashtable();
@@ -33,16 +33,16 @@ namespace DLC02
             }
         }
 
-        public bool Isabel
+        public bool IsEnable
         {
             get
             {
-                return _isable;
+                return _isEnable;
             }
 
             set
             {
-                _isable = value;
+                _isEnable = value;
             }
         }
     }

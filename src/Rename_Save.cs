@@ -23,7 +23,7 @@ namespace DLC02
         /// </summary>
         private Hashtable _hcl_ht = new Hashtable();
         private Hashtable _lamp_HT = new Hashtable();
-        private Hashtable _deveice_HT = new Hashtable();
+        private Hashtable _device_HT = new Hashtable();
         private Hashtable _timer_HT = new Hashtable();
         private Hashtable _sequence_HT = new Hashtable();
         private Hashtable _effect_HT = new Hashtable();
@@ -35,9 +35,9 @@ namespace DLC02
         /// </summary>
         public Hashtable Login_HT { get => _login_instance_ht; set => _login_instance_ht = value; }
         public Hashtable CombinaOutput_HT { get => _combination_output_ht; set => _combination_output_ht = value; }
-        public Hashtable _Hcl_HT { get => _hcl_ht; set => _hcl_ht = value; }
+        public Hashtable Hcl_HT { get => _hcl_ht; set => _hcl_ht = value; }
         public Hashtable Lamp_HT { get => _lamp_HT; set => _lamp_HT = value; }
-        public Hashtable Device_HT { get => _deveice_HT; set => _deveice_HT = value; }
+        public Hashtable Device_HT { get => _device_HT; set => _device_HT = value; }
         public Hashtable Timer_HT { get => _timer_HT; set => _timer_HT = value; }
         public Hashtable Sequence_HT { get => _sequence_HT; set => _sequence_HT = value; }
         public Hashtable Effect_HT { get => _effect_HT; set => _effect_HT = value; }
@@ -49,8 +49,8 @@ namespace DLC02
     }
     public class Device_Rename
     {
-        private Hashtable _deveice_HT = new Hashtable();
-        public Hashtable Device_HT { get => _deveice_HT; set => _deveice_HT = value; }
+        private Hashtable _device_HT = new Hashtable();
+        public Hashtable Device_HT { get => _device_HT; set => _device_HT = value; }
     }
     public class Bus_Instance_Rename
     {
@@ -67,7 +67,7 @@ namespace DLC02
         public int DeviceIndex;
     }
 
-    public class Lgoin_Rename
+    public class Login_Rename
     {
         private Hashtable _login_HT = new Hashtable();
         public Hashtable Login_HT { get => _login_HT; set => _login_HT = value; }

@@ -31,7 +31,7 @@ namespace DLC02
         public delegate void reconnectFinishDelegate();
         public isConnectedDelegate isConnectedFunc;
         public reconnectFinishDelegate reconnectFinishFunc;
-        private string exception;
+        private string errorMessage;
 
         public struct TcpDevice
         {
@@ -46,12 +46,12 @@ namespace DLC02
         private connectStatusStruct connectStatusStu;
 
         /// <summary>
-        /// node is the reset value set by setReconnectStatus, process marks an attempt in progress,
+        /// none is the reset value set by setReconnectStatus, process marks an attempt in progress,
         /// and success or fail record its outcome.
         /// </summary>
         public enum ReconnectType
         {
-            node,
+            none,
             success,
             process,
             fail
@@ -72,7 +72,7 @@ namespace DLC02
                 // disconnected callback right before the new result is reported.
                 disconnectTcpSever(false);
                 manualEvent.Reset();
-                exception = null;
+                errorMessage = null;
                 socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 tcpDevice.IP = _tcpDevice.IP;
                 tcpDevice.Port = _tcpDevice.Port;
@@ -88,16 +88,16 @@ namespace DLC02
                 }
                 catch (SocketException ex)
                 {
-                    exception = ex.Message;
+                    errorMessage = ex.Message;
                     socket.Close();
                 }
             }
             catch (Exception ex)
             {
-                exception = ex.Message;
+                errorMessage = ex.Message;
             }
             // Returns null on success, otherwise the connect error message.
-            if (exception==null&&socket.Connected)  //null:成功  not null:失败
+            if (errorMessage==null&&socket.Connected)  //null:成功  not null:失败
             {
                 isConnect = true;
                 connectStatus(true);
@@ -114,7 +114,7 @@ namespace DLC02
                 isConnect = false;
                 connectStatus(false);
             }
-            return exception;
+            return errorMessage;
         }
 
         public void reconnectTcpSever()
@@ -176,7 +176,7 @@ namespace DLC02
 
         /// <summary>
         /// Stays true after a successful reconnect until setReconnectStatus resets the type to
-        /// node.
+        /// none.
         /// </summary>
         public bool isReconnectStatus()
         {
@@ -330,7 +330,7 @@ namespace DLC02
         }
 
         /// <summary>
-        /// Both branches reset the count to 1 and the type to node. Only allowReconnect differs.
+        /// Both branches reset the count to 1 and the type to none. Only allowReconnect differs.
         /// </summary>
         public void setReconnectStatus(bool _allowRe)
         {
@@ -338,13 +338,13 @@ namespace DLC02
             {
                 reconnectStu.allowReconnect = true;
                 reconnectStu.reconnectCnt = 1;
-                reconnectStu.reconnectType = ReconnectType.node;
+                reconnectStu.reconnectType = ReconnectType.none;
             }
             else
             {
                 reconnectStu.allowReconnect = false;
                 reconnectStu.reconnectCnt = 1;
-                reconnectStu.reconnectType = ReconnectType.node;
+                reconnectStu.reconnectType = ReconnectType.none;
             }
         }
     }

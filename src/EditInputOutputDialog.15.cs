@@ -179,7 +179,7 @@ namespace DLC02
             // page is shown instead.
             if (inputListView.SelectedItems.Count != 1)
             {
-                effectConfigTabControl.SelectedIndex = 4;          //empty
+                effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Empty;          //empty
                 return;
             }
 
@@ -195,31 +195,31 @@ namespace DLC02
                 default:
                     break;
                 case Instance_Type.Button_type:
-                    effectConfigTabControl.SelectedIndex = 2;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Button;
                     RefreshInstance((Button_Instance)this.current_instance);
                     break;
                 case Instance_Type.Occupancy_type:
-                    effectConfigTabControl.SelectedIndex = 0;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Occupancy;
                     RefreshInstance((Sensor_Occupancy_Instance)this.current_instance);
                     break;
                 case Instance_Type.Light_type:
-                    effectConfigTabControl.SelectedIndex = 1;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Light;
                     RefreshInstance((Sensor_Light_Instance)this.current_instance);
                     break;
                 case Instance_Type.Timer_type:
-                    effectConfigTabControl.SelectedIndex = 3;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Time;
                     RefreshInstance((Time_event)this.current_instance);
                     break;
                 case Instance_Type.Absolute_type:
-                    effectConfigTabControl.SelectedIndex = 5;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Absolute;
                     RefreshInstance((Absolute_Instance)this.current_instance);
                     break;
                 case Instance_Type.Login_type:
-                    effectConfigTabControl.SelectedIndex = 6;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Login_Occupay;
                     RefreshInstance((Login_Instance)this.current_instance);
                     break;
                 case Instance_Type.Light_OccupancyArray_Mode1_type:
-                    effectConfigTabControl.SelectedIndex = 7;
+                    effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.LightOccupyArrayMode1;
                     RefreshInstance((Login_Instance)this.current_instance, LoginDeviceFunc.Light_OccupancyArray_Mode1);
                     break;
 

@@ -178,11 +178,11 @@ namespace DLC02
                 return;
             }
 
-            const char Delete = (char)8;
+            const char Backspace = (char)8;
             const char point = (char)46;
             // Only digits, backspace (8) and '.' (46) are accepted. Char.IsNumber also admits
             // other Unicode numerals, and more than one '.' can be typed.
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != Delete && e.KeyChar != point)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != Backspace && e.KeyChar != point)
             {
                 e.Handled = true;
             }
@@ -253,7 +253,7 @@ namespace DLC02
                         total_size += DLC_Main_Form.Effect[i].Effect_Size;
 
                     }
-                    if (total_size <= 1664)
+                    if (total_size <= (int)Effect_MCU_Size.Effect_Mcu_Max_size)
                     {
                         DialogResult = DialogResult.Yes;
                         Close();
@@ -478,7 +478,7 @@ namespace DLC02
                 {
                     // Linear curve: 254 * p / 100, rounded with the default to-even rule. 50 %
                     // gives 127.
-                    value = (int)Math.Round((decimal)(254.0 * (double)percent / 100.0), 0);
+                    value = (int)Math.Round((decimal)(254.0 * percent / 100.0), 0);
                 }
                 else//为0
                 {

@@ -206,10 +206,10 @@ namespace DLC02
                         group.Items.Add(listViewItem);
                     }
                 }
-                var group1 = new ListViewGroup();
-                group1.Header = "Timer";
-                group1.Name = "Timer";
-                inputListView.Groups.Add(group1);
+                var timerGroup = new ListViewGroup();
+                timerGroup.Header = "Timer";
+                timerGroup.Name = "Timer";
+                inputListView.Groups.Add(timerGroup);
 
                 for (int k = 0; k < DLC_Main_Form.Time_list.Count; k++)
                 {
@@ -251,7 +251,7 @@ namespace DLC02
                         }
                         listViewItem.SubItems.Add(Event);
                         inputListView.Items.Add(listViewItem);
-                        group1.Items.Add(listViewItem);
+                        timerGroup.Items.Add(listViewItem);
                     }
                 }
             }
@@ -605,10 +605,10 @@ namespace DLC02
                         group.Items.Add(listViewItem);
                     }
                 }
-                var group1 = new ListViewGroup();
-                group1.Header = "Timer";
-                group1.Name = "Timer";
-                inputSelectionListView.Groups.Add(group1);
+                var timerGroup = new ListViewGroup();
+                timerGroup.Header = "Timer";
+                timerGroup.Name = "Timer";
+                inputSelectionListView.Groups.Add(timerGroup);
 
                 for (int k = 0; k < DLC_Main_Form.Time_list.Count; k++)
                 {
@@ -631,7 +631,7 @@ namespace DLC02
                         }
                         listViewItem.SubItems.Add(Event);
                         inputSelectionListView.Items.Add(listViewItem);
-                        group1.Items.Add(listViewItem);
+                        timerGroup.Items.Add(listViewItem);
                     }
                 }
             }
@@ -745,10 +745,10 @@ namespace DLC02
             inputSelectionListView.Groups.Clear();
             try
             {
-                var group1 = new ListViewGroup();
-                group1.Header = "Timer";
-                group1.Name = "Timer";
-                inputSelectionListView.Groups.Add(group1);
+                var timerGroup = new ListViewGroup();
+                timerGroup.Header = "Timer";
+                timerGroup.Name = "Timer";
+                inputSelectionListView.Groups.Add(timerGroup);
 
                 for (int k = 0; k < DLC_Main_Form.Time_list.Count; k++)
                 {
@@ -771,7 +771,7 @@ namespace DLC02
                         }
                         listViewItem.SubItems.Add(Event);
                         inputSelectionListView.Items.Add(listViewItem);
-                        group1.Items.Add(listViewItem);
+                        timerGroup.Items.Add(listViewItem);
                     }
                 }
             }

@@ -986,7 +986,7 @@ namespace DLC02
             // contents still fill the control.
             this.effectConfigTabControl.ItemSize = new Size(0, 1);
             // SelectedIndex 4 requires the control to have at least five pages.
-            effectConfigTabControl.SelectedIndex = 4;       
+            effectConfigTabControl.SelectedIndex = (int)Effect_instance_Page.Empty;       
         }
     }
 }

@@ -60,7 +60,7 @@ namespace DLC02
             this.SeqTimerActCombox.SelectedIndexChanged += new System.EventHandler(this.SeqTimerActCombox_SelectedIndexChanged);
             // Lamp type 0 offers off, level and scene only, with no colour; its colour box always
             // shows MASK on white.
-            if (TimerEventLampTypecomboBox.SelectedIndex == 0)
+            if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 this.timeActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.timeActionComboBox_SelectedIndexChanged);
                 this.timeActionComboBox.Items.Clear();
@@ -89,7 +89,7 @@ namespace DLC02
                 Color RGBColor = Color.FromArgb(255, 255, 255);
                 this.timeActionColourTextbox.BackColor = RGBColor;
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 1)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 this.timeActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.timeActionComboBox_SelectedIndexChanged);
                 this.timeActionComboBox.Items.Clear();
@@ -127,7 +127,7 @@ namespace DLC02
                     this.timeActionColourTextbox.Text = ColorTemp.ToString() + "K";
                 }
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 3)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 this.timeActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.timeActionComboBox_SelectedIndexChanged);
                 this.timeActionComboBox.Items.Clear();
@@ -161,7 +161,7 @@ namespace DLC02
                     this.timeActionColourTextbox.BackColor = RGBColor;
                 }
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 4)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 this.timeActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.timeActionComboBox_SelectedIndexChanged);
                 this.timeActionComboBox.Items.Clear();
@@ -199,7 +199,7 @@ namespace DLC02
                     this.timeActionColourTextbox.BackColor = RGBColor;
                 }
             }
-            else if(TimerEventLampTypecomboBox.SelectedIndex == 2)
+            else if(TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 this.timeActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.timeActionComboBox_SelectedIndexChanged);
                 this.timeActionComboBox.Items.Clear();
@@ -304,7 +304,7 @@ namespace DLC02
             this.timeActionColourButton.Enabled = false;
             this.timeActionColourButton.BackgroundImage = global::DLC02.Properties.Resources.场景颜色灰度;
             // Lamp type 0 has no colour, so go-to-level enables only the level inputs.
-            if (TimerEventLampTypecomboBox.SelectedIndex == 0)
+            if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 ((Time_event)current_instance).time_Event_Action = (Time_event_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
@@ -319,7 +319,7 @@ namespace DLC02
                         break;
                 }
             }
-            else if(TimerEventLampTypecomboBox.SelectedIndex == 1)
+            else if(TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 ((Time_event)current_instance).time_Event_Tc_Action = (Time_event_Tc_action)timeActionComboBox.SelectedIndex;
                 // For lamp types 1 to 4, go-to-level also enables the colour button and gives it
@@ -338,7 +338,7 @@ namespace DLC02
                         break;
                 }
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 3)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 ((Time_event)current_instance).time_Event_RGB_Action = (Time_event_RGB_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
@@ -355,7 +355,7 @@ namespace DLC02
                         break;
                 }
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 4)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 ((Time_event)current_instance).time_Event_RGBW_Action = (Time_event_RGBW_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
@@ -372,7 +372,7 @@ namespace DLC02
                         break;
                 }
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 2)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 ((Time_event)current_instance).time_Event_Xy_Action = (Time_event_Xy_action)timeActionComboBox.SelectedIndex;
                 switch (timeActionComboBox.SelectedIndex)
@@ -403,33 +403,33 @@ namespace DLC02
             // index 0.
             int[] buf = new int[5];
             Time_event t_ev = (Time_event)current_instance;
-            if (TimerEventLampTypecomboBox.SelectedIndex == 1)
+            if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
-                buf[0] = 32;
+                buf[0] = (int)DT8_ColorMode.Temperature_Tc;
                 // For colour temperature, slots 2 and 3 are fixed values passed to the dialog;
                 // only slot 1 comes from the event.
                 buf[1] = t_ev.Time_to_Light_Tc;
                 buf[2] = 666;
                 buf[3] = 125;// 亮度值
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 3)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
-                buf[0] = 129;
+                buf[0] = (int)DT8_ColorMode.RGB;
                 buf[1] = t_ev.Time_to_Light_RGB[0];
                 buf[2] = t_ev.Time_to_Light_RGB[1];
                 buf[3] = t_ev.Time_to_Light_RGB[2];
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 4)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
-                buf[0] = 130;
+                buf[0] = (int)DT8_ColorMode.RGBW;
                 buf[1] = t_ev.Time_to_Light_RGB[0];
                 buf[2] = t_ev.Time_to_Light_RGB[1];
                 buf[3] = t_ev.Time_to_Light_RGB[2];
                 buf[4] = t_ev.Time_to_Light_RGB[3];
             }
-            else if (TimerEventLampTypecomboBox.SelectedIndex == 2)
+            else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
-                buf[0] = 16;
+                buf[0] = (int)DT8_ColorMode.xy_Coordinate;
                 buf[1] = t_ev.Time_to_Light_Xy[0];
                 buf[2] = t_ev.Time_to_Light_Xy[1];
             }
@@ -439,7 +439,7 @@ namespace DLC02
             // event and the text box unchanged.
             if (form.DialogResult == DialogResult.OK)
             {
-                if (TimerEventLampTypecomboBox.SelectedIndex == 1)
+                if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
                 {
                     t_ev.Time_to_Light_Tc = form.g_DT8SetValue[1];
                     if (t_ev.Time_to_Light_Tc == 0xFFFF)
@@ -456,7 +456,7 @@ namespace DLC02
                         this.timeActionColourTextbox.Text = buf[0].ToString() + "K";
                     }
                 }
-                else if (TimerEventLampTypecomboBox.SelectedIndex == 3)
+                else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
                 {
                     // The dialog values are narrowed to byte, so only their low 8 bits are stored.
                     t_ev.Time_to_Light_RGB[0] = (byte)form.g_DT8SetValue[1];
@@ -480,7 +480,7 @@ namespace DLC02
 
                     }
                 }
-                else if (TimerEventLampTypecomboBox.SelectedIndex == 4)
+                else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
                 {
                     t_ev.Time_to_Light_RGB[0] = (byte)form.g_DT8SetValue[1];
                     t_ev.Time_to_Light_RGB[1] = (byte)form.g_DT8SetValue[2];
@@ -502,7 +502,7 @@ namespace DLC02
 
                     }
                 }
-                else if (TimerEventLampTypecomboBox.SelectedIndex == 2)
+                else if (TimerEventLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
                 {
                     // The x and y values are stored as returned and then displayed with the same
                     // divide by 65534, two-place rounding and per-coordinate MASK as on load.
@@ -519,8 +519,8 @@ namespace DLC02
                     if (t_ev.Time_to_Light_Xy[0] == 0xFFFF) x = "MASK";
                     if (t_ev.Time_to_Light_Xy[1] == 0xFFFF) y = "MASK";
                     this.timeActionColourTextbox.Text = x + ", " + y;
-                    byte[] buf1 = xyToRgb.InputXyReturnRgb(t_ev.Time_to_Light_Xy[0], t_ev.Time_to_Light_Xy[1], 100);
-                    Color RGBColor = Color.FromArgb(buf1[0],buf1[1] , buf1[2]);
+                    byte[] rgb = xyToRgb.InputXyReturnRgb(t_ev.Time_to_Light_Xy[0], t_ev.Time_to_Light_Xy[1], 100);
+                    Color RGBColor = Color.FromArgb(rgb[0],rgb[1] , rgb[2]);
                     this.timeActionColourTextbox.BackColor = RGBColor;
                 }
             }
@@ -533,13 +533,13 @@ namespace DLC02
         {
             if (current_instance == null)
                 return;
-            double b = (double)(this.timeActionTrackBar.Value / 10.0);
+            double percent = this.timeActionTrackBar.Value / 10.0;
             // Setting the numeric raises its handler, which writes the same value back to the
             // track bar. A track bar does not raise ValueChanged for an unchanged value, so the
             // loop stops there.
-            this.timeActionNumeric.Value = (decimal)b;
+            this.timeActionNumeric.Value = (decimal)percent;
             Time_event t_ev = (Time_event)current_instance;
-            t_ev.Time_to_Light_Level = (int)this.timeActionTrackBar.Value;
+            t_ev.Time_to_Light_Level = this.timeActionTrackBar.Value;
             t_ev.Time_to_Light_Level_percent = (double)this.timeActionNumeric.Value;
             timeActionLevelValueLabel.Text = Convert.ToString(t_ev.Time_to_Light_Level_percent) + " %";
             // A level of zero is labelled as off.
@@ -630,7 +630,7 @@ namespace DLC02
             if (current_instance == null)
                 return;
             Time_event t_ev = (Time_event)current_instance;
-                SeqTimerTImesNum.Value = (decimal)SeqTimerTimeTra.Value;
+                SeqTimerTImesNum.Value = SeqTimerTimeTra.Value;
             t_ev.sequence_Cycle_Cnt = SeqTimerTimeTra.Value;
         }
 

@@ -154,7 +154,7 @@ namespace DLC02
             // level boxes, colour boxes and relay selections as the previous button left them. The
             // branches are checked in the order 0, 1, 3, 4, 2, and each fills the same three lamp
             // lists with a different item set, reading a type-specific action field.
-            if (button_Instance.Lamp_Type == 0)
+            if (button_Instance.Lamp_Type == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 // Plain lamp: the short press has six actions (0 to 5), the long press has seven
                 // dimming actions (0 to 6), and the double press has four (0 to 3). The stored
@@ -220,7 +220,7 @@ namespace DLC02
                 DoubLevelModeRbtn.Checked = !button_Instance.double_Push_last_Level_Flag;
 
             }
-            else if (button_Instance.Lamp_Type == 1)
+            else if (button_Instance.Lamp_Type == (int)Effect_Color_Mode.Color_Tc)
             {
                 shortPushComboBox.SelectedIndexChanged -= new System.EventHandler(this.shortPushComboBox_SelectedIndexChanged);
                 this.shortPushComboBox.Items.Clear();
@@ -327,7 +327,7 @@ namespace DLC02
 
 
             }
-            else if (button_Instance.Lamp_Type == 3)
+            else if (button_Instance.Lamp_Type == (int)Effect_Color_Mode.Color_Rgb)
             {
                 shortPushComboBox.SelectedIndexChanged -= new System.EventHandler(this.shortPushComboBox_SelectedIndexChanged);
                 this.shortPushComboBox.Items.Clear();
@@ -436,7 +436,7 @@ namespace DLC02
                 DoubLastLevelModeRbtn.Checked = button_Instance.double_Push_last_Level_Flag;
                 DoubLevelModeRbtn.Checked = !button_Instance.double_Push_last_Level_Flag;
             }
-            else if (button_Instance.Lamp_Type == 4)
+            else if (button_Instance.Lamp_Type == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 shortPushComboBox.SelectedIndexChanged -= new System.EventHandler(this.shortPushComboBox_SelectedIndexChanged);
                 this.shortPushComboBox.Items.Clear();
@@ -552,7 +552,7 @@ namespace DLC02
                 DoubLastLevelModeRbtn.Checked = button_Instance.double_Push_last_Level_Flag;
                 DoubLevelModeRbtn.Checked = !button_Instance.double_Push_last_Level_Flag;
             }
-            else if (button_Instance.Lamp_Type == 2)
+            else if (button_Instance.Lamp_Type == (int)Effect_Color_Mode.Color_Xy)
             {
                 shortPushComboBox.SelectedIndexChanged -= new System.EventHandler(this.shortPushComboBox_SelectedIndexChanged);
                 this.shortPushComboBox.Items.Clear();
@@ -595,7 +595,7 @@ namespace DLC02
                 shortSceneEditCombo.SelectedIndex = button_Instance.short_Push_lamp_scene;
 
 
-                string nubX, nubY;
+                string xText, yText;
                 
                 float btnX = 0f;
                 float btnY = 0f;
@@ -608,19 +608,19 @@ namespace DLC02
                 btnY = (float)((float)button_Instance.short_Push_lamp_Xy_level[1] / 0xFfFE);
                 btnX = (float)Math.Round(btnX, 2);
                 btnY = (float)Math.Round(btnY, 2);
-                nubX = Convert.ToString(btnX);
-                nubY = Convert.ToString(btnY);
+                xText = Convert.ToString(btnX);
+                yText = Convert.ToString(btnY);
 
                 // Each axis is masked on its own, so a box can read "MASK, 0.32". A masked axis
                 // still shows its division result before this overwrites it.
                 if (button_Instance.short_Push_lamp_Xy_level[0] == 0xFFFF) {
-                    nubX = "MASK";
+                    xText = "MASK";
                 }
 
                 if (button_Instance.short_Push_lamp_Xy_level[1] == 0xFFFF) {
-                    nubY = "MASK";
+                    yText = "MASK";
                 }
-                shortpushColorTextbox.Text = nubX + ", " + nubY;
+                shortpushColorTextbox.Text = xText + ", " + yText;
 
                 // The preview colour is always computed from the raw values, masked ones included,
                 // at a fixed brightness of 100. It ignores the level shown in the numeric box.
@@ -640,20 +640,20 @@ namespace DLC02
                 btnY = (float)((float)button_Instance.double_Push_lamp_Xy_level[1] / 0xFfFE);
                 btnX = (float)Math.Round(btnX, 2);
                 btnY = (float)Math.Round(btnY, 2);
-                nubX = Convert.ToString(btnX);
-                nubY = Convert.ToString(btnY);
+                xText = Convert.ToString(btnX);
+                yText = Convert.ToString(btnY);
 
                 if (button_Instance.double_Push_lamp_Xy_level[0] == 0xFFFF) {
 
-                    nubX = "MASK";
+                    xText = "MASK";
                 }
 
                 if (button_Instance.double_Push_lamp_Xy_level[1] == 0xFFFF) {
                     
-                    nubY = "MASK"; 
+                    yText = "MASK"; 
                 }
 
-                doublepushColorTextbox.Text = nubX + ", " + nubY;
+                doublepushColorTextbox.Text = xText + ", " + yText;
 
                 tmpRGB = xyToRgb.InputXyReturnRgb(button_Instance.double_Push_lamp_Xy_level[0], button_Instance.double_Push_lamp_Xy_level[1], 100);
                 Color backColor3 = Color.FromArgb(tmpRGB[0], tmpRGB[1], tmpRGB[2]);

@@ -71,7 +71,7 @@ namespace DLC02
             this.ShortLevelModelabel.Enabled = false;
             this.ShortLevelModePanel.Enabled = false;
 
-            if (ButtonLampTypecomboBox.SelectedIndex == 0)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 Button_Instance b = (Button_Instance)current_instance;
                 // The combo index is stored straight as the enum, which assumes the list items
@@ -121,7 +121,7 @@ namespace DLC02
                         break;
                 }
             }
-            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 Button_Instance b = (Button_Instance)current_instance;
                 b.short_Push_Tc_Lamp = (Short_Push_Tc_Lamp_action)shortPushComboBox.SelectedIndex;
@@ -188,7 +188,7 @@ namespace DLC02
                         break;
                 }
             }
-            if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 Button_Instance b = (Button_Instance)current_instance;
                 b.short_Push_RGB_Lamp = (Short_Push_RGB_Lamp_action)shortPushComboBox.SelectedIndex;
@@ -253,7 +253,7 @@ namespace DLC02
                         break;
                 }
             }
-            if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 Button_Instance b = (Button_Instance)current_instance;
                 b.short_Push_RGBW_Lamp = (Short_Push_RGBW_Lamp_action)shortPushComboBox.SelectedIndex;
@@ -321,7 +321,7 @@ namespace DLC02
             }
             // Lamp type 2 is handled last. Each block is tied to one lamp type, so the order does
             // not change the result.
-            if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 Button_Instance b = (Button_Instance)current_instance;
                 b.short_Push_Xy_Lamp = (Short_Push_Xy_Lamp_action)shortPushComboBox.SelectedIndex;
@@ -404,17 +404,17 @@ namespace DLC02
             if (this.current_instance == null)
                 return;
 
-            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            Button_Instance button_Instance = (Button_Instance)this.current_instance;
             if (ShortLastLevelModeRbtn.Checked)
-                current_instance.short_Push_last_Level_Flag = true;
-            else current_instance.short_Push_last_Level_Flag = false;
+                button_Instance.short_Push_last_Level_Flag = true;
+            else button_Instance.short_Push_last_Level_Flag = false;
 
 
             // Invoke runs the update on the UI thread, and since this handler already runs there,
             // the block simply runs now.
             this.Invoke(new MethodInvoker(() =>
             {
-                if (current_instance.short_Push_last_Level_Flag)
+                if (button_Instance.short_Push_last_Level_Flag)
                 {
                     this.shortLevelLabel.Enabled = false;
                     this.shortLevelTrackBar.Enabled = false;
@@ -440,15 +440,15 @@ namespace DLC02
             if (this.current_instance == null)
                 return;
 
-            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            Button_Instance button_Instance = (Button_Instance)this.current_instance;
             if (DoubLastLevelModeRbtn.Checked)
-                current_instance.double_Push_last_Level_Flag = true;
-            else current_instance.double_Push_last_Level_Flag = false;
+                button_Instance.double_Push_last_Level_Flag = true;
+            else button_Instance.double_Push_last_Level_Flag = false;
 
 
             this.Invoke(new MethodInvoker(() =>
             {
-                if (current_instance.double_Push_last_Level_Flag)
+                if (button_Instance.double_Push_last_Level_Flag)
                 {
                     this.doubleLevelLabel.Enabled = false;
                     this.doubleLevelTrackBar.Enabled = false;
@@ -487,14 +487,14 @@ namespace DLC02
             // as 0.5 in the numeric box.
             double percent_temp = ((double)shortLevelTrackBar.Value) / 10;
             shortLevelNumeric.Value = (decimal)percent_temp;
-            Button_Instance current_instance = (Button_Instance)this.current_instance;
+            Button_Instance button_Instance = (Button_Instance)this.current_instance;
             // Both the raw track bar step and the percent are stored, so the percent always equals
             // the raw level divided by ten.
-            current_instance.short_Push_lamp_level = shortLevelTrackBar.Value;
-            current_instance.short_Push_lamp_level_percent = (double)shortLevelNumeric.Value;
-            this.shortLevelValueLabel.Text = Convert.ToString(current_instance.short_Push_lamp_level_percent) + " %";
+            button_Instance.short_Push_lamp_level = shortLevelTrackBar.Value;
+            button_Instance.short_Push_lamp_level_percent = (double)shortLevelNumeric.Value;
+            this.shortLevelValueLabel.Text = Convert.ToString(button_Instance.short_Push_lamp_level_percent) + " %";
             // A level of zero is shown with an OFF suffix, e.g. "0 %  (OFF)".
-            if(current_instance.short_Push_lamp_level_percent == 0)
+            if(button_Instance.short_Push_lamp_level_percent == 0)
                 this.shortLevelValueLabel.Text += "  (OFF)";
 
         }
@@ -512,41 +512,41 @@ namespace DLC02
         {
             // The first slot picks the colour mode the dialog opens in, and the next slots carry
             // the current values. For lamp type 0 the array stays all zero.
-            int[] s = new int[5];
+            int[] buf = new int[5];
             Button_Instance b = (Button_Instance)current_instance;
-            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 // For colour temperature, slots 2 and 3 are passed as fixed numbers next to the
                 // current mired value.
-                s[0] = 32;
-                s[1] = b.short_Push_lamp_Tc_level;
-                s[2] = 666;
-                s[3] = 125;
+                buf[0] = (int)DT8_ColorMode.Temperature_Tc;
+                buf[1] = b.short_Push_lamp_Tc_level;
+                buf[2] = 666;
+                buf[3] = 125;
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
-                s[0] = 129;
-                s[1] = b.short_Push_lamp_RGB_level[0];
-                s[2] = b.short_Push_lamp_RGB_level[1];
-                s[3] = b.short_Push_lamp_RGB_level[2];
+                buf[0] = (int)DT8_ColorMode.RGB;
+                buf[1] = b.short_Push_lamp_RGB_level[0];
+                buf[2] = b.short_Push_lamp_RGB_level[1];
+                buf[3] = b.short_Push_lamp_RGB_level[2];
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
-                s[0] = 130;
-                s[1] = b.short_Push_lamp_RGB_level[0];
-                s[2] = b.short_Push_lamp_RGB_level[1];
-                s[3] = b.short_Push_lamp_RGB_level[2];
-                s[4] = b.short_Push_lamp_RGB_level[3];
+                buf[0] = (int)DT8_ColorMode.RGBW;
+                buf[1] = b.short_Push_lamp_RGB_level[0];
+                buf[2] = b.short_Push_lamp_RGB_level[1];
+                buf[3] = b.short_Push_lamp_RGB_level[2];
+                buf[4] = b.short_Push_lamp_RGB_level[3];
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
-                s[0] = 16;
-                s[1] = b.short_Push_lamp_Xy_level[0];
-                s[2] = b.short_Push_lamp_Xy_level[1];
+                buf[0] = (int)DT8_ColorMode.xy_Coordinate;
+                buf[1] = b.short_Push_lamp_Xy_level[0];
+                buf[2] = b.short_Push_lamp_Xy_level[1];
             }
             // Both the short press and the double press use this same dialog with the same slot
             // layout, and only the level arrays they read and write differ.
-            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(s);
+            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(buf);
             DT8tw.ShowDialog(DLC02.Properties.Resources.SettingForTitle);
 
 
@@ -554,7 +554,7 @@ namespace DLC02
             // instance and the text box as they were.
             if (DT8tw.DialogResult == DialogResult.OK)
             {
-                if (ButtonLampTypecomboBox.SelectedIndex == 1)
+                if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
                 {
                     b.short_Push_lamp_Tc_level = DT8tw.g_DT8SetValue[1];
 
@@ -567,16 +567,16 @@ namespace DLC02
                     }
                     // Stored value is treated as mireds, so Kelvin is one million divided by it.
                     // For example 250 gives 4000, and 270 gives 3703, which rounds to 3700.
-                    s[0] = 1000000 / b.short_Push_lamp_Tc_level;
+                    buf[0] = 1000000 / b.short_Push_lamp_Tc_level;
                     // Rounds to the nearest hundred Kelvin, so a remainder of 50 or more goes up:
                     // 3750 becomes 3800 and 3749 becomes 3700.
-                    if (s[0] % 100 >= 50) s[0] += 100;
-                    s[0] -= s[0] % 100;
+                    if (buf[0] % 100 >= 50) buf[0] += 100;
+                    buf[0] -= buf[0] % 100;
 
-                    shortpushColorTextbox.Text = s[0].ToString() + "K";
+                    shortpushColorTextbox.Text = buf[0].ToString() + "K";
 
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
                 {
                     // Dialog results are cut to a byte, so only the low eight bits of a larger
                     // value are kept.
@@ -591,12 +591,12 @@ namespace DLC02
                         shortpushColorTextbox.BackColor = Color.WhiteSmoke;
                         return;
                     }
-                    Color s1 = Color.FromArgb((int)b.short_Push_lamp_RGB_level[0], (int)b.short_Push_lamp_RGB_level[1], (int)b.short_Push_lamp_RGB_level[2]);
-                    shortpushColorTextbox.BackColor = s1;
+                    Color backColor = Color.FromArgb(b.short_Push_lamp_RGB_level[0], b.short_Push_lamp_RGB_level[1], b.short_Push_lamp_RGB_level[2]);
+                    shortpushColorTextbox.BackColor = backColor;
                     shortpushColorTextbox.Text = b.short_Push_lamp_RGB_level[0].ToString() + "," + b.short_Push_lamp_RGB_level[1].ToString() + "," + b.short_Push_lamp_RGB_level[2].ToString();
 
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
                 {
                     b.short_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
                     b.short_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
@@ -612,13 +612,13 @@ namespace DLC02
 
                     // Index 3 holds the white channel and is passed first. The text shows W before
                     // R, G and B to match that order.
-                    Color s1 = DLC_Main_Form.InputARGB_ToRGB(b.short_Push_lamp_RGB_level[3], b.short_Push_lamp_RGB_level[0], b.short_Push_lamp_RGB_level[1], b.short_Push_lamp_RGB_level[2]);
-                    shortpushColorTextbox.BackColor = s1;
+                    Color backColor = DLC_Main_Form.InputARGB_ToRGB(b.short_Push_lamp_RGB_level[3], b.short_Push_lamp_RGB_level[0], b.short_Push_lamp_RGB_level[1], b.short_Push_lamp_RGB_level[2]);
+                    shortpushColorTextbox.BackColor = backColor;
                     // Displayed order is W,R,G,B, while the stored order stays R,G,B,W.
                     shortpushColorTextbox.Text = b.short_Push_lamp_RGB_level[3].ToString() + "," + b.short_Push_lamp_RGB_level[0].ToString() + "," + b.short_Push_lamp_RGB_level[1].ToString() + "," + b.short_Push_lamp_RGB_level[2].ToString();
 
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
                 {
                     b.short_Push_lamp_Xy_level[0] = DT8tw.g_DT8SetValue[1];
                     b.short_Push_lamp_Xy_level[1] = DT8tw.g_DT8SetValue[2];
@@ -644,54 +644,54 @@ namespace DLC02
                         ResY = "MASK";
                     shortpushColorTextbox.Text = ResX + ", " + ResY;
 
-                    byte[] RGB_Status = xyToRgb.InputXyReturnRgb(b.short_Push_lamp_Xy_level[0], b.short_Push_lamp_Xy_level[1], 100);
-                    Color s1 = Color.FromArgb((int)RGB_Status[0], (int)RGB_Status[1], (int)RGB_Status[2]);
-                    shortpushColorTextbox.BackColor = s1;
+                    byte[] rgb = xyToRgb.InputXyReturnRgb(b.short_Push_lamp_Xy_level[0], b.short_Push_lamp_Xy_level[1], 100);
+                    Color backColor = Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+                    shortpushColorTextbox.BackColor = backColor;
                 }
             }
         }
 
         private void doublepushColorButton_Click(object sender, EventArgs e)
         {
-            int[] s = new int[5];
+            int[] buf = new int[5];
             Button_Instance b = (Button_Instance)current_instance;
-            if (ButtonLampTypecomboBox.SelectedIndex == 1)
+            if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
-                s[0] = 32;
-                s[1] = b.double_Push_lamp_Tc_level;
-                s[2] = 666;
-                s[3] = 125;
+                buf[0] = (int)DT8_ColorMode.Temperature_Tc;
+                buf[1] = b.double_Push_lamp_Tc_level;
+                buf[2] = 666;
+                buf[3] = 125;
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
-                s[0] = 129;
-                s[1] = b.double_Push_lamp_RGB_level[0];
-                s[2] = b.double_Push_lamp_RGB_level[1];
-                s[3] = b.double_Push_lamp_RGB_level[2];
+                buf[0] = (int)DT8_ColorMode.RGB;
+                buf[1] = b.double_Push_lamp_RGB_level[0];
+                buf[2] = b.double_Push_lamp_RGB_level[1];
+                buf[3] = b.double_Push_lamp_RGB_level[2];
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
-                s[0] = 130;
-                s[1] = b.double_Push_lamp_RGB_level[0];
-                s[2] = b.double_Push_lamp_RGB_level[1];
-                s[3] = b.double_Push_lamp_RGB_level[2];
-                s[4] = b.double_Push_lamp_RGB_level[3];
+                buf[0] = (int)DT8_ColorMode.RGBW;
+                buf[1] = b.double_Push_lamp_RGB_level[0];
+                buf[2] = b.double_Push_lamp_RGB_level[1];
+                buf[3] = b.double_Push_lamp_RGB_level[2];
+                buf[4] = b.double_Push_lamp_RGB_level[3];
             }
-            else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+            else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
-                s[0] = 16;
-                s[1] = b.double_Push_lamp_Xy_level[0];
-                s[2] = b.double_Push_lamp_Xy_level[1];
+                buf[0] = (int)DT8_ColorMode.xy_Coordinate;
+                buf[1] = b.double_Push_lamp_Xy_level[0];
+                buf[2] = b.double_Push_lamp_Xy_level[1];
             }
 
 
-            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(s);
+            DT8TwSetValueDialog DT8tw = new DT8TwSetValueDialog(buf);
             DT8tw.ShowDialog(DLC02.Properties.Resources.SettingForTitle);
 
 
             if (DT8tw.DialogResult == DialogResult.OK)
             {
-                if (ButtonLampTypecomboBox.SelectedIndex == 1)
+                if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
                 {
                     b.double_Push_lamp_Tc_level = DT8tw.g_DT8SetValue[1];
                     // 65535 is the masked value, and returning here keeps it out of the Kelvin
@@ -703,12 +703,12 @@ namespace DLC02
                     }
                     // Same mired to Kelvin conversion as for the short press, rounded to the
                     // nearest hundred. For example 153 gives 6535, which shows as 6500K.
-                    s[0] = 1000000 / b.double_Push_lamp_Tc_level;
-                    if (s[0] % 100 >= 50) s[0] += 100;
-                    s[0] -= s[0] % 100;
-                    doublepushColorTextbox.Text = s[0].ToString() + "K";
+                    buf[0] = 1000000 / b.double_Push_lamp_Tc_level;
+                    if (buf[0] % 100 >= 50) buf[0] += 100;
+                    buf[0] -= buf[0] % 100;
+                    doublepushColorTextbox.Text = buf[0].ToString() + "K";
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 3)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
                 {
                     b.double_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
                     b.double_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
@@ -720,12 +720,12 @@ namespace DLC02
                         return;
                     }
 
-                    Color s1 = Color.FromArgb((int)b.double_Push_lamp_RGB_level[0], (int)b.double_Push_lamp_RGB_level[1], (int)b.double_Push_lamp_RGB_level[2]);
-                    doublepushColorTextbox.BackColor = s1;
+                    Color backColor = Color.FromArgb(b.double_Push_lamp_RGB_level[0], b.double_Push_lamp_RGB_level[1], b.double_Push_lamp_RGB_level[2]);
+                    doublepushColorTextbox.BackColor = backColor;
                     doublepushColorTextbox.Text = b.double_Push_lamp_RGB_level[0].ToString() + "," + b.double_Push_lamp_RGB_level[1].ToString() + "," + b.double_Push_lamp_RGB_level[2].ToString();
 
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 4)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
                 {
                     b.double_Push_lamp_RGB_level[0] = (byte)(DT8tw.g_DT8SetValue[1]);
                     b.double_Push_lamp_RGB_level[1] = (byte)(DT8tw.g_DT8SetValue[2]);
@@ -737,12 +737,12 @@ namespace DLC02
                         doublepushColorTextbox.BackColor = Color.WhiteSmoke;
                         return;
                     }
-                    Color s1 = DLC_Main_Form.InputARGB_ToRGB(b.double_Push_lamp_RGB_level[3], b.double_Push_lamp_RGB_level[0], b.double_Push_lamp_RGB_level[1], b.double_Push_lamp_RGB_level[2]);
-                    doublepushColorTextbox.BackColor = s1;
+                    Color backColor = DLC_Main_Form.InputARGB_ToRGB(b.double_Push_lamp_RGB_level[3], b.double_Push_lamp_RGB_level[0], b.double_Push_lamp_RGB_level[1], b.double_Push_lamp_RGB_level[2]);
+                    doublepushColorTextbox.BackColor = backColor;
                     doublepushColorTextbox.Text = b.double_Push_lamp_RGB_level[3].ToString() + "," + b.double_Push_lamp_RGB_level[0].ToString() + "," + b.double_Push_lamp_RGB_level[1].ToString() + "," + b.double_Push_lamp_RGB_level[2].ToString();
 
                 }
-                else if (ButtonLampTypecomboBox.SelectedIndex == 2)
+                else if (ButtonLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
                 {
                     b.double_Push_lamp_Xy_level[0] = DT8tw.g_DT8SetValue[1];
                     b.double_Push_lamp_Xy_level[1] = DT8tw.g_DT8SetValue[2];
@@ -766,9 +766,9 @@ namespace DLC02
                         ResY = "MASK";
                     doublepushColorTextbox.Text = ResX + ", " + ResY;
 
-                    byte[] RGB_Status = xyToRgb.InputXyReturnRgb(b.double_Push_lamp_Xy_level[0], b.double_Push_lamp_Xy_level[1], 100);
-                    Color s1 = Color.FromArgb((int)RGB_Status[0], (int)RGB_Status[1], (int)RGB_Status[2]);
-                    doublepushColorTextbox.BackColor = s1;
+                    byte[] rgb = xyToRgb.InputXyReturnRgb(b.double_Push_lamp_Xy_level[0], b.double_Push_lamp_Xy_level[1], 100);
+                    Color backColor = Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+                    doublepushColorTextbox.BackColor = backColor;
                 }
             }
 

@@ -35,8 +35,8 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 double luxvalue;
                 try
@@ -44,19 +44,19 @@ namespace DLC02
                     // If reading or converting the value throws, the stored minimum is kept
                     // unchanged.
                     luxvalue = (double)LightLuxMinNum.Value;
-                    if (luxvalue > uo.sensorLuxMaxValue)
+                    if (luxvalue > inst.sensorLuxMaxValue)
                     {
-                        luxvalue = uo.sensorLuxMaxValue;
+                        luxvalue = inst.sensorLuxMaxValue;
                     }
                 }
                 catch
                 {
-                    luxvalue = uo.sensorLuxMinValue;
+                    luxvalue = inst.sensorLuxMinValue;
                 }
                 // The control is written back before the model, so the field shows the clamped
                 // value. The model then keeps only the integer part, so 150.7 is stored as 150.
                 LightLuxMinNum.Value = (decimal)luxvalue;
-                uo.sensorLuxMinValue = (int)luxvalue;
+                inst.sensorLuxMinValue = (int)luxvalue;
 
                 // Narrowing the range can leave the thresholds and reference values outside it, so
                 // they are re-clamped straight away.
@@ -76,16 +76,16 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 double luxvalue;
                 try
                 {
                     luxvalue = (double)LightLuxMaxNum.Value;
-                    if (luxvalue < uo.sensorLuxMinValue)
+                    if (luxvalue < inst.sensorLuxMinValue)
                     {
-                        luxvalue = uo.sensorLuxMinValue + 200;
+                        luxvalue = inst.sensorLuxMinValue + 200;
                     }
                     else if (luxvalue < 200)
                     {
@@ -95,10 +95,10 @@ namespace DLC02
                 catch
                 {
                     // If reading the value throws, the stored maximum is kept.
-                    luxvalue = uo.sensorLuxMaxValue;
+                    luxvalue = inst.sensorLuxMaxValue;
                 }
                 LightLuxMaxNum.Value = (decimal)luxvalue;
-                uo.sensorLuxMaxValue = (int)luxvalue;
+                inst.sensorLuxMaxValue = (int)luxvalue;
                 LuxMinMaxChangeUpdateOther();
             }
         }
@@ -114,32 +114,32 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             double lux;
-            if (uo.sensor_Mode == Light_Sensor_mode.Regulator)
+            if (inst.sensor_Mode == Light_Sensor_mode.Regulator)
             {
                 // In Regulator mode a parse failure is swallowed. The fields after the one that
                 // failed are then left unclamped.
                 try
                 {
                     lux = Convert.ToDouble(tbLightLowValue.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_regulation_Light_Level_L = (float)lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_regulation_Light_Level_L = (float)lux;
                     tbLightLowValue.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(tbLightHighValue.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_regulation_Light_Level_H = (float)lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_regulation_Light_Level_H = (float)lux;
                     tbLightHighValue.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(ReguOFFTheresholdTbox.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_OFFValueThreshod = (float)lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_OFFValueThreshod = (float)lux;
                     ReguOFFTheresholdTbox.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(ReguONTheresholdTbox.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_OnValueThreshod = (float)lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_OnValueThreshod = (float)lux;
                     ReguONTheresholdTbox.Text = lux.ToString("0");
                 }
                 catch
@@ -147,63 +147,63 @@ namespace DLC02
                 }
 
             }
-            else if (uo.sensor_Mode == Light_Sensor_mode.Twiilight)
+            else if (inst.sensor_Mode == Light_Sensor_mode.Twiilight)
             {
                 // The number of reference slots written is TwiilightStepsIndex + 1. Each step
                 // count has its own set of labels: Lab0 for one step, Lab1-2 for two, and Lab3-5
                 // for three.
-                if (uo.TwiilightStepsIndex == 0)
+                if (inst.TwiilightStepsIndex == 0)
                 {
                     // In Twilight and Sunlight modes the parse is not wrapped in a try, so text
                     // that is not a number throws out of this method to its caller.
                     lux = Convert.ToDouble(TwiilightReferenceLab0.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[0] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[0] = lux;
                     TwiilightReferenceLab0.Text = lux.ToString("0");
                 }
-                else if (uo.TwiilightStepsIndex == 1)
+                else if (inst.TwiilightStepsIndex == 1)
                 {
                     lux = Convert.ToDouble(TwiilightReferenceLab1.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[0] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[0] = lux;
                     TwiilightReferenceLab1.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(TwiilightReferenceLab2.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[1] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[1] = lux;
                     TwiilightReferenceLab2.Text = lux.ToString("0");
                 }
-                else if (uo.TwiilightStepsIndex == 2)
+                else if (inst.TwiilightStepsIndex == 2)
                 {
                     lux = Convert.ToDouble(TwiilightReferenceLab3.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[0] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[0] = lux;
                     TwiilightReferenceLab3.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(TwiilightReferenceLab4.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[1] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[1] = lux;
                     TwiilightReferenceLab4.Text = lux.ToString("0");
 
                     lux = Convert.ToDouble(TwiilightReferenceLab5.Text);
-                    lux = LuxMinMaxLimt((float)lux, uo);
-                    uo.lx_referenceLightValue[2] = lux;
+                    lux = LuxMinMaxLimt((float)lux, inst);
+                    inst.lx_referenceLightValue[2] = lux;
                     TwiilightReferenceLab5.Text = lux.ToString("0");
                 }
 
             }
-            else if (uo.sensor_Mode == Light_Sensor_mode.Sunlight)
+            else if (inst.sensor_Mode == Light_Sensor_mode.Sunlight)
             {
                 // Only the min (Tbox1) and max (Tbox3) sunlight fields are lux values clamped
                 // here.
                 lux = Convert.ToDouble(SunlightSrValueTbox1.Text);
-                lux = LuxMinMaxLimt((float)lux, uo);
-                uo.lx_sunlightMinSensorValue = lux;
+                lux = LuxMinMaxLimt((float)lux, inst);
+                inst.lx_sunlightMinSensorValue = lux;
                 SunlightSrValueTbox1.Text = lux.ToString("0");
 
                 lux = Convert.ToDouble(SunlightSrValueTbox3.Text);
-                lux = LuxMinMaxLimt((float)lux, uo);
-                uo.lx_sunlightMaxSensorValue = lux;
+                lux = LuxMinMaxLimt((float)lux, inst);
+                inst.lx_sunlightMaxSensorValue = lux;
                 SunlightSrValueTbox3.Text = lux.ToString("0");
             }
         }
@@ -218,41 +218,41 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = tbLightLowValue.Text;
             if (str == "" || str == ".")
             {
                 return;
             }
 
-            double dd;
+            double lowLevel;
             try
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     // In percentage mode the bound comes from the high text box as typed, not from
                     // the stored value. For example, if High reads 50 and 48 is typed, the box
                     // becomes 45.
-                    dd = Convert.ToSingle(tbLightLowValue.Text.Trim());
-                    float ff = Convert.ToSingle(tbLightHighValue.Text.Trim());
-                    if ((dd + 5) > ff)
+                    lowLevel = Convert.ToSingle(tbLightLowValue.Text.Trim());
+                    float highLevel = Convert.ToSingle(tbLightHighValue.Text.Trim());
+                    if ((lowLevel + 5) > highLevel)
                     {
-                        dd = ff - 5;
+                        lowLevel = highLevel - 5;
                         // Assigning Text raises TextChanged again. On that second pass the value
                         // already satisfies the gap, so it does not loop.
-                        tbLightLowValue.Text = dd.ToString("0");
+                        tbLightLowValue.Text = lowLevel.ToString("0");
                     }
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    dd = Convert.ToSingle(tbLightLowValue.Text.Trim());
+                    lowLevel = Convert.ToSingle(tbLightLowValue.Text.Trim());
                     // In lux mode the bound is the stored lux high level. For example, with H =
                     // 1000, typing 900 becomes 800.
-                    float ff = uo.lx_regulation_Light_Level_H;
-                    if ((dd + 200) > ff)
+                    float highLevel = inst.lx_regulation_Light_Level_H;
+                    if ((lowLevel + 200) > highLevel)
                     {
-                        dd = ff - 200;
-                        tbLightLowValue.Text = dd.ToString("0");
+                        lowLevel = highLevel - 200;
+                        tbLightLowValue.Text = lowLevel.ToString("0");
                     }
                 }
             }
@@ -270,26 +270,26 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            double dd;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            double lowLevel;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 try
                 {
-                    dd = Convert.ToSingle(tbLightLowValue.Text.Trim());
-                    if ((dd + 5) > uo.regulation_Light_Level_H)
+                    lowLevel = Convert.ToSingle(tbLightLowValue.Text.Trim());
+                    if ((lowLevel + 5) > inst.regulation_Light_Level_H)
                     {
-                        dd = uo.regulation_Light_Level_H - 5;
+                        lowLevel = inst.regulation_Light_Level_H - 5;
                     }
                 }
                 catch
                 {
-                    dd = uo.regulation_Light_Level_L;
+                    lowLevel = inst.regulation_Light_Level_L;
                 }
-                tbLightLowValue.Text = dd.ToString("0");
-                uo.regulation_Light_Level_L = (float)dd;
+                tbLightLowValue.Text = lowLevel.ToString("0");
+                inst.regulation_Light_Level_L = (float)lowLevel;
             }
-            else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 try
                 {
@@ -298,26 +298,26 @@ namespace DLC02
                     // raised to the minimum again, so the sensor minimum wins when the two rules
                     // conflict. For example, with min = 100, H = 250 and 50 typed: 50 → 100 → 50 →
                     // 100.
-                    dd = Convert.ToSingle(tbLightLowValue.Text.Trim());
-                    if (dd < uo.sensorLuxMinValue)
+                    lowLevel = Convert.ToSingle(tbLightLowValue.Text.Trim());
+                    if (lowLevel < inst.sensorLuxMinValue)
                     {
-                        dd = uo.sensorLuxMinValue;
+                        lowLevel = inst.sensorLuxMinValue;
                     }
-                    if ((dd + 200) > uo.lx_regulation_Light_Level_H)
+                    if ((lowLevel + 200) > inst.lx_regulation_Light_Level_H)
                     {
-                        dd = uo.lx_regulation_Light_Level_H - 200;
+                        lowLevel = inst.lx_regulation_Light_Level_H - 200;
                     }
-                    if (dd < uo.sensorLuxMinValue)
+                    if (lowLevel < inst.sensorLuxMinValue)
                     {
-                        dd = uo.sensorLuxMinValue;
+                        lowLevel = inst.sensorLuxMinValue;
                     }
                 }
                 catch
                 {
-                    dd = uo.lx_regulation_Light_Level_L;
+                    lowLevel = inst.lx_regulation_Light_Level_L;
                 }
-                tbLightLowValue.Text = dd.ToString("0");
-                uo.lx_regulation_Light_Level_L = (float)dd;
+                tbLightLowValue.Text = lowLevel.ToString("0");
+                inst.lx_regulation_Light_Level_L = (float)lowLevel;
             }
         }
         /// <summary>
@@ -331,31 +331,31 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = tbLightHighValue.Text;
             if (str == "" || str == ".")
             {
                 return;
             }
-            double dd;
+            double highLevel;
             try
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
-                    dd = Convert.ToSingle(tbLightHighValue.Text.Trim());
-                    if (dd > 100)
+                    highLevel = Convert.ToSingle(tbLightHighValue.Text.Trim());
+                    if (highLevel > 100)
                     {
-                        dd = 100;
-                        tbLightHighValue.Text = dd.ToString("0");
+                        highLevel = 100;
+                        tbLightHighValue.Text = highLevel.ToString("0");
                     }
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    dd = Convert.ToSingle(tbLightHighValue.Text.Trim());
-                    if (dd > uo.sensorLuxMaxValue)
+                    highLevel = Convert.ToSingle(tbLightHighValue.Text.Trim());
+                    if (highLevel > inst.sensorLuxMaxValue)
                     {
-                        dd = uo.sensorLuxMaxValue;
-                        tbLightHighValue.Text = dd.ToString("0");
+                        highLevel = inst.sensorLuxMaxValue;
+                        tbLightHighValue.Text = highLevel.ToString("0");
                     }
                 }
             }
@@ -391,43 +391,43 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            double dd;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            double highLevel;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 try
                 {
-                    dd = Convert.ToSingle(tbLightHighValue.Text.Trim());
-                    if ((dd - 5) < uo.regulation_Light_Level_L)
+                    highLevel = Convert.ToSingle(tbLightHighValue.Text.Trim());
+                    if ((highLevel - 5) < inst.regulation_Light_Level_L)
                     {
-                        dd = uo.regulation_Light_Level_L + 5;
+                        highLevel = inst.regulation_Light_Level_L + 5;
                     }
                 }
                 catch
                 {
-                    dd = uo.regulation_Light_Level_H;
+                    highLevel = inst.regulation_Light_Level_H;
                 }
-                uo.regulation_Light_Level_H = (float)dd;
+                inst.regulation_Light_Level_H = (float)highLevel;
                 // In percentage mode the box is refreshed from the stored value, so it shows
                 // exactly what was saved.
-                tbLightHighValue.Text = uo.regulation_Light_Level_H.ToString("0");
+                tbLightHighValue.Text = inst.regulation_Light_Level_H.ToString("0");
             }
-            else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 try
                 {
-                    dd = Convert.ToSingle(tbLightHighValue.Text.Trim());
-                    if ((dd - 200) < uo.lx_regulation_Light_Level_L)
+                    highLevel = Convert.ToSingle(tbLightHighValue.Text.Trim());
+                    if ((highLevel - 200) < inst.lx_regulation_Light_Level_L)
                     {
-                        dd = uo.lx_regulation_Light_Level_L + 200;
+                        highLevel = inst.lx_regulation_Light_Level_L + 200;
                     }
                 }
                 catch
                 {
-                    dd = uo.lx_regulation_Light_Level_H;
+                    highLevel = inst.lx_regulation_Light_Level_H;
                 }
-                uo.lx_regulation_Light_Level_H = (float)dd;
-                tbLightHighValue.Text = dd.ToString("0");
+                inst.lx_regulation_Light_Level_H = (float)highLevel;
+                tbLightHighValue.Text = highLevel.ToString("0");
             }
         }
         /// <summary>
@@ -440,8 +440,8 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            uo.IsLightCanOff = !rblightCanGoOffNo.Checked;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            inst.IsLightCanOff = !rblightCanGoOffNo.Checked;
             dtpLightGoOffDelay.Enabled = !rblightCanGoOffNo.Checked;
             ReguOFFAboThrelab.Enabled = !rblightCanGoOffNo.Checked;
             ReguOFFTheresholdTbox.Enabled = !rblightCanGoOffNo.Checked;
@@ -458,7 +458,7 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             try
             {
                 if (dtpLightGoOffDelay.Value > DateTime.Parse("1:00:00"))
@@ -471,7 +471,7 @@ namespace DLC02
             catch
             {
             }
-            uo.Time_delay_Switch_Off = dtpLightGoOffDelay.Value;
+            inst.Time_delay_Switch_Off = dtpLightGoOffDelay.Value;
         }
         /// <summary>
         /// Mirrors the switch-off handler. Checking "No" forbids switching on and disables the
@@ -483,8 +483,8 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            uo.IsLightCanOn = !rblightCanGoOnNo.Checked;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            inst.IsLightCanOn = !rblightCanGoOnNo.Checked;
             ReguONAboThrelab.Enabled = !rblightCanGoOnNo.Checked;
             ReguONTheresholdTbox.Enabled = !rblightCanGoOnNo.Checked;
             ReguONAboThrelab1.Enabled = !rblightCanGoOnNo.Checked;
@@ -503,31 +503,31 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguOFFTheresholdTbox.Text;
             if (str == "" || str == ".")
             {
                 return;
             }
-            float fv = 0;
+            float threshold = 0;
             try
             {   
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > 97)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > 97)
                     {
-                        fv = 97;
-                        ReguOFFTheresholdTbox.Text = fv.ToString("0");
+                        threshold = 97;
+                        ReguOFFTheresholdTbox.Text = threshold.ToString("0");
                     }
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > uo.sensorLuxMaxValue - 100)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > inst.sensorLuxMaxValue - 100)
                     {
-                        fv = uo.sensorLuxMaxValue - 100;
-                        ReguOFFTheresholdTbox.Text = fv.ToString("0");
+                        threshold = inst.sensorLuxMaxValue - 100;
+                        ReguOFFTheresholdTbox.Text = threshold.ToString("0");
                     }
                 }
             }
@@ -545,66 +545,66 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguOFFTheresholdTbox.Text;
             if (str == "")
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
-                    ReguOFFTheresholdTbox.Text = uo.OFFValueThreshod.ToString("0");
+                    ReguOFFTheresholdTbox.Text = inst.OFFValueThreshod.ToString("0");
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    ReguOFFTheresholdTbox.Text = uo.lx_OFFValueThreshod.ToString("0");
+                    ReguOFFTheresholdTbox.Text = inst.lx_OFFValueThreshod.ToString("0");
                 }
                 return;
             }
-            float fv = 0;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+            float threshold = 0;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 try
                 {
                     // Percentage off threshold range is 1..97.
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > 97)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > 97)
                     {
-                        fv = 97;
+                        threshold = 97;
                     }
-                    else if (fv < 1)
+                    else if (threshold < 1)
                     {
-                        fv = 1;
+                        threshold = 1;
                     }
                 }
                 catch
                 {
-                    fv = uo.OFFValueThreshod;
+                    threshold = inst.OFFValueThreshod;
                 }
-                uo.OFFValueThreshod = fv;
-                ReguOFFTheresholdTbox.Text = fv.ToString("0");
+                inst.OFFValueThreshod = threshold;
+                ReguOFFTheresholdTbox.Text = threshold.ToString("0");
             }
-            else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 try
                 {
                     // Lux off threshold range is sensorLuxMinValue .. sensorLuxMaxValue - 100. The
                     // upper check comes first, so if the two overlap, the minimum is what remains.
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > uo.sensorLuxMaxValue - 100)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > inst.sensorLuxMaxValue - 100)
                     {
-                        fv = uo.sensorLuxMaxValue - 100;
+                        threshold = inst.sensorLuxMaxValue - 100;
                     }
-                    else if (fv < uo.sensorLuxMinValue)
+                    else if (threshold < inst.sensorLuxMinValue)
                     {
-                        fv = uo.sensorLuxMinValue;
+                        threshold = inst.sensorLuxMinValue;
                     }
                 }
                 catch
                 {
                     // When parsing fails, the previous threshold is kept.
-                    fv = uo.lx_OFFValueThreshod;
+                    threshold = inst.lx_OFFValueThreshod;
                 }
-                uo.lx_OFFValueThreshod = fv;
-                ReguOFFTheresholdTbox.Text = fv.ToString("0");
+                inst.lx_OFFValueThreshod = threshold;
+                ReguOFFTheresholdTbox.Text = threshold.ToString("0");
             }
         }
         /// <summary>
@@ -637,31 +637,31 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguONTheresholdTbox.Text;
             if (str == "" || str == ".")
             {
                 return;
             }
-            float fv = 0;
+            float threshold = 0;
             try
             {   
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > 97)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > 97)
                     {
-                        fv = 97;
-                        ReguONTheresholdTbox.Text = fv.ToString("0");
+                        threshold = 97;
+                        ReguONTheresholdTbox.Text = threshold.ToString("0");
                     }
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > uo.sensorLuxMaxValue - 100)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > inst.sensorLuxMaxValue - 100)
                     {
-                        fv = uo.sensorLuxMaxValue - 100;
-                        ReguONTheresholdTbox.Text = fv.ToString("0");
+                        threshold = inst.sensorLuxMaxValue - 100;
+                        ReguONTheresholdTbox.Text = threshold.ToString("0");
                     }
                 }
             }
@@ -678,65 +678,65 @@ namespace DLC02
             {
                 return;
             }
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguONTheresholdTbox.Text;
             if (str == "" || str == ".")
             {
-                if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+                if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
-                    ReguONTheresholdTbox.Text = uo.OnValueThreshod.ToString("0");
+                    ReguONTheresholdTbox.Text = inst.OnValueThreshod.ToString("0");
                 }
-                else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+                else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
                 {
-                    ReguONTheresholdTbox.Text = uo.lx_OnValueThreshod.ToString("0");
+                    ReguONTheresholdTbox.Text = inst.lx_OnValueThreshod.ToString("0");
                 }
                 return;
             }
-            float fv = 0;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+            float threshold = 0;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 try
                 {
                     // On Leave the percentage on-threshold range is 1..100, whereas typing caps it
                     // at 97.
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > 100)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > 100)
                     {
-                        fv = 100;
+                        threshold = 100;
                     }
-                    else if (fv < 1)
+                    else if (threshold < 1)
                     {
-                        fv = 1;
+                        threshold = 1;
                     }
                 }
                 catch
                 {
-                    fv = uo.OnValueThreshod;
+                    threshold = inst.OnValueThreshod;
                 }
-                uo.OnValueThreshod = fv;
-                ReguONTheresholdTbox.Text = fv.ToString("0");
+                inst.OnValueThreshod = threshold;
+                ReguONTheresholdTbox.Text = threshold.ToString("0");
             }
-            else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 try
                 {
-                    fv = (float)Convert.ToDouble(str);
-                    if (fv > uo.sensorLuxMaxValue - 100)
+                    threshold = (float)Convert.ToDouble(str);
+                    if (threshold > inst.sensorLuxMaxValue - 100)
                     {
-                        fv = uo.sensorLuxMaxValue - 100;
+                        threshold = inst.sensorLuxMaxValue - 100;
                     }
-                    else if (fv < uo.sensorLuxMinValue)
+                    else if (threshold < inst.sensorLuxMinValue)
                     {
-                        fv = uo.sensorLuxMinValue;
+                        threshold = inst.sensorLuxMinValue;
                     }
                 }
                 catch
                 {
                     // When parsing fails, the previous threshold is kept.
-                    fv = uo.lx_OnValueThreshod;
+                    threshold = inst.lx_OnValueThreshod;
                 }
-                uo.lx_OnValueThreshod = fv;
-                ReguONTheresholdTbox.Text = fv.ToString("0");
+                inst.lx_OnValueThreshod = threshold;
+                ReguONTheresholdTbox.Text = threshold.ToString("0");
             }
         }
         private void ReguONTheresholdTbox_KeyPress(object sender, KeyPressEventArgs e)
@@ -766,20 +766,20 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguONlevelTbox.Text;
             if (str == "" || str == ".")
             {
                 return;
             }
-            float fv = 0;
+            float onLevel = 0;
             try
             {
-                fv = (float)Convert.ToDouble(str);
-                if (fv > 100)
+                onLevel = (float)Convert.ToDouble(str);
+                if (onLevel > 100)
                 {
-                    fv = 100;
-                    ReguONlevelTbox.Text = fv.ToString("0.0");
+                    onLevel = 100;
+                    ReguONlevelTbox.Text = onLevel.ToString("0.0");
 
                 }
             }
@@ -794,36 +794,36 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             string str = ReguONlevelTbox.Text;
             if (str == "" || str == ".")
             {
-                ReguONlevelTbox.Text = uo.Onlevel.ToString("0.0");
+                ReguONlevelTbox.Text = inst.Onlevel.ToString("0.0");
                 return;
             }
-            float fv = 0;
+            float onLevel = 0;
 
             try
             {
                 // The on level range is 1..100; zero or negative becomes 1. Unparsable text keeps
                 // the stored Onlevel.
-                fv = (float)Convert.ToDouble(str);
-                if (fv > 100)
+                onLevel = (float)Convert.ToDouble(str);
+                if (onLevel > 100)
                 {
-                    fv = 100;
+                    onLevel = 100;
                 }
-                else if (fv <= 0)
+                else if (onLevel <= 0)
                 {
-                    fv = 1;
+                    onLevel = 1;
                 }
             }
             catch
             {
-                fv = uo.Onlevel;
+                onLevel = inst.Onlevel;
             }
 
-            uo.Onlevel = fv;
-            ReguONlevelTbox.Text = fv.ToString("0.0");
+            inst.Onlevel = onLevel;
+            ReguONlevelTbox.Text = onLevel.ToString("0.0");
 
         }
         private void ReguONlevelTbox_KeyPress(object sender, KeyPressEventArgs e)
@@ -855,7 +855,7 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             int index = TwiilightModeCbox.SelectedIndex;
             if (index == 0)
             {
@@ -863,7 +863,7 @@ namespace DLC02
                 SunlightCabrationTbox.Visible = true;
                 SunlightCabrationStart.Visible = true;
                 SunlightCabrationNoteLab.Visible = true;
-                uo.light_Sensor_Twiilight_Mode = Light_Sensor_Twiilight_mode.Relative_to_ligth_output;
+                inst.light_Sensor_Twiilight_Mode = Light_Sensor_Twiilight_mode.Relative_to_ligth_output;
             }
             else if (index == 1)
             {
@@ -871,7 +871,7 @@ namespace DLC02
                 SunlightCabrationTbox.Visible = false;
                 SunlightCabrationStart.Visible = false;
                 SunlightCabrationNoteLab.Visible = false;
-                uo.light_Sensor_Twiilight_Mode = Light_Sensor_Twiilight_mode.Absolute_Sensor_Value;
+                inst.light_Sensor_Twiilight_Mode = Light_Sensor_Twiilight_mode.Absolute_Sensor_Value;
             }
         }
 
@@ -887,68 +887,68 @@ namespace DLC02
                 return;
             }
 
-            Sensor_Light_Instance uo = (Sensor_Light_Instance)current_instance;
-            if ((int)uo.light_Sensor_Unit == (int)Light_Sensor_Unit.Percent)
+            Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
+            if (inst.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 TwiilightReferenceS1Lab.Text = "%";
                 TwiilightReferenceS2Lab.Text = "%";
                 TwiilightReferenceS3Lab.Text = "%";
                 if (TwiilightRefeStepsCbox.SelectedIndex == 0)
                 {
-                    uo.TwiilightStepsIndex = 0;
+                    inst.TwiilightStepsIndex = 0;
                     TwiilightRefeStepTCtr.SelectedIndex = 0;
                     // With a single step, the percentage value is shown with default formatting,
                     // unlike the "0" format used elsewhere.
-                    TwiilightReferenceLab0.Text = uo.referenceLightValue[0].ToString();
-                    TwiilightSwitchOnTxb0.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightReferenceLab0.Text = inst.referenceLightValue[0].ToString();
+                    TwiilightSwitchOnTxb0.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
                 }
                 else if (TwiilightRefeStepsCbox.SelectedIndex == 1)
                 {
-                    uo.TwiilightStepsIndex = 1;
+                    inst.TwiilightStepsIndex = 1;
                     TwiilightRefeStepTCtr.SelectedIndex = 1;
                     // With two steps, slot 0 is lowered to slot 1 if it is higher, so that ref[0]
                     // <= ref[1].
-                    if (uo.referenceLightValue[0] > uo.referenceLightValue[1])
+                    if (inst.referenceLightValue[0] > inst.referenceLightValue[1])
                     {
-                        uo.referenceLightValue[0] = uo.referenceLightValue[1];
+                        inst.referenceLightValue[0] = inst.referenceLightValue[1];
                     }
-                    TwiilightReferenceLab1.Text = uo.referenceLightValue[0].ToString("0");
-                    TwiilightReferenceLab2.Text = uo.referenceLightValue[1].ToString("0");
-                    TwiilightSwitchOnTxb1.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
-                    TwiilightSwitchOnTxb2.Text = uo.TwiilightSwitchOnValue[1].ToString("0.0");
+                    TwiilightReferenceLab1.Text = inst.referenceLightValue[0].ToString("0");
+                    TwiilightReferenceLab2.Text = inst.referenceLightValue[1].ToString("0");
+                    TwiilightSwitchOnTxb1.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightSwitchOnTxb2.Text = inst.TwiilightSwitchOnValue[1].ToString("0.0");
 
                 }
                 else if (TwiilightRefeStepsCbox.SelectedIndex == 2)
                 {
-                    uo.TwiilightStepsIndex = 2;
+                    inst.TwiilightStepsIndex = 2;
                     TwiilightRefeStepTCtr.SelectedIndex = 2;
                     // With three steps, order is forced by pulling values toward slot 1: slot 0
                     // down, slot 2 up. Slot 1 itself never changes. For example, [300, 200, 100]
                     // becomes [200, 200, 200].
-                    if (uo.referenceLightValue[0] > uo.referenceLightValue[1])
+                    if (inst.referenceLightValue[0] > inst.referenceLightValue[1])
                     {
-                        uo.referenceLightValue[0] = uo.referenceLightValue[1];
-                        if (uo.referenceLightValue[1] > uo.referenceLightValue[2])
+                        inst.referenceLightValue[0] = inst.referenceLightValue[1];
+                        if (inst.referenceLightValue[1] > inst.referenceLightValue[2])
                         {
-                            uo.referenceLightValue[2] = uo.referenceLightValue[1];
+                            inst.referenceLightValue[2] = inst.referenceLightValue[1];
                         }
                     }
                     // This check runs whether or not slot 0 was adjusted, so ref[1] <= ref[2]
                     // always holds afterwards.
-                    if (uo.referenceLightValue[1] > uo.referenceLightValue[2])
+                    if (inst.referenceLightValue[1] > inst.referenceLightValue[2])
                     {
-                        uo.referenceLightValue[2] = uo.referenceLightValue[1];
+                        inst.referenceLightValue[2] = inst.referenceLightValue[1];
                     }
-                    TwiilightReferenceLab3.Text = uo.referenceLightValue[0].ToString("0");
-                    TwiilightReferenceLab4.Text = uo.referenceLightValue[1].ToString("0");
-                    TwiilightReferenceLab5.Text = uo.referenceLightValue[2].ToString("0");
-                    TwiilightSwitchOnTxb3.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
-                    TwiilightSwitchOnTxb4.Text = uo.TwiilightSwitchOnValue[1].ToString("0.0");
-                    TwiilightSwitchOnTxb5.Text = uo.TwiilightSwitchOnValue[2].ToString("0.0");
+                    TwiilightReferenceLab3.Text = inst.referenceLightValue[0].ToString("0");
+                    TwiilightReferenceLab4.Text = inst.referenceLightValue[1].ToString("0");
+                    TwiilightReferenceLab5.Text = inst.referenceLightValue[2].ToString("0");
+                    TwiilightSwitchOnTxb3.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightSwitchOnTxb4.Text = inst.TwiilightSwitchOnValue[1].ToString("0.0");
+                    TwiilightSwitchOnTxb5.Text = inst.TwiilightSwitchOnValue[2].ToString("0.0");
 
                 }
             }
-            else if (uo.light_Sensor_Unit == Light_Sensor_Unit.Lux)
+            else if (inst.light_Sensor_Unit == Light_Sensor_Unit.Lux)
             {
                 TwiilightReferenceS1Lab.Text = "lx";
                 TwiilightReferenceS2Lab.Text = "lx";
@@ -956,51 +956,51 @@ namespace DLC02
 
                 if (TwiilightRefeStepsCbox.SelectedIndex == 0)
                 {
-                    uo.TwiilightStepsIndex = 0;
+                    inst.TwiilightStepsIndex = 0;
                     TwiilightRefeStepTCtr.SelectedIndex = 0;
                     // Lux reference values use the lx_ arrays. The switch-on values are shared
                     // with percentage mode.
-                    TwiilightReferenceLab0.Text = uo.lx_referenceLightValue[0].ToString("0");
-                    TwiilightSwitchOnTxb0.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightReferenceLab0.Text = inst.lx_referenceLightValue[0].ToString("0");
+                    TwiilightSwitchOnTxb0.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
                 }
                 else if (TwiilightRefeStepsCbox.SelectedIndex == 1)
                 {
-                    uo.TwiilightStepsIndex = 1;
+                    inst.TwiilightStepsIndex = 1;
                     TwiilightRefeStepTCtr.SelectedIndex = 1;
-                    if (uo.lx_referenceLightValue[0] > uo.lx_referenceLightValue[1])
+                    if (inst.lx_referenceLightValue[0] > inst.lx_referenceLightValue[1])
                     {
-                        uo.lx_referenceLightValue[0] = uo.lx_referenceLightValue[1];
+                        inst.lx_referenceLightValue[0] = inst.lx_referenceLightValue[1];
                     }
-                    TwiilightReferenceLab1.Text = uo.lx_referenceLightValue[0].ToString("0");
-                    TwiilightReferenceLab2.Text = uo.lx_referenceLightValue[1].ToString("0");
-                    TwiilightSwitchOnTxb1.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
-                    TwiilightSwitchOnTxb2.Text = uo.TwiilightSwitchOnValue[1].ToString("0.0");
+                    TwiilightReferenceLab1.Text = inst.lx_referenceLightValue[0].ToString("0");
+                    TwiilightReferenceLab2.Text = inst.lx_referenceLightValue[1].ToString("0");
+                    TwiilightSwitchOnTxb1.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightSwitchOnTxb2.Text = inst.TwiilightSwitchOnValue[1].ToString("0.0");
 
                 }
                 else if (TwiilightRefeStepsCbox.SelectedIndex == 2)
                 {
-                    uo.TwiilightStepsIndex = 2;
+                    inst.TwiilightStepsIndex = 2;
                     TwiilightRefeStepTCtr.SelectedIndex = 2;
                     // This applies the same ordering rule as the percentage branch, this time to
                     // the lux reference values.
-                    if (uo.lx_referenceLightValue[0] > uo.lx_referenceLightValue[1])
+                    if (inst.lx_referenceLightValue[0] > inst.lx_referenceLightValue[1])
                     {
-                        uo.lx_referenceLightValue[0] = uo.lx_referenceLightValue[1];
-                        if (uo.lx_referenceLightValue[1] > uo.lx_referenceLightValue[2])
+                        inst.lx_referenceLightValue[0] = inst.lx_referenceLightValue[1];
+                        if (inst.lx_referenceLightValue[1] > inst.lx_referenceLightValue[2])
                         {
-                            uo.lx_referenceLightValue[2] = uo.lx_referenceLightValue[1];
+                            inst.lx_referenceLightValue[2] = inst.lx_referenceLightValue[1];
                         }
                     }
-                    if (uo.lx_referenceLightValue[1] > uo.lx_referenceLightValue[2])
+                    if (inst.lx_referenceLightValue[1] > inst.lx_referenceLightValue[2])
                     {
-                        uo.lx_referenceLightValue[2] = uo.lx_referenceLightValue[1];
+                        inst.lx_referenceLightValue[2] = inst.lx_referenceLightValue[1];
                     }
-                    TwiilightReferenceLab3.Text = uo.lx_referenceLightValue[0].ToString("0");
-                    TwiilightReferenceLab4.Text = uo.lx_referenceLightValue[1].ToString("0");
-                    TwiilightReferenceLab5.Text = uo.lx_referenceLightValue[2].ToString("0");
-                    TwiilightSwitchOnTxb3.Text = uo.TwiilightSwitchOnValue[0].ToString("0.0");
-                    TwiilightSwitchOnTxb4.Text = uo.TwiilightSwitchOnValue[1].ToString("0.0");
-                    TwiilightSwitchOnTxb5.Text = uo.TwiilightSwitchOnValue[2].ToString("0.0");
+                    TwiilightReferenceLab3.Text = inst.lx_referenceLightValue[0].ToString("0");
+                    TwiilightReferenceLab4.Text = inst.lx_referenceLightValue[1].ToString("0");
+                    TwiilightReferenceLab5.Text = inst.lx_referenceLightValue[2].ToString("0");
+                    TwiilightSwitchOnTxb3.Text = inst.TwiilightSwitchOnValue[0].ToString("0.0");
+                    TwiilightSwitchOnTxb4.Text = inst.TwiilightSwitchOnValue[1].ToString("0.0");
+                    TwiilightSwitchOnTxb5.Text = inst.TwiilightSwitchOnValue[2].ToString("0.0");
 
                 }
             }

@@ -229,7 +229,7 @@ namespace DLC02
             // numeric box and the label. Setting the numeric box fires its own handler, which
             // writes the same value back to the track bar. TrackBar raises ValueChanged only when
             // the value actually changes, so this does not loop.
-            double dLevel = (double)(doubleLevelTrackBar.Value / 10.0);
+            double dLevel = doubleLevelTrackBar.Value / 10.0;
             doubleLevelNumeric.Value = (decimal)dLevel;
 
             Button_Instance instance = (Button_Instance)current_instance;

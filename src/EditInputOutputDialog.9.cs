@@ -54,7 +54,7 @@ namespace DLC02
             // the trackbar handler stores both level fields on the instance.
             actionNumeric.Value = (decimal)occupancy_Instance.go_to_Light_Level_percent;
             actionSceneCombo.SelectedIndex = occupancy_Instance.go_to_Scene;
-            dtpOccupancyActionDelay.Value = (DateTime)occupancy_Instance.Time_delay_Vacant;
+            dtpOccupancyActionDelay.Value = occupancy_Instance.Time_delay_Vacant;
 
             // Called with null arguments only to sync the enabled state. The handler reads just
             // the combo box and never uses sender or e.
@@ -91,27 +91,27 @@ namespace DLC02
             // previous instance left both checked.
             OcyRelayTogNoRab.Checked = !occupancy_Instance.MovementIsToggleRelay;
             OcyRelayTogYesRab.Checked = occupancy_Instance.MovementIsToggleRelay;
-            OcyRelayHoldTimeDtp.Value = (DateTime)occupancy_Instance.Movement_Time_delay_Relay_toggle;
+            OcyRelayHoldTimeDtp.Value = occupancy_Instance.Movement_Time_delay_Relay_toggle;
             // Runs after the toggle flag is loaded, because the handler enables the hold-time
             // picker from MovementIsToggleRelay.
             OcyRelayMoveActCbox_SelectedIndexChanged(null, null);
 
-            occupancyRelayActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.occupancyRelaycActionComboBox_SelectedIndexChanged);
+            occupancyRelayActionComboBox.SelectedIndexChanged -= new System.EventHandler(this.occupancyRelayActionComboBox_SelectedIndexChanged);
             occupancyRelayActionComboBox.Items.Clear();
             occupancyRelayActionComboBox.Items.Add(Properties.Resources.Box_Disable);
             occupancyRelayActionComboBox.Items.Add(Properties.Resources.Box_RelayOn); 
             occupancyRelayActionComboBox.Items.Add(Properties.Resources.Box_RelayOFF);
             // The relay lists follow the Detection_Relay_action order: disable, on, off.
             occupancyRelayActionComboBox.SelectedIndex = (int)occupancy_Instance.vacant_relay_Action;
-            occupancyRelayActionComboBox.SelectedIndexChanged += new System.EventHandler(this.occupancyRelaycActionComboBox_SelectedIndexChanged);
+            occupancyRelayActionComboBox.SelectedIndexChanged += new System.EventHandler(this.occupancyRelayActionComboBox_SelectedIndexChanged);
 
-            dtpOccupancyRelayActionDelay.Value = (DateTime)occupancy_Instance.Vacant_Time_delay_Relay_action;
+            dtpOccupancyRelayActionDelay.Value = occupancy_Instance.Vacant_Time_delay_Relay_action;
 
             rbToggleRelayNo.Checked = !occupancy_Instance.OccupyIsToggleRelay;
             rbToggleRelayYes.Checked = occupancy_Instance.OccupyIsToggleRelay;
             // Runs last so the delay picker's enabled state reflects the OccupyIsToggleRelay value
             // loaded just above.
-            occupancyRelaycActionComboBox_SelectedIndexChanged(null, null);
+            occupancyRelayActionComboBox_SelectedIndexChanged(null, null);
         }
 
         private void moveActionCbox_SelectedIndexChanged(object sender, EventArgs e)
@@ -127,10 +127,10 @@ namespace DLC02
             if (current_instance == null) return;
             // Dividing by 10 turns trackbar steps into a percentage with one decimal. For example,
             // 375 becomes 37.5.
-            double par = (double)moveLevelTbar.Value / 10;
+            double percent = (double)moveLevelTbar.Value / 10;
             // Assigning the numeric raises its ValueChanged event, which sets the trackbar back to
             // the same value. An equal value raises no new event, so the loop stops here.
-            moveLevelNud.Value = (decimal)par;
+            moveLevelNud.Value = (decimal)percent;
 
              Sensor_Occupancy_Instance inst = (Sensor_Occupancy_Instance)current_instance;
              inst.movement_go_to_Light_Level = moveLevelTbar.Value;
@@ -206,8 +206,8 @@ namespace DLC02
         private void actionTrackBar_ValueChanged(object sender, EventArgs e)
         {
             if (current_instance == null) return;
-            double par = (double)actionTrackBar.Value / 10;
-            actionNumeric.Value = (decimal)par;
+            double percent = (double)actionTrackBar.Value / 10;
+            actionNumeric.Value = (decimal)percent;
 
             Sensor_Occupancy_Instance inst = (Sensor_Occupancy_Instance)current_instance;
             inst.go_to_Light_Level = actionTrackBar.Value;
@@ -303,8 +303,8 @@ namespace DLC02
         private void lblSwitchOnLevelTbar_ValueChanged(object sender, EventArgs e)
         {
             if (current_instance == null) return;
-            double par = (double)lblSwitchOnLevelTbar.Value / 10;
-            lblSwitchOnLevelNud.Value = (decimal)par;
+            double percent = (double)lblSwitchOnLevelTbar.Value / 10;
+            lblSwitchOnLevelNud.Value = (decimal)percent;
 
             Sensor_Occupancy_Instance inst = (Sensor_Occupancy_Instance)current_instance;
             inst.Vcant_go_to_Light_Level = lblSwitchOnLevelTbar.Value;
@@ -389,7 +389,7 @@ namespace DLC02
         /// Vacant relay action. Same rules as the movement relay, with the delay tied to
         /// OccupyIsToggleRelay.
         /// </summary>
-        private void occupancyRelaycActionComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void occupancyRelayActionComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (current_instance == null) return;
             Sensor_Occupancy_Instance inst = (Sensor_Occupancy_Instance)current_instance;
@@ -490,12 +490,12 @@ namespace DLC02
             if (current_instance == null) return;
             Sensor_Light_Instance inst = (Sensor_Light_Instance)current_instance;
             inst.sensor_Mode = (Light_Sensor_mode)lightModeCombo.SelectedIndex;
-            bool power_is = false;
+            bool sensorEnabled = false;
             switch (lightModeCombo.SelectedIndex)
             {
                 case 0:
                     inst.sensor_Mode = Light_Sensor_mode.Disable;
-                    power_is = false;
+                    sensorEnabled = false;
                     lightTabFuncTab.Visible = false;
                     LightUintLab.Visible = false;
                     LightUintCbox.Visible = false;
@@ -512,7 +512,7 @@ namespace DLC02
                         return;
                     }
                     inst.sensor_Mode = Light_Sensor_mode.Regulator;
-                    power_is = true;
+                    sensorEnabled = true;
                     lightTabFuncTab.Visible = true;
                     LightUintLab.Visible = true;
                     LightUintCbox.Visible = true;
@@ -547,7 +547,7 @@ namespace DLC02
                     
                     rblightCanGoOffNo.Checked = !inst.IsLightCanOff;
                     rblightCanGoOffYes.Checked = inst.IsLightCanOff;
-                    dtpLightGoOffDelay.Value = (DateTime)inst.Time_delay_Switch_Off;
+                    dtpLightGoOffDelay.Value = inst.Time_delay_Switch_Off;
                     rblightCanGoOnNo.Checked = !inst.IsLightCanOn;
                     rblightCanGoOnYes.Checked = inst.IsLightCanOn;
                     // Called after both radio pairs are set, so the delay picker's enabled state
@@ -563,7 +563,7 @@ namespace DLC02
                         return;
                     }
                     inst.sensor_Mode = Light_Sensor_mode.Twiilight;
-                    power_is = true;
+                    sensorEnabled = true;
                     lightTabFuncTab.Visible = true;
                     LightUintLab.Visible = true;
                     LightUintCbox.Visible = true;
@@ -608,7 +608,7 @@ namespace DLC02
                         return;
                     }
                     inst.sensor_Mode = Light_Sensor_mode.Sunlight;
-                    power_is = true;
+                    sensorEnabled = true;
                     lightTabFuncTab.Visible = true;
                     LightUintLab.Visible = true;
                     LightUintCbox.Visible = true;
@@ -661,15 +661,15 @@ namespace DLC02
                     break;                   
             }
             // The shared level-reading controls are enabled for every mode except disable.
-            lblEnviromentlightlevel.Enabled = power_is;
-            lblLightValue.Enabled = power_is;
-            btnReadlightlevel.Enabled = power_is;
-            lblSetlightlevel.Enabled = power_is;
-            tbLightLowValue.Enabled = power_is;
-            lblpercentLow.Enabled = power_is;
-            lblLowtoHigh.Enabled = power_is;
-            tbLightHighValue.Enabled = power_is;
-            lblpercentHigh.Enabled = power_is;
+            lblEnviromentlightlevel.Enabled = sensorEnabled;
+            lblLightValue.Enabled = sensorEnabled;
+            btnReadlightlevel.Enabled = sensorEnabled;
+            lblSetlightlevel.Enabled = sensorEnabled;
+            tbLightLowValue.Enabled = sensorEnabled;
+            lblpercentLow.Enabled = sensorEnabled;
+            lblLowtoHigh.Enabled = sensorEnabled;
+            tbLightHighValue.Enabled = sensorEnabled;
+            lblpercentHigh.Enabled = sensorEnabled;
         }
 
         /// <summary>

@@ -1359,7 +1359,7 @@ namespace DLC02
             this.occupancyRelayActionComboBox.Name = "occupancyRelayActionComboBox";
             this.occupancyRelayActionComboBox.Size = new System.Drawing.Size(170, 21);
             this.occupancyRelayActionComboBox.TabIndex = 1;
-            this.occupancyRelayActionComboBox.SelectedIndexChanged += new System.EventHandler(this.occupancyRelaycActionComboBox_SelectedIndexChanged);
+            this.occupancyRelayActionComboBox.SelectedIndexChanged += new System.EventHandler(this.occupancyRelayActionComboBox_SelectedIndexChanged);
             // 
             // panel3
             // 

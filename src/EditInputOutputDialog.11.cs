@@ -22,15 +22,15 @@ namespace DLC02
             string index = LabTextBox.Name.Substring("TwiilightReferenceLab".Length);
             try
             {
-                string TwiilightReferenceLegText = "";
+                string TwiilightReferenceLabText = "";
                 // Single() expects exactly one box with this name in the container. The same
                 // lookup is repeated wherever a box's text is read or written.
-                if (index == "0") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s1.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
-                else if (index == "1" || index == "2") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s2.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
-                else if (index == "3" || index == "4" || index == "5") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s3.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+                if (index == "0") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s1.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+                else if (index == "1" || index == "2") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s2.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+                else if (index == "3" || index == "4" || index == "5") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s3.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
 
 
-                float value = (float)System.Convert.ToDouble(TwiilightReferenceLegText);
+                float value = (float)System.Convert.ToDouble(TwiilightReferenceLabText);
                 if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
                     // Writing "100" raises TextChanged again. That text parses and is not above
@@ -109,15 +109,15 @@ namespace DLC02
             Sensor_Light_Instance instance = (Sensor_Light_Instance)current_instance;
             System.Windows.Forms.TextBox LabTextBox = (System.Windows.Forms.TextBox)sender;
             string index = LabTextBox.Name.Substring("TwiilightReferenceLab".Length);
-            string TwiilightReferenceLegText = "";
+            string TwiilightReferenceLabText = "";
             // The box's text is re-read through its container, using the same mapping as in
             // TextChanged.
-            if (index == "0") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s1.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
-            else if (index == "1" || index == "2") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s2.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
-            else if (index == "3" || index == "4" || index == "5") TwiilightReferenceLegText = TwiilightRefeStepTCtr_s3.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+            if (index == "0") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s1.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+            else if (index == "1" || index == "2") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s2.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
+            else if (index == "3" || index == "4" || index == "5") TwiilightReferenceLabText = TwiilightRefeStepTCtr_s3.Controls.OfType<System.Windows.Forms.TextBox>().Where(t => t.Name == "TwiilightReferenceLab" + index).Single().Text;
 
             // An empty box restores the stored value and stores nothing.
-            if (TwiilightReferenceLegText == "")
+            if (TwiilightReferenceLabText == "")
             {
                 if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
                 {
@@ -154,7 +154,7 @@ namespace DLC02
 
             // TextChanged has already replaced unparsable text by the time focus leaves, so the
             // text is expected to parse here.
-            float value = (float)System.Convert.ToDouble(TwiilightReferenceLegText);
+            float value = (float)System.Convert.ToDouble(TwiilightReferenceLabText);
             if (instance.light_Sensor_Unit == Light_Sensor_Unit.Percent)
             {
                 // The percent range is kept within 1 to 100. Zero becomes 1, but fractional values
@@ -335,7 +335,6 @@ namespace DLC02
         {
             if (current_instance == null) return;
             Sensor_Light_Instance instance = (Sensor_Light_Instance)current_instance;
-            char enteredKey = e.KeyChar;
             // Enter is returned unhandled, so the box still receives it.
             if (e.KeyChar == (char)System.Windows.Forms.Keys.Enter)
             {

@@ -232,8 +232,6 @@ namespace DLC02
             }
             Sensor_Light_Instance output_instance = (Sensor_Light_Instance)current_instance;
 
-            var c = e.KeyChar;
-
             if (e.KeyChar == '\r')
             {
                 return;
@@ -423,7 +421,7 @@ namespace DLC02
                         // is applied on Leave.
                         if (ctrValue > output_instance.sensorLuxMaxValue)
                         {
-                            ctrValue = (float)output_instance.sensorLuxMaxValue;
+                            ctrValue = output_instance.sensorLuxMaxValue;
                             lightTabFuncTab_Sunligth.Controls.OfType<TextBox>().Where(t => t.Name == ("SunlightSrValueTbox" + text_index)).Single().Text = ctrValue.ToString("0");
                         }
 
@@ -555,11 +553,11 @@ namespace DLC02
                         // With a max of 1000, "1500" becomes 1000.
                         if (ctrValue > output_instance.sensorLuxMaxValue)
                         {
-                            ctrValue = (float)output_instance.sensorLuxMaxValue;
+                            ctrValue = output_instance.sensorLuxMaxValue;
                         }
                         else if (ctrValue < output_instance.sensorLuxMinValue)
                         {
-                            ctrValue = (float)output_instance.sensorLuxMinValue;
+                            ctrValue = output_instance.sensorLuxMinValue;
                         }
                     }
                     catch

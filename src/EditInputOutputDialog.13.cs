@@ -24,7 +24,7 @@ namespace DLC02
             // Lamp type indices map to item lists as follows: 0 gives level only, 1 adds Tc, 2
             // adds X and Y, 3 adds red, green, blue and RGB, and 4 also adds white. Any other
             // index leaves the slider list and the text boxes unchanged.
-            if (AbsLampTypecomboBox.SelectedIndex == 0)
+            if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 // Clearing the items resets the selection. With the handler still attached, that
                 // change would store -1 into the slider action.
@@ -45,7 +45,7 @@ namespace DLC02
                 this.AbsoluteTcTextbox0.Text = absolute_Instance.Slider_Min_Tc_level.ToString();
                 this.AbsoluteTcTextbox1.Text = absolute_Instance.Slider_Max_Tc_level.ToString();
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 1)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 SliderFunctionCombox.SelectedIndexChanged -= new System.EventHandler(this.SliderFunctionCombox_SelectedIndexChanged);
                 this.SliderFunctionCombox.Items.Clear();
@@ -63,7 +63,7 @@ namespace DLC02
                 this.AbsoluteTcTextbox0.Text = absolute_Instance.Slider_Min_Tc_level.ToString();
                 this.AbsoluteTcTextbox1.Text = absolute_Instance.Slider_Max_Tc_level.ToString();
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 3)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 SliderFunctionCombox.SelectedIndexChanged -= new System.EventHandler(this.SliderFunctionCombox_SelectedIndexChanged);
                 this.SliderFunctionCombox.Items.Clear();
@@ -84,7 +84,7 @@ namespace DLC02
                 this.AbsoluteTcTextbox0.Text = absolute_Instance.Slider_Min_Tc_level.ToString();
                 this.AbsoluteTcTextbox1.Text = absolute_Instance.Slider_Max_Tc_level.ToString();
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 4)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 SliderFunctionCombox.SelectedIndexChanged -= new System.EventHandler(this.SliderFunctionCombox_SelectedIndexChanged);
                 this.SliderFunctionCombox.Items.Clear();
@@ -106,7 +106,7 @@ namespace DLC02
                 this.AbsoluteTcTextbox0.Text = absolute_Instance.Slider_Min_Tc_level.ToString();
                 this.AbsoluteTcTextbox1.Text = absolute_Instance.Slider_Max_Tc_level.ToString();
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 2)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 SliderFunctionCombox.SelectedIndexChanged -= new System.EventHandler(this.SliderFunctionCombox_SelectedIndexChanged);
                 this.SliderFunctionCombox.Items.Clear();
@@ -155,62 +155,62 @@ namespace DLC02
             this.AbsoluteTcTextbox0.Enabled = false;
             this.AbsoluteTcTextbox1.Enabled = false;
 
-            if (AbsLampTypecomboBox.SelectedIndex == 0)
+            if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Normal_Dimming)
             {
                 ((Absolute_Instance)current_instance).slider_Lamp_Action = (Slider_Lamp_action)this.SliderFunctionCombox.SelectedIndex;
                 switch (SliderFunctionCombox.SelectedIndex)
                 {
                     // The level function is index 1 for every lamp type.
-                    case 1:
+                    case (int)Slider_Lamp_action.Slider_level:
                         this.AbsoluteLevelTextbox0.Enabled = true;
                         this.AbsoluteLevelTextbox1.Enabled = true;
                         break;
                 }
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 1)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Tc)
             {
                 ((Absolute_Instance)current_instance).slider_Tc_Lamp_Action = (Slider_Tc_Lamp_action)this.SliderFunctionCombox.SelectedIndex;
                 switch (SliderFunctionCombox.SelectedIndex)
                 {
-                    case 1:
+                    case (int)Slider_Tc_Lamp_action.Slider_level:
                         this.AbsoluteLevelTextbox0.Enabled = true;
                         this.AbsoluteLevelTextbox1.Enabled = true;
                         break;
                     // Only the Tc lamp type enables the colour temperature boxes, through index 2.
-                    case 2:
+                    case (int)Slider_Tc_Lamp_action.Slider_Tc:
                         this.AbsoluteTcTextbox0.Enabled = true;
                         this.AbsoluteTcTextbox1.Enabled = true;
                         break;
                 }
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 3)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgb)
             {
                 ((Absolute_Instance)current_instance).slider_RGB_Lamp_Action = (Slider_RGB_Lamp_action)this.SliderFunctionCombox.SelectedIndex;
                 switch (SliderFunctionCombox.SelectedIndex)
                 {
-                    case 1:
+                    case (int)Slider_RGB_Lamp_action.Slider_level:
                         this.AbsoluteLevelTextbox0.Enabled = true;
                         this.AbsoluteLevelTextbox1.Enabled = true;
                         break;
                 }
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 4)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Rgbw)
             {
                 ((Absolute_Instance)current_instance).slider_RGBW_Lamp_Action = (Slider_RGBW_Lamp_action)this.SliderFunctionCombox.SelectedIndex;
                 switch (SliderFunctionCombox.SelectedIndex)
                 {
-                    case 1:
+                    case (int)Slider_RGBW_Lamp_action.Slider_level:
                         this.AbsoluteLevelTextbox0.Enabled = true;
                         this.AbsoluteLevelTextbox1.Enabled = true;
                         break;
                 }
             }
-            else if (AbsLampTypecomboBox.SelectedIndex == 2)
+            else if (AbsLampTypecomboBox.SelectedIndex == (int)Effect_Color_Mode.Color_Xy)
             {
                 ((Absolute_Instance)current_instance).slider_Xy_Lamp_Action = (Slider_Xy_Lamp_action)this.SliderFunctionCombox.SelectedIndex;
                 switch (SliderFunctionCombox.SelectedIndex)
                 {
-                    case 1:
+                    case (int)Slider_Xy_Lamp_action.Slider_level:
                         this.AbsoluteLevelTextbox0.Enabled = true;
                         this.AbsoluteLevelTextbox1.Enabled = true;
                         break;
@@ -306,21 +306,21 @@ namespace DLC02
             TextBox senderControls = (TextBox)sender;
             // The name suffix must be "0" for the minimum box or "1" for the maximum box. Any
             // other name matches neither branch.
-            string address = senderControls.Name.Substring("AbsoluteLevelTextbox".Length);
-            IEnumerable<System.Windows.Forms.TextBox> a1 = from t in this.AbsoluteSliderGroupbox.Controls.OfType<TextBox>() where t.Name == "AbsoluteLevelTextbox" + address select t;
+            string index = senderControls.Name.Substring("AbsoluteLevelTextbox".Length);
+            IEnumerable<System.Windows.Forms.TextBox> matchingBoxes = from t in this.AbsoluteSliderGroupbox.Controls.OfType<TextBox>() where t.Name == "AbsoluteLevelTextbox" + index select t;
             // Single() throws unless exactly one text box with this name sits directly in
             // AbsoluteSliderGroupbox.
-            System.Windows.Forms.TextBox ControlsText = a1.Single();
+            System.Windows.Forms.TextBox textBox = matchingBoxes.Single();
 
             // An empty box or a lone "." is skipped, so partial input is allowed while typing.
-            if (ControlsText.Text == "" || ControlsText.Text == ".")
+            if (textBox.Text == "" || textBox.Text == ".")
                 return;
 
             try
             {
-                float value = (float)Convert.ToDouble(ControlsText.Text);
+                float value = (float)Convert.ToDouble(textBox.Text);
                 // 调整MinText文本框的限制
-                if (address == "0")
+                if (index == "0")
                 {
                     string MaxText = this.AbsoluteLevelTextbox1.Text;
                     if (MaxText != "")
@@ -328,24 +328,24 @@ namespace DLC02
                         // The minimum is checked against the maximum box's current text, not the
                         // stored value. If that text cannot be parsed, the catch leaves the
                         // minimum unchanged.
-                        float value1 = (float)Convert.ToDouble(MaxText);
-                        if (value > value1)
+                        float maxValue = (float)Convert.ToDouble(MaxText);
+                        if (value > maxValue)
                         {
-                            value = value1;
+                            value = maxValue;
                             // Setting Text raises TextChanged again. The new value no longer
                             // exceeds the limit, so the second pass makes no change.
-                            a1.Single().Text = value.ToString("0.0");
+                            matchingBoxes.Single().Text = value.ToString("0.0");
                         }
                     }
                 }
                 // 调整MaxText文本框的限制
-                else if (address == "1")
+                else if (index == "1")
                 {
                     // The level is capped at 100. For example, typing 150 shows 100.0.
                     if (value > 100)
                     {
                         value = 100;
-                        a1.Single().Text = value.ToString("0.0");
+                        matchingBoxes.Single().Text = value.ToString("0.0");
                     }
                 }
             }
@@ -426,43 +426,43 @@ namespace DLC02
         private void AbsoluteTcTextbox_TextChanged(object sender, EventArgs e)
         {
             TextBox senderControls = (TextBox)sender;
-            string address = senderControls.Name.Substring("AbsoluteTcTextbox".Length);
-            IEnumerable<System.Windows.Forms.TextBox> a1 = from t in this.AbsoluteSliderGroupbox.Controls.OfType<TextBox>() where t.Name == "AbsoluteTcTextbox" + address select t;
-            System.Windows.Forms.TextBox ControlsText = a1.Single();
+            string index = senderControls.Name.Substring("AbsoluteTcTextbox".Length);
+            IEnumerable<System.Windows.Forms.TextBox> matchingBoxes = from t in this.AbsoluteSliderGroupbox.Controls.OfType<TextBox>() where t.Name == "AbsoluteTcTextbox" + index select t;
+            System.Windows.Forms.TextBox textBox = matchingBoxes.Single();
 
-            if (ControlsText.Text == "")
+            if (textBox.Text == "")
                 return;
 
             try
             {
                 // ToInt32 rejects text with a decimal point. The catch then leaves the text as
                 // typed.
-                int value = System.Convert.ToInt32(ControlsText.Text);
+                int value = System.Convert.ToInt32(textBox.Text);
                 // 调整MinText文本框的限制
-                if (address == "0")
+                if (index == "0")
                 {
                     string MaxText = this.AbsoluteTcTextbox1.Text;
                     if (MaxText != "")
                     {
                         // The minimum is limited by the maximum box's current text. A maximum that
                         // cannot be parsed leaves the minimum unchanged.
-                        int value1 = System.Convert.ToInt32(MaxText);
-                        if (value > value1)
+                        int maxValue = System.Convert.ToInt32(MaxText);
+                        if (value > maxValue)
                         {
-                            value = value1;
-                            a1.Single().Text = value.ToString();
+                            value = maxValue;
+                            matchingBoxes.Single().Text = value.ToString();
                         }
                     }
                 }
                 // 调整MaxText文本框的限制
-                else if (address == "1")
+                else if (index == "1")
                 {
                     // The maximum colour temperature is capped at 10000. For example, 12000
                     // becomes 10000.
                     if (value > 10000)
                     {
                         value = 10000;
-                        a1.Single().Text = value.ToString();
+                        matchingBoxes.Single().Text = value.ToString();
                     }
                 }
             }
@@ -650,8 +650,8 @@ namespace DLC02
 
             // The trackbar works in tenths of a percent. For example, 455 shows as 45.5 in the
             // number box.
-            double d = (double)LoginOccupayTrueLevelTbar.Value / 10;
-            LoginOccupayTrueLevelNud.Value = (decimal)d;
+            double levelPercent = (double)LoginOccupayTrueLevelTbar.Value / 10;
+            LoginOccupayTrueLevelNud.Value = (decimal)levelPercent;
 
             Login_Instance logIn = (Login_Instance)current_instance;
             // The raw trackbar value and the percent are stored together, so the two stay in the

@@ -59,8 +59,8 @@ namespace DLC02
                 return;
             // The track bar works in tenths of a percent, so a bar value of 455 shows as 45.5 in
             // the numeric box.
-            double num = (double)this.LoginOccupayFalseLevelTbar.Value / 10.0;
-            this.LoginOccupayFalseLevelNud.Value = (decimal)num;
+            double levelPercent = (double)this.LoginOccupayFalseLevelTbar.Value / 10.0;
+            this.LoginOccupayFalseLevelNud.Value = (decimal)levelPercent;
             Login_Instance currentInstance = (Login_Instance)this.current_instance;
             // The raw bar value (tenths) and the percent value are both stored; they must stay in
             // step, 455 and 45.5.
@@ -77,7 +77,7 @@ namespace DLC02
             // Writes back to the track bar in tenths, for example 45.5 becomes 455. The bar's
             // ValueChanged then sets the numeric box to the same value again, which raises no
             // further event, so the two handlers do not loop.
-            this.LoginOccupayFalseLevelTbar.Value = (int)((Decimal)this.LoginOccupayFalseLevelNud.Value * new Decimal(10));
+            this.LoginOccupayFalseLevelTbar.Value = (int)(this.LoginOccupayFalseLevelNud.Value * 10);
         }
 
         private void LoginOccupayFalseSceneCbox_SelectedIndexChanged(object sender, EventArgs e)
@@ -114,69 +114,69 @@ namespace DLC02
             this.Loa1UintCbox.SelectedIndexChanged -= new EventHandler(Loa1UintCbox_SelectedIndexChanged);
             this.Loa1UintCbox.SelectedIndex = (int)login_Instance.Loa1_Light_Uint;
             this.Loa1UintCbox.SelectedIndexChanged += new EventHandler(Loa1UintCbox_SelectedIndexChanged);
-            if ((int)login_Instance.Loa1_Light_Uint == 0)
+            if (login_Instance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
             {
-                this.Loa1LuxRangeLowNud.Value = Decimal.Zero;
-                this.Loa1LuxRangeHighNud.Value = new Decimal(100);
+                this.Loa1LuxRangeLowNud.Value = 0;
+                this.Loa1LuxRangeHighNud.Value = 100;
                 this.Loa1LuxRangeUintLab.Text = "%";
             }
             else if ((int)login_Instance.Loa1_Light_Uint == 0)
             {
-                this.Loa1LuxRangeLowNud.Value = (Decimal)login_Instance.Loa1_LuxLowValue;
-                this.Loa1LuxRangeHighNud.Value = (Decimal)login_Instance.Loa1_LuxHighValue;
+                this.Loa1LuxRangeLowNud.Value = login_Instance.Loa1_LuxLowValue;
+                this.Loa1LuxRangeHighNud.Value = login_Instance.Loa1_LuxHighValue;
                 this.Loa1LuxRangeUintLab.Text = "lx";
             }
             this.Loa1OccupiedEventCbox.SelectedIndexChanged -= new EventHandler(Loa1OccupiedEventCbox_SelectedIndexChanged);
             this.Loa1OccupiedEventCbox.Items.Clear();
-            this.Loa1OccupiedEventCbox.Items.Add((object)Properties.Resources.Box_Disable);
-            this.Loa1OccupiedEventCbox.Items.Add((object)Properties.Resources.Box_GoToLevel);
+            this.Loa1OccupiedEventCbox.Items.Add(Properties.Resources.Box_Disable);
+            this.Loa1OccupiedEventCbox.Items.Add(Properties.Resources.Box_GoToLevel);
             // The stored event is used as an index into a two-item list, so it must be 0 or 1
             // here, or the assignment throws.
             this.Loa1OccupiedEventCbox.SelectedIndex = (int)login_Instance.Loa1_OccupiedEvent;
             this.Loa1OccupiedEventCbox.SelectedIndexChanged += new EventHandler(Loa1OccupiedEventCbox_SelectedIndexChanged);
             // Called directly because the handler was detached during the assignment; this sets
             // which level controls are enabled.
-            this.Loa1OccupiedEventCbox_SelectedIndexChanged((object)null, (EventArgs)null);
+            this.Loa1OccupiedEventCbox_SelectedIndexChanged(null, null);
             // The stored level is cut to a whole number before it is shown.
-            this.Loa1OccupiedEventLevelNud.Value = (Decimal)(int)login_Instance.Loa1_OccupiedEventLevel;
+            this.Loa1OccupiedEventLevelNud.Value = (int)login_Instance.Loa1_OccupiedEventLevel;
             this.Loa1OccupiedEventLevelUnitLab.Text = login_Instance.Loa1_OccupiedEventLevel.ToString("0") + "%";
             this.Loa1OccupiedEventSceneCbox.SelectedIndexChanged -= new EventHandler(Loa1OccupiedEventSceneCbox_SelectedIndexChanged);
             this.Loa1OccupiedEventSceneCbox.Items.Clear();
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene0);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene1);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene2);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene3);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene4);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene5);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene6);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene7);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene8);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene9);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene10);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene11);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene12);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene13);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene14);
-            this.Loa1OccupiedEventSceneCbox.Items.Add((object)Properties.Resources.Box_Scene15);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene0);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene1);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene2);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene3);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene4);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene5);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene6);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene7);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene8);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene9);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene10);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene11);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene12);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene13);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene14);
+            this.Loa1OccupiedEventSceneCbox.Items.Add(Properties.Resources.Box_Scene15);
             // Sixteen scene items are listed, so the stored scene must be in 0..15.
             this.Loa1OccupiedEventSceneCbox.SelectedIndex = (int)login_Instance.Loa1_OccupiedEventScene;
             this.Loa1OccupiedEventSceneCbox.SelectedIndexChanged += new EventHandler(Loa1OccupiedEventSceneCbox_SelectedIndexChanged);
             this.Loa1VacantEventCbox.SelectedIndexChanged -= new EventHandler(Loa1VacantEventCbox_SelectedIndexChanged);
             this.Loa1VacantEventCbox.Items.Clear();
-            this.Loa1VacantEventCbox.Items.Add((object)Properties.Resources.Box_Disable);
-            this.Loa1VacantEventCbox.Items.Add((object)Properties.Resources.Box_Off);
-            this.Loa1VacantEventCbox.Items.Add((object)Properties.Resources.Box_GoToLevel);
+            this.Loa1VacantEventCbox.Items.Add(Properties.Resources.Box_Disable);
+            this.Loa1VacantEventCbox.Items.Add(Properties.Resources.Box_Off);
+            this.Loa1VacantEventCbox.Items.Add(Properties.Resources.Box_GoToLevel);
             // The stored vacant event is an index into this three-item list and must be 0..2.
             this.Loa1VacantEventCbox.SelectedIndex = (int)login_Instance.Loa1_VacantEvent;
             this.Loa1VacantEventCbox.SelectedIndexChanged += new EventHandler(Loa1VacantEventCbox_SelectedIndexChanged);
             // Called directly for the same reason as the occupied event: it sets the enabled state
             // of the vacant level controls.
-            this.Loa1VacantEventCbox_SelectedIndexChanged((object)null, (EventArgs)null);
-            this.Loa1VacantEventLevelNud.Value = (Decimal)(int)login_Instance.Loa1_VacantEventLevel;
+            this.Loa1VacantEventCbox_SelectedIndexChanged(null, null);
+            this.Loa1VacantEventLevelNud.Value = (int)login_Instance.Loa1_VacantEventLevel;
             this.Loa1VacantEventLevelUintLab.Text = login_Instance.Loa1_VacantEventLevel.ToString("0") + "%";
             // Runs last so the range box and the three threshold boxes show the values and unit
             // label for the stored unit.
-            this.Loa1UintCbox_SelectedIndexChanged((object)null, (EventArgs)null);
+            this.Loa1UintCbox_SelectedIndexChanged(null, null);
         }
 
         /// <summary>
@@ -189,13 +189,13 @@ namespace DLC02
             // A read is refused unless the main form is in normal mode.
             if (DLC_Main_Form.Operating_Mode != System_Operating_Mode.Idle)
             {
-                int num1 = (int)MessageBox.Show(Properties.Resources.TryLaterText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Properties.Resources.TryLaterText, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Loa1EnvirLightLevelDisplayLab.Text = "--.- %";
                 this.Loa1EnvirLightLevelReadBtn.Enabled = true;
             }
             else if (!DLC_Main_Form.isConnect)
             {
-                int num2 = (int)MessageBox.Show(Properties.Resources.DeviceDisconnectText);
+                MessageBox.Show(Properties.Resources.DeviceDisconnectText);
                 this.Loa1EnvirLightLevelReadBtn.Enabled = true;
             }
             else if (this.inputListView.SelectedItems.Count == 0)
@@ -206,7 +206,7 @@ namespace DLC02
             else
             {
                 string instance_Name = this.inputListView.SelectedItems[0].Name;
-                this.Invoke((Delegate)new MethodInvoker((() => this.Loa1EnvirLightLevelDisplayLab.Text = "reading...")));
+                this.Invoke(new MethodInvoker(() => this.Loa1EnvirLightLevelDisplayLab.Text = "reading..."));
                 for (int index = 0; index < this.eFFECT.LoginDevice_List.Count; ++index)
                 {
                     // The device is found by name and must also be in Light_OccupancyArray_Mode1;
@@ -215,7 +215,7 @@ namespace DLC02
                     {
                         if (this.eFFECT.LoginDevice_List[index].sensor_Light_Instances.Count == 0)
                         {
-                            int num3 = (int)MessageBox.Show(Properties.Resources.Err_NotLInkRealDevice);
+                            MessageBox.Show(Properties.Resources.Err_NotLInkRealDevice);
                             this.Loa1EnvirLightLevelReadBtn.Enabled = true;
                             this.Loa1EnvirLightLevelDisplayLab.Text = "--.- %";
                             break;
@@ -245,7 +245,7 @@ namespace DLC02
                             this.backgroundWorker.RunWorkerAsync(this.backgroundStateInfo_Effect);
                             return;
                         }
-                        int num4 = (int)MessageBox.Show(Properties.Resources.Err_NotLInkRealDevice);
+                        MessageBox.Show(Properties.Resources.Err_NotLInkRealDevice);
                         this.Loa1EnvirLightLevelReadBtn.Enabled = true;
                         this.Loa1EnvirLightLevelDisplayLab.Text = "--.- %";
                         break;
@@ -271,8 +271,8 @@ namespace DLC02
             {
                 currentInstance.Loa1_Light_Uint = Light_Sensor_Unit.Percent;
                 // In percent mode the range is fixed at 0..100 and cannot be edited.
-                this.Loa1LuxRangeLowNud.Value = Decimal.Zero;
-                this.Loa1LuxRangeHighNud.Value = new Decimal(100);
+                this.Loa1LuxRangeLowNud.Value = 0;
+                this.Loa1LuxRangeHighNud.Value = 100;
                 this.Loa1LuxRangeUintLab.Text = "%";
                 this.Loa1LuxRangeLowNud.Enabled = false;
                 this.Loa1LuxRangeHighNud.Enabled = false;
@@ -289,8 +289,8 @@ namespace DLC02
                 if (this.Loa1UintCbox.SelectedIndex != 1)
                     return;
                 currentInstance.Loa1_Light_Uint = Light_Sensor_Unit.Lux;
-                this.Loa1LuxRangeLowNud.Value = (Decimal)currentInstance.Loa1_LuxLowValue;
-                this.Loa1LuxRangeHighNud.Value = (Decimal)currentInstance.Loa1_LuxHighValue;
+                this.Loa1LuxRangeLowNud.Value = currentInstance.Loa1_LuxLowValue;
+                this.Loa1LuxRangeHighNud.Value = currentInstance.Loa1_LuxHighValue;
                 this.Loa1LuxRangeUintLab.Text = "lx";
                 this.Loa1LuxRangeLowNud.Enabled = true;
                 this.Loa1LuxRangeHighNud.Enabled = true;
@@ -331,16 +331,15 @@ namespace DLC02
                 // Convert.ToInt16 throws on text such as "12.5" or on values outside the short
                 // range. The empty catch then skips every remaining threshold, so those keep their
                 // old values.
-                int num = Convert.ToInt16(this.Loa1LightSenosorLowTbox.Text);
-                int _lux1 = (int)this.Loa1_LuxMinMaxLimt((float)num, currentInstance);
-                currentInstance.Loa1_lx_LightSensorLowValue = _lux1;
-                this.Loa1LightSenosorLowTbox.Text = _lux1.ToString("0");
-                int _lux2 = (int)this.Loa1_LuxMinMaxLimt((float)Convert.ToInt16(this.Loa1SetLightSensorLowTbox.Text), currentInstance);
-                currentInstance.Loa1_lx_SetSensorLowValue = _lux2;
-                this.Loa1SetLightSensorLowTbox.Text = _lux2.ToString("0");
-                int _lux3 = (int)this.Loa1_LuxMinMaxLimt((float)Convert.ToInt16(this.Loa1SetLightSensorHighTbox.Text), currentInstance);
-                currentInstance.Loa1_lx_SetSensorHighValue = _lux3;
-                this.Loa1SetLightSensorHighTbox.Text = _lux3.ToString("0");
+                int lightSensorLowLux = (int)this.Loa1_LuxMinMaxLimt((float)Convert.ToInt16(this.Loa1LightSenosorLowTbox.Text), currentInstance);
+                currentInstance.Loa1_lx_LightSensorLowValue = lightSensorLowLux;
+                this.Loa1LightSenosorLowTbox.Text = lightSensorLowLux.ToString("0");
+                int setSensorLowLux = (int)this.Loa1_LuxMinMaxLimt((float)Convert.ToInt16(this.Loa1SetLightSensorLowTbox.Text), currentInstance);
+                currentInstance.Loa1_lx_SetSensorLowValue = setSensorLowLux;
+                this.Loa1SetLightSensorLowTbox.Text = setSensorLowLux.ToString("0");
+                int setSensorHighLux = (int)this.Loa1_LuxMinMaxLimt((float)Convert.ToInt16(this.Loa1SetLightSensorHighTbox.Text), currentInstance);
+                currentInstance.Loa1_lx_SetSensorHighValue = setSensorHighLux;
+                this.Loa1SetLightSensorHighTbox.Text = setSensorHighLux.ToString("0");
             }
             catch
             {
@@ -354,22 +353,22 @@ namespace DLC02
             Login_Instance currentInstance = (Login_Instance)this.current_instance;
             if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                 return;
-            double num;
+            double luxLow;
             try
             {
-                num = (double)this.Loa1LuxRangeLowNud.Value;
+                luxLow = (double)this.Loa1LuxRangeLowNud.Value;
                 // The low end is not allowed above the current high end.
-                if (num > (double)currentInstance.Loa1_LuxHighValue)
-                    num = (double)currentInstance.Loa1_LuxHighValue;
+                if (luxLow > (double)currentInstance.Loa1_LuxHighValue)
+                    luxLow = (double)currentInstance.Loa1_LuxHighValue;
             }
             catch
             {
-                num = (double)currentInstance.Loa1_LuxLowValue;
+                luxLow = (double)currentInstance.Loa1_LuxLowValue;
             }
             // The box shows the adjusted value, so a low value typed above the high end is
             // rewritten to the high end.
-            this.Loa1LuxRangeLowNud.Value = (Decimal)num;
-            currentInstance.Loa1_LuxLowValue = (int)num;
+            this.Loa1LuxRangeLowNud.Value = (Decimal)luxLow;
+            currentInstance.Loa1_LuxLowValue = (int)luxLow;
             this.Loa1_LuxMinMaxChangeUpdateOther();
         }
 
@@ -380,24 +379,24 @@ namespace DLC02
             Login_Instance currentInstance = (Login_Instance)this.current_instance;
             if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                 return;
-            double num;
+            double luxHigh;
             try
             {
-                num = (double)this.Loa1LuxRangeHighNud.Value;
+                luxHigh = (double)this.Loa1LuxRangeHighNud.Value;
                 // A high end below the low end becomes low + 200, and any high end below 200 is
                 // raised to 200. With low 500, an entry of 300 gives 700; with low 0, an entry of
                 // 150 gives 200.
-                if (num < (double)currentInstance.Loa1_LuxLowValue)
-                    num = (double)(currentInstance.Loa1_LuxLowValue + (short)200);
-                else if (num < 200.0)
-                    num = 200.0;
+                if (luxHigh < (double)currentInstance.Loa1_LuxLowValue)
+                    luxHigh = (double)(currentInstance.Loa1_LuxLowValue + 200);
+                else if (luxHigh < 200.0)
+                    luxHigh = 200.0;
             }
             catch
             {
-                num = (double)currentInstance.Loa1_LuxHighValue;
+                luxHigh = (double)currentInstance.Loa1_LuxHighValue;
             }
-            this.Loa1LuxRangeHighNud.Value = (Decimal)num;
-            currentInstance.Loa1_LuxHighValue = (int)num;
+            this.Loa1LuxRangeHighNud.Value = (Decimal)luxHigh;
+            currentInstance.Loa1_LuxHighValue = (int)luxHigh;
             this.Loa1_LuxMinMaxChangeUpdateOther();
         }
 
@@ -412,27 +411,27 @@ namespace DLC02
                 return;
             try
             {
-                if ((int)currentInstance.Loa1_Light_Uint == 0)
+                if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
-                    float num2 = (float)Convert.ToDouble(text);
+                    float percent = (float)Convert.ToDouble(text);
                     // While typing, the percent low threshold is capped at 97 and the lux one at
                     // 100 below the lux high end. With a high end of 1000, 950 is rewritten to
                     // 900.
-                    if ((double)num2 > 97.0)
+                    if ((double)percent > 97.0)
                     {
-                        float num3 = 97f;
-                        this.Loa1LightSenosorLowTbox.Text = num3.ToString("0");
+                        float maxPercent = 97f;
+                        this.Loa1LightSenosorLowTbox.Text = maxPercent.ToString("0");
                     }
                 }
                 else
                 {
                     if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                         return;
-                    float num4 = (float)Convert.ToDouble(text);
-                    if ((double)num4 <= (double)currentInstance.Loa1_LuxHighValue - 100.0)
+                    float lux = (float)Convert.ToDouble(text);
+                    if ((double)lux <= (double)currentInstance.Loa1_LuxHighValue - 100.0)
                         return;
-                    float num5 = (float)((int)currentInstance.Loa1_LuxHighValue - 100);
-                    this.Loa1LightSenosorLowTbox.Text = num5.ToString("0");
+                    float maxLux = (float)(currentInstance.Loa1_LuxHighValue - 100);
+                    this.Loa1LightSenosorLowTbox.Text = maxLux.ToString("0");
                 }
             }
             catch
@@ -461,7 +460,7 @@ namespace DLC02
             // An emptied box is refilled with the stored value for the current unit.
             if (text == "")
             {
-                if ((int)currentInstance.Loa1_Light_Uint == 0)
+                if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
                     this.Loa1LightSenosorLowTbox.Text = currentInstance.Loa1_LightSensorLowValue.ToString("0");
                     return;
@@ -472,47 +471,47 @@ namespace DLC02
             }
             else
             {
-                if ((int)currentInstance.Loa1_Light_Uint == 0)
+                if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
                     try
                     {
-                        float num2 = (float)Convert.ToDouble(text);
+                        float percent = (float)Convert.ToDouble(text);
                         // The percent low threshold is clamped to 1..97, so 0.4 becomes 1 and 99
                         // becomes 97.
-                        float num3 = ((double)num2 <= 97.0 ? ((double)num2 >= 1.0 ? num2 : 1f) : 97f);
-                        currentInstance.Loa1_LightSensorLowValue = num3;
-                        this.Loa1LightSenosorLowTbox.Text = num3.ToString("0");
+                        float lowPercent = ((double)percent <= 97.0 ? ((double)percent >= 1.0 ? percent : 1f) : 97f);
+                        currentInstance.Loa1_LightSensorLowValue = lowPercent;
+                        this.Loa1LightSenosorLowTbox.Text = lowPercent.ToString("0");
                     }
                     catch
                     {
-                        float num4 = currentInstance.Loa1_LightSensorLowValue;
-                        currentInstance.Loa1_LightSensorLowValue = num4;
-                        this.Loa1LightSenosorLowTbox.Text = num4.ToString("0");
+                        float storedPercent = currentInstance.Loa1_LightSensorLowValue;
+                        currentInstance.Loa1_LightSensorLowValue = storedPercent;
+                        this.Loa1LightSenosorLowTbox.Text = storedPercent.ToString("0");
                     }
                 }
                 else
                 {
                     if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                         return;
-                    float val2;
+                    float lowLux;
                     try
                     {
-                        float num5 = (float)Convert.ToDouble(text);
+                        float lux = (float)Convert.ToDouble(text);
                         // The lux low threshold is clamped between the lux low end and 100 below
                         // the lux high end. A result of 0 is replaced by 200, so with a range of
                         // 0..1000, entering 0 stores 200.
-                        val2 = ((double)num5 <= (double)currentInstance.Loa1_LuxHighValue - 100.0 ? ((double)num5 >= (double)currentInstance.Loa1_LuxLowValue ? num5 : currentInstance.Loa1_LuxLowValue) : (float)((int)currentInstance.Loa1_LuxHighValue - 100));
-                        if ((double)val2 == 0.0)
-                            val2 = 200f;
+                        lowLux = ((double)lux <= (double)currentInstance.Loa1_LuxHighValue - 100.0 ? ((double)lux >= (double)currentInstance.Loa1_LuxLowValue ? lux : currentInstance.Loa1_LuxLowValue) : (float)(currentInstance.Loa1_LuxHighValue - 100));
+                        if ((double)lowLux == 0.0)
+                            lowLux = 200f;
                     }
                     catch
                     {
-                        val2 = currentInstance.Loa1_lx_LightSensorLowValue;
+                        lowLux = currentInstance.Loa1_lx_LightSensorLowValue;
                     }
                     // The value is cut to a whole number for storing, while the box shows it
                     // rounded by "0", so 12.7 is stored as 12 but shown as 13.
-                    currentInstance.Loa1_lx_LightSensorLowValue = (int)val2;
-                    this.Loa1LightSenosorLowTbox.Text = val2.ToString("0");
+                    currentInstance.Loa1_lx_LightSensorLowValue = (int)lowLux;
+                    this.Loa1LightSenosorLowTbox.Text = lowLux.ToString("0");
                 }
             }
         }
@@ -567,29 +566,29 @@ namespace DLC02
                 return;
             try
             {
-                if ((int)currentInstance.Loa1_Light_Uint == 0)
+                if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
-                    float full = Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
+                    float typedLow = Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
                     float setSensorHighValue = currentInstance.Loa1_SetSensorHighValue;
                     // In percent mode the low set point must stay at least 5 below the high set
                     // point. With a high of 60, typing 58 is rewritten to 55.
-                    if ((double)full + 5.0 <= (double)setSensorHighValue)
+                    if ((double)typedLow + 5.0 <= (double)setSensorHighValue)
                         return;
-                    float num = setSensorHighValue - 5f;
-                    this.Loa1SetLightSensorLowTbox.Text = num.ToString("0");
+                    float cappedLow = setSensorHighValue - 5f;
+                    this.Loa1SetLightSensorLowTbox.Text = cappedLow.ToString("0");
                 }
                 else
                 {
                     if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                         return;
-                    float full = Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
+                    float typedLow = Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
                     int sensorHighValue = currentInstance.Loa1_lx_SetSensorHighValue;
                     // In lux mode the gap is 200. With a high of 1000, typing 900 is rewritten to
                     // 800.
-                    if ((double)full + 200.0 <= (double)sensorHighValue)
+                    if ((double)typedLow + 200.0 <= (double)sensorHighValue)
                         return;
-                    float num = (float)(sensorHighValue - 200);
-                    this.Loa1SetLightSensorLowTbox.Text = num.ToString("0");
+                    float cappedLow = (float)(sensorHighValue - 200);
+                    this.Loa1SetLightSensorLowTbox.Text = cappedLow.ToString("0");
                 }
             }
             catch
@@ -612,47 +611,47 @@ namespace DLC02
             if (this.current_instance == null)
                 return;
             Login_Instance currentInstance = (Login_Instance)this.current_instance;
-            if ((int)currentInstance.Loa1_Light_Uint == 0)
+            if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
             {
-                double num1;
+                double lowPercent;
                 try
                 {
-                    num1 = (double)Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
-                    if (num1 + 5.0 > (double)currentInstance.Loa1_SetSensorHighValue)
-                        num1 = (double)(currentInstance.Loa1_SetSensorHighValue - 5f);
+                    lowPercent = (double)Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
+                    if (lowPercent + 5.0 > (double)currentInstance.Loa1_SetSensorHighValue)
+                        lowPercent = (double)(currentInstance.Loa1_SetSensorHighValue - 5f);
                 }
                 catch
                 {
-                    num1 = (double)currentInstance.Loa1_SetSensorLowValue;
+                    lowPercent = (double)currentInstance.Loa1_SetSensorLowValue;
                 }
-                this.Loa1SetLightSensorLowTbox.Text = num1.ToString("0");
-                currentInstance.Loa1_SetSensorLowValue = (float)num1;
+                this.Loa1SetLightSensorLowTbox.Text = lowPercent.ToString("0");
+                currentInstance.Loa1_SetSensorLowValue = (float)lowPercent;
             }
             else
             {
                 if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                     return;
-                double num2;
+                double lowLux;
                 try
                 {
-                    double full = (double)Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
+                    double typedLux = (double)Convert.ToSingle(this.Loa1SetLightSensorLowTbox.Text.Trim());
                     // Clamped to the lux low end, then held 200 below the high set point, then
                     // clamped to the low end again, so the low end wins when high minus 200 falls
                     // below it. With low 300 and a high set point of 400, the result is 300.
-                    if (full < (double)currentInstance.Loa1_LuxLowValue)
-                        full = (double)currentInstance.Loa1_LuxLowValue;
-                    if (full + 200.0 > (double)currentInstance.Loa1_lx_SetSensorHighValue)
-                        full = (double)(currentInstance.Loa1_lx_SetSensorHighValue - (short)200);
-                    if (full < (double)currentInstance.Loa1_LuxLowValue)
-                        full = (double)currentInstance.Loa1_LuxLowValue;
-                    num2 = full;
+                    if (typedLux < (double)currentInstance.Loa1_LuxLowValue)
+                        typedLux = (double)currentInstance.Loa1_LuxLowValue;
+                    if (typedLux + 200.0 > (double)currentInstance.Loa1_lx_SetSensorHighValue)
+                        typedLux = (double)(currentInstance.Loa1_lx_SetSensorHighValue - 200);
+                    if (typedLux < (double)currentInstance.Loa1_LuxLowValue)
+                        typedLux = (double)currentInstance.Loa1_LuxLowValue;
+                    lowLux = typedLux;
                 }
                 catch
                 {
-                    num2 = (double)currentInstance.Loa1_lx_SetSensorLowValue;
+                    lowLux = (double)currentInstance.Loa1_lx_SetSensorLowValue;
                 }
-                this.Loa1SetLightSensorLowTbox.Text = num2.ToString("0");
-                currentInstance.Loa1_lx_SetSensorLowValue = (int)num2;
+                this.Loa1SetLightSensorLowTbox.Text = lowLux.ToString("0");
+                currentInstance.Loa1_lx_SetSensorLowValue = (int)lowLux;
             }
         }
 
@@ -666,22 +665,22 @@ namespace DLC02
                 return;
             try
             {
-                if ((int)currentInstance.Loa1_Light_Uint == 0)
+                if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
                 {
-                    double val1 = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
+                    double typedHigh = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
                     // The percent high set point is capped at 100 while typing, and the lux one at
                     // the lux high end.
-                    if (val1 <= 100.0)
+                    if (typedHigh <= 100.0)
                         return;
-                    float num = 100f;
-                    this.Loa1SetLightSensorHighTbox.Text = num.ToString("0");
+                    float maxPercent = 100f;
+                    this.Loa1SetLightSensorHighTbox.Text = maxPercent.ToString("0");
                 }
                 else
                 {
                     if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                         return;
-                    double val1 = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
-                    if (val1 <= (double)currentInstance.Loa1_LuxHighValue)
+                    double typedHigh = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
+                    if (typedHigh <= (double)currentInstance.Loa1_LuxHighValue)
                         return;
                     float luxHighValue = currentInstance.Loa1_LuxHighValue;
                     this.Loa1SetLightSensorHighTbox.Text = luxHighValue.ToString("0");
@@ -707,41 +706,41 @@ namespace DLC02
             if (this.current_instance == null)
                 return;
             Login_Instance currentInstance = (Login_Instance)this.current_instance;
-            if ((int)currentInstance.Loa1_Light_Uint == 0)
+            if (currentInstance.Loa1_Light_Uint == Light_Sensor_Unit.Percent)
             {
-                double num1;
+                double highPercent;
                 try
                 {
-                    double val1 = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
+                    double typedHigh = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
                     // The high set point must be at least 5 above the low set point. With a low of
                     // 30, entering 32 stores 35.
-                    num1 = val1 - 5.0 < (double)currentInstance.Loa1_SetSensorLowValue ? (double)(currentInstance.Loa1_SetSensorLowValue + 5f) : val1;
+                    highPercent = typedHigh - 5.0 < (double)currentInstance.Loa1_SetSensorLowValue ? (double)(currentInstance.Loa1_SetSensorLowValue + 5f) : typedHigh;
                 }
                 catch
                 {
-                    num1 = (double)currentInstance.Loa1_SetSensorHighValue;
+                    highPercent = (double)currentInstance.Loa1_SetSensorHighValue;
                 }
-                currentInstance.Loa1_SetSensorHighValue = (float)num1;
+                currentInstance.Loa1_SetSensorHighValue = (float)highPercent;
                 this.Loa1SetLightSensorHighTbox.Text = currentInstance.Loa1_SetSensorHighValue.ToString("0");
             }
             else
             {
                 if (currentInstance.Loa1_Light_Uint != Light_Sensor_Unit.Lux)
                     return;
-                double num2;
+                double highLux;
                 try
                 {
-                    double val1 = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
+                    double typedHigh = (double)Convert.ToSingle(this.Loa1SetLightSensorHighTbox.Text.Trim());
                     // In lux mode the high set point must be at least 200 above the low set point.
                     // With a low of 400, entering 500 stores 600.
-                    num2 = val1 - 200.0 < (double)currentInstance.Loa1_lx_SetSensorLowValue ? (double)(currentInstance.Loa1_lx_SetSensorLowValue + (short)200) : val1;
+                    highLux = typedHigh - 200.0 < (double)currentInstance.Loa1_lx_SetSensorLowValue ? (double)(currentInstance.Loa1_lx_SetSensorLowValue + 200) : typedHigh;
                 }
                 catch
                 {
-                    num2 = (double)currentInstance.Loa1_lx_SetSensorHighValue;
+                    highLux = (double)currentInstance.Loa1_lx_SetSensorHighValue;
                 }
-                currentInstance.Loa1_lx_SetSensorHighValue = (int)num2;
-                this.Loa1SetLightSensorHighTbox.Text = num2.ToString("0");
+                currentInstance.Loa1_lx_SetSensorHighValue = (int)highLux;
+                this.Loa1SetLightSensorHighTbox.Text = highLux.ToString("0");
             }
         }
 
@@ -807,7 +806,7 @@ namespace DLC02
                 case Instance_Type.Light_type:
                     for (int index = 0; index < this.eFFECT.sensor_Light_Instances.Count; ++index)
                     {
-                        if (this.eFFECT.sensor_Light_Instances[index].sensor_Mode != 0)
+                        if (this.eFFECT.sensor_Light_Instances[index].sensor_Mode != Light_Sensor_mode.Disable)
                             return false;
                     }
                     break;
